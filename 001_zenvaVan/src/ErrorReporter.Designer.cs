@@ -1,0 +1,39 @@
+using System;
+
+/// <summary>
+/// Shows message dialogs.
+/// </summary>
+sealed class ErrorReporter
+{
+	/// <summary>
+	/// Initializes a new instance of the ErrorReporter class.
+	/// </summary>
+	public ErrorReporter()
+	{
+	}
+
+	/// <summary>
+	/// Exception dialog
+	/// </summary>
+	/// <param name="message">All exception informations</param>
+	/// <param name="source">Error Source Information</param>
+	public static void ShowTextDialog(string message, string source)
+	{
+		TextDialog dialog = new TextDialog(message, source);
+		dialog.ShowDialog();
+	}
+
+	/// <summary>
+	/// Exception dialog
+	/// </summary>
+	/// <param name="message">All exception informations</param>
+	/// <param name="source">Error Source Information</param>
+	public static void ShowCaptionedDialog(string message, string source)
+	{
+		CaptionDialog dialog = new CaptionDialog();
+		dialog.inq = source;
+
+		dialog.Text = message;
+		dialog.ShowDialog();
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Each Create call yields a data source through this interface.
+/// </summary>
+internal interface IFactorySource
+{
+    IDataSource Create();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Frees held resources; Resolve calls Release on its sequence.
+/// </summary>
+internal interface IReleasable
+{
+	void Release();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Produces a cursor for walking over a sequence of values.
+/// </summary>
+internal interface ISequenceSource
+{
+	ISequenceCursor GetCursor();
+}
