@@ -89,7 +89,7 @@ sealed class BackgroundRefresher {
 
                 // The form is opened on the UI thread through Invoke; when InvokeRequired is
                 // false, no form opens in this pass.
-                if (cnt > 0 && !ValueConverter.aat(StringTable.goq(-1823340202)) && parent.InvokeRequired) {
+                if (cnt > 0 && !ValueConverter.IsFormOpen(StringTable.goq(-1823340202)) && parent.InvokeRequired) {
                     parent.Invoke(demoHandler);
                 }
 
