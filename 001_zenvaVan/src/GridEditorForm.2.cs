@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 #endregion
 
+namespace zenvaVan.AraclarUI;
 public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
 {
     #region          << Posting: Method >>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
+namespace zenvaVan.AraclarUI;
 public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
 {
     #region Lines

@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 
+namespace zenvaVan.AraclarUI;
 public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
 {
     #region Grid Event

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 
+namespace zenvaVan.AraclarUI;
 public sealed partial class GridEditorForm : XtraForm  
 {
     #region Auto Generated Code

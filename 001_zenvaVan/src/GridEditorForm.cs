@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
 
+namespace zenvaVan.AraclarUI;
 public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
 {
 

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
+namespace zenvaVan;
 public sealed partial class InvoiceForm : XtraForm
 {
 	/// <summary>

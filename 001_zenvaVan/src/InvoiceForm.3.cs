@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 
 
+namespace zenvaVan;
 	public sealed partial class InvoiceForm:  DevExpress.XtraEditors.XtraForm
 	{
  /// <summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using DevExpress.Data;
 
+namespace zenvaVan;
 public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 {
     #region Methods

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
+namespace zenvaVan;
 public sealed partial class InvoiceForm : XtraForm
 {
     /// <summary>

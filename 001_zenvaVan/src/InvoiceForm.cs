@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
+namespace zenvaVan;
 public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 {
     private void ApplyTabColumnVisibility()
