@@ -13,50 +13,6 @@ using Npgsql;
 
 public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 {
-    private DataAccess database;
-    private AllocationEngine lookupLoader;
-    private ReferenceUpdater2 referenceUpdater;
-    private RecordGateway ledger;
-    private BalanceCalculator accountLedger;
-    private DataTable sourceRows;
-    private DataTable existingRows;
-    private DataTable adjustmentRows;
-    private int maxLineNumber;
-    private double depositAmount;
-    private Boolean isLocked;
-    private PermissionChecker permissions;
-    private ValueConverter.DocumentState currentView;
-    private Boolean isBusy;
-    private GridControl grid;
-    private GridView gridView;
-    private DateEdit dateEdit;
-    private TextEdit referenceEdit;
-    private ComboBoxEdit typeCombo;
-    private TextEdit remarksEdit;
-    private TextEdit chargeEdit;
-    private TextEdit taxEdit;
-    private TextEdit costCentreEdit;
-    private TextEdit unitEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn editableColumn;
-    private SimpleButton lookupButton;
-    private PictureEdit photoEdit;
-    private TextEdit periodEdit;
-    private TextEdit branchEdit;
-    private TextEdit categoryEdit;
-    private SimpleButton detailButton;
-    private LookUpEdit accountLookup;
-    private DevExpress.XtraEditors.LabelControl headerLabel;
-    private TextEdit detailsEdit;
-    private TextEdit amountEdit;
-    private TextEdit ownerEdit;
-    private ComboBoxEdit statusCombo;
-    private DevExpress.XtraEditors.Repository.RepositoryItemComboBox accountItems;
-    private TextEdit noteEdit;
-    private DocumentContext entryDefaults;
-    private ValueConverter.EditMode editMode;
-    private String recordId, operationCode, moduleCode, accountCode, originalReference, previousStatus, accountName, ownerName, ownerCode;
-    private String branchCode, costCentre, projectCode;
-
     private void LoadRecord(string documentNo)
     {
         this.database.uf(StringLookup.alk(-374803820));

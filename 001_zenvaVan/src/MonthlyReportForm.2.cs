@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using qc = ValueConverter;
 
 public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
     //================================================================

@@ -8,7 +8,7 @@ using System.Threading;
 /// must finish before StartWorker runs. Every table lookup reads Rows[0], so the store and header
 /// tables need at least one row or an IndexOutOfRangeException is thrown.
 /// </summary>
-internal sealed class ReportGenerator
+internal sealed partial class ReportGenerator
 {
     private DataAccess dal;
     private FixedWidthWriter scripInterface;

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 /// Holds both label tables for the life of the instance; they are built once in the constructor and
 /// only their rows are cleared and refilled afterwards.
 /// </summary>
-internal sealed class ReportGenerator
+internal sealed partial class ReportGenerator
 {
 	/// <summary>
 	/// Used by the sample fills and by ExportTable to produce the value for one column; its result
