@@ -671,7 +671,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 	/// reserved key, first need the transfer-in permission, and the optional prompt lets the user
 	/// cancel before anything is written.
 	/// </summary>
-	private void SaveDocument(bool confirm)
+	private void SaveDocument(bool confirm = false)
 	{
 		RecordWriter writer;
 		bool flag;

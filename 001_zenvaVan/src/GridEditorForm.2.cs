@@ -568,8 +568,9 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
     /// Loads the balance rows and totals them into loadedBalanceTotal. The stored amount column is
     /// copied into the table's own amount column, which the posting code reads.
     /// </summary>
-    private void FillBalanceRows(string argDocumentNo)
+    private void FillBalanceRows(string argDocumentNo = null)
     {
+        argDocumentNo ??= currentDocNo;
         Database.SetQuery(StringLookup.Get(-374771075));
         Database.AddParameter(StringLookup.Get(-374808428), argDocumentNo);
         DataRow _NewRow;

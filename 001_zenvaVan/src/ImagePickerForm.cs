@@ -230,7 +230,7 @@ public sealed class ImagePickerForm : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private void InitializeComponent() {
         components = new System.ComponentModel.Container();
-        System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(ImagePickerForm));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ImagePickerForm));
         this.imageListBox = new DevExpress.XtraEditors.ImageListBoxControl();
         this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
         this.btnEdit = new DevExpress.XtraEditors.SimpleButton();
