@@ -145,7 +145,7 @@ internal sealed class UInt32Value : IState
                 this.Value((uint)(int)(System.IntPtr)((PointerCell)value).Pointer());
                 break;
             case 20:
-                this.Value((uint)(System.UIntPtr)((UIntPtrValue)value).wkg());
+                this.Value((uint)(System.UIntPtr)((UIntPtrValue)(object)value).GetValue());
                 break;
             case 22:
                 this.Value((uint)((CharValue)value).sxh());
