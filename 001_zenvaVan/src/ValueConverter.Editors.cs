@@ -52,6 +52,8 @@ public partial class ValueConverter
     public static void ApplyRateFormat(TextEdit edit) { tca(edit); }
     public static void ApplyPercentFormat(TextEdit edit) { tca(edit); }
     public static void ConfigureRateEdit(TextEdit edit) { tca(edit); }
+    public static void ApplyAmountFormat(TextEdit edit) { tca(edit); }
+    public static void ApplyQuantityFormat(TextEdit edit) { tca(edit); }
     /// <summary>Totals: shown in the number format and not typed into.</summary>
     public static void SetReadOnlyStyle(TextEdit edit) { tca(edit); edit.Properties.ReadOnly = true; }
     public static void ClearNumeric(TextEdit edit) { edit.EditValue = 0; }
@@ -73,6 +75,9 @@ public partial class ValueConverter
     public static void ApplyRateFormat(RepositoryItemTextEdit item) { tca(item); }
     public static void ApplySecondaryFormat(RepositoryItemTextEdit item) { tca(item); }
     public static void ApplyStandardFormat(RepositoryItemTextEdit item) { tca(item); }
+    public static void ApplyAmountFormat(RepositoryItemTextEdit item) { tca(item); }
+    public static void ApplyQuantityFormat(RepositoryItemTextEdit item) { tca(item); }
+    public static void ApplyTextFormat(RepositoryItemTextEdit item) { tca(item); }
 
     public static void tca(GridColumn column) { Numeric(column, NumberFormat); }
     public static void tcb(GridColumn column) { tca(column); }
@@ -90,6 +95,9 @@ public partial class ValueConverter
     public static void ApplyRateFormat(GridColumn column) { tca(column); }
     public static void ApplySecondaryFormat(GridColumn column) { tca(column); }
     public static void ApplyStandardFormat(GridColumn column) { tca(column); }
+    public static void ApplyAmountFormat(GridColumn column) { tca(column); }
+    public static void ApplyQuantityFormat(GridColumn column) { tca(column); }
+    public static void ApplyTextFormat(GridColumn column) { tca(column); }
 
     // ---- document dates: chosen on a new document, fixed afterwards ----
     public static void tcb(DateEdit edit) { edit.Properties.ReadOnly = false; }
@@ -101,11 +109,13 @@ public partial class ValueConverter
     public static void ApplyAlternateFormat(DateEdit edit) { tcb(edit); }
     public static void FormatDateEdit(DateEdit edit) { tcb(edit); }
     public static void SetupDateEdit(DateEdit edit) { tcb(edit); }
+    public static void ApplyTextFormat(DateEdit edit) { tcb(edit); }
     public static void SetReadOnlyStyle(DateEdit edit) { tca(edit); }
     public static void ConfigureDateEdit(DateEdit edit) { tca(edit); }
     public static void FormatAmount(DateEdit edit) { tca(edit); }
     public static void ApplyDefaultFormat(DateEdit edit) { tca(edit); }
     public static void ApplyStandardFormat(DateEdit edit) { tca(edit); }
+    public static void ApplyAmountFormat(DateEdit edit) { tca(edit); }
 
     // ---- combos ----
     /// <summary>Fills a combo with the twelve month names (see aat/tcb for the name of a month).</summary>

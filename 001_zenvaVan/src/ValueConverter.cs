@@ -385,3 +385,11 @@ public partial class ValueConverter
     public static void UpdateProgress(double total, double done, int from, int to) { tca(total, done, from, to); }
     public static void ShowProgress(double total, double done, int from, int to) { tca(total, done, from, to); }
 }
+
+namespace zenvaVan.Base
+{
+    /// <summary>GridEditorForm (zenvaVan/AraclarUI) names ValueConverter from this namespace; it is the same class.</summary>
+    public class ValueConverter : global::ValueConverter
+    {
+    }
+}
