@@ -50,7 +50,7 @@ internal sealed partial class AllocationEngine
         return table.Rows.Count > 0 ? table.Rows[0] : null;
     }
 
-    private string Text(string sql, params object[] nameValues)
+    internal string Text(string sql, params object[] nameValues)
     {
         DataRow row = FirstRow(sql, nameValues);
         return row == null ? string.Empty : Convert.ToString(row[0]);
