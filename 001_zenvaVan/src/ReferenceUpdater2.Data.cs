@@ -52,13 +52,13 @@ internal sealed partial class ReferenceUpdater2
     public string GetNextNumber() { return NextNumber(); }
     public string GetNextReference() { return NextNumber(); }
 
-    /// <summary>Gives number back when it is still the last one issued in this series.</summary>
+    /// <summary>Gives number back when it is still the last one issued (in this series, or in any when none is set).</summary>
     public void Release(string number)
     {
-        bool found;
-        string last = ReadLast(out found);
-        if (found && last == number)
-            StoreLast(Step(number, -1), true);
+        RecordWriter writer = new RecordWriter();
+        QueueStore(writer, number, Step(number, -1), true);
+        string error;
+        writer.Execute(out error);
     }
 
     public void ReleaseNumber(string number) { Release(number); }
