@@ -1,0 +1,11 @@
+/*
+ * The show calls of ItemRecord (kept out of the build until ValueConverter.FilterResult compiles).
+ * Each returns the result its callers test for a confirmed edit, Cancel otherwise.
+ */
+internal sealed partial class ItemRecord
+{
+    public ValueConverter.FilterResult Execute() { return Edit() ? ValueConverter.FilterResult.Success : ValueConverter.FilterResult.Cancel; }
+    public ValueConverter.FilterResult vys() { return Execute(); }
+    public ValueConverter.FilterResult prc_ACTUALIZA_MATRIZ() { return Execute(); }
+    public ValueConverter.FilterResult ShowEditor() { return Edit() ? ValueConverter.FilterResult.Ok : ValueConverter.FilterResult.Cancel; }
+}
