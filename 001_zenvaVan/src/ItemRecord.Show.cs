@@ -4,8 +4,8 @@
  */
 internal sealed partial class ItemRecord
 {
-    public ValueConverter.FilterResult Execute() { return Edit() ? ValueConverter.FilterResult.Success : ValueConverter.FilterResult.Cancel; }
+    public ValueConverter.FilterResult Execute() { return Edit() == System.Windows.Forms.DialogResult.OK ? ValueConverter.FilterResult.Success : ValueConverter.FilterResult.Cancel; }
     public ValueConverter.FilterResult vys() { return Execute(); }
     public ValueConverter.FilterResult prc_ACTUALIZA_MATRIZ() { return Execute(); }
-    public ValueConverter.FilterResult ShowEditor() { return Edit() ? ValueConverter.FilterResult.Ok : ValueConverter.FilterResult.Cancel; }
+    public ValueConverter.FilterResult ShowEditor() { return Edit() == System.Windows.Forms.DialogResult.OK ? ValueConverter.FilterResult.Ok : ValueConverter.FilterResult.Cancel; }
 }

@@ -2,95 +2,24 @@
  * Dialog that edits the values of one document line. The caller sets the values, shows the
  * dialog and reads the values back when it was confirmed. Every value set is shown as a labelled
  * box in the order it was set; on OK each box is read back as the type it was given (a number that
- * does not parse keeps its old value). The obfuscated setters and getters were matched to the
+ * does not parse keeps its old value; see ValueSheetForm). The obfuscated setters and getters were matched to the
  * named ones by the grid columns their callers fill (DocumentForm.5.cs against BillingEntryForm.5.cs):
  * hke/hkc/hkd/hkg/hkh with text are BaseKey/ParentGuid/Remark/Customer/DocumentNo, with a number
  * hkd..hkk are VatRate, VatType, TaxType, TaxRate, SecondVatRate, SecondTaxRate, Status,
  * SecondVatType; read back through vyr, hkd, hki, hkj and hkc. The show calls returning
  * ValueConverter.FilterResult are in ItemRecord.Show.cs.
  */
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Globalization;
-using System.Windows.Forms;
-
-internal sealed partial class ItemRecord : Form
+internal sealed partial class ItemRecord : ValueSheetForm
 {
-    private readonly List<string> order = new List<string>();
-    private readonly Dictionary<string, object> values = new Dictionary<string, object>();
-    private bool allowEditing = true;
     private bool allowDeleting = true;
 
     public ItemRecord(string title, string code)
     {
         Text = title + " - " + code;
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        StartPosition = FormStartPosition.CenterParent;
-        MinimizeBox = false;
-        MaximizeBox = false;
-        AutoSize = true;
-        AutoSizeMode = AutoSizeMode.GrowAndShrink;
-    }
-
-    private void Set(string key, object value)
-    {
-        if (!values.ContainsKey(key))
-            order.Add(key);
-        values[key] = value;
-    }
-
-    private T Get<T>(string key)
-    {
-        object value;
-        return values.TryGetValue(key, out value) && value is T ? (T)value : default(T);
-    }
-
-    /// <summary>Shows the values for editing; true, with the edited values stored, when confirmed.</summary>
-    private bool Edit()
-    {
-        Controls.Clear();
-        TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(8) };
-        Dictionary<string, TextBox> boxes = new Dictionary<string, TextBox>();
-        foreach (string key in order)
-        {
-            TextBox box = new TextBox { Width = 220, ReadOnly = !allowEditing, Text = Convert.ToString(values[key], CultureInfo.CurrentCulture) };
-            table.Controls.Add(new Label { Text = key, AutoSize = true, Anchor = AnchorStyles.Left });
-            table.Controls.Add(box);
-            boxes[key] = box;
-        }
-        Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-        Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-        table.Controls.Add(ok);
-        table.Controls.Add(cancel);
-        Controls.Add(table);
-        AcceptButton = ok;
-        CancelButton = cancel;
-        if (ShowDialog() != DialogResult.OK)
-            return false;
-        foreach (KeyValuePair<string, TextBox> pair in boxes)
-        {
-            object old = values[pair.Key];
-            if (old is double)
-            {
-                double number;
-                if (double.TryParse(pair.Value.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out number))
-                    values[pair.Key] = number;
-            }
-            else if (old is bool)
-            {
-                bool flag;
-                if (bool.TryParse(pair.Value.Text, out flag))
-                    values[pair.Key] = flag;
-            }
-            else
-                values[pair.Key] = pair.Value.Text;
-        }
-        return true;
     }
 
     // document line (InvoiceForm.5.cs)
-    public void SetAllowEditing(bool value) { allowEditing = value; }
+    public void SetAllowEditing(bool value) { AllowEditing = value; }
     public void SetAllowDeleting(bool value) { allowDeleting = value; }
     public void SetUnitCode(string value) { Set("Unit code", value); }
     public void SetUnitName(string value) { Set("Unit", value); }
