@@ -97,7 +97,7 @@ internal sealed partial class AllocationEngine
             list.Items.Add(Convert.ToString(row[0]));
     }
 
-    private DataTable Partners(string kind)
+    internal DataTable Partners(string kind)
     {
         return Query("SELECT code, name FROM partners WHERE kind = @kind ORDER BY code", "@kind", kind);
     }
