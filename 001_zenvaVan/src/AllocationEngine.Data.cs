@@ -23,11 +23,6 @@ internal sealed partial class AllocationEngine
 {
     private DataAccess data;
 
-    public AllocationEngine(string connectionString)
-    {
-        data = new DataAccess(connectionString);
-    }
-
     public AllocationEngine(ConnectionSettings2 connection)
     {
         data = new DataAccess(connection);

@@ -57,13 +57,13 @@ internal sealed class BalanceCalculator
 
     public void diy(string refNo, string kind, double amount, double applied, ref cf writer)
     {
-        Queue(writer, AdjustSql, "@amount", amount, "@applied", applied, "@ref", refNo, "@kind", kind);
+        Queue(writer.writer, AdjustSql, "@amount", amount, "@applied", applied, "@ref", refNo, "@kind", kind);
     }
 
     /// <summary>Queues available and remaining changes to one document line.</summary>
     public void diy(string lineId, double available, double remaining, ref cf writer)
     {
-        Queue(writer, AdjustLineSql, "@available", available, "@remaining", remaining, "@line", lineId);
+        Queue(writer.writer, AdjustLineSql, "@available", available, "@remaining", remaining, "@line", lineId);
     }
 
     /// <summary>Queues the document balance to be summed again from its lines, after the line changes of the batch.</summary>

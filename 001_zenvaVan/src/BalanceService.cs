@@ -130,9 +130,9 @@ internal static class BalanceService
     public static void DeleteLineLinks(string documentNo, string lineNo, string documentType, string status, ref RecordWriter writer)
     {
         writer.BeginCommand(RecordWriter.BatchKind.Delete, "doc_links");
-        writer.AddCondition("doc_no", "=", documentNo, string.Empty);
-        writer.AddCondition("line_no", "=", lineNo, string.Empty);
-        writer.AddCondition("doc_type", "=", documentType, string.Empty);
+        writer.AddCondition("doc_no", "=", documentNo, "AND");
+        writer.AddCondition("line_no", "=", lineNo, "AND");
+        writer.AddCondition("doc_type", "=", documentType, "AND");
         writer.AddCondition("status", "=", status, string.Empty);
         writer.EndCommand();
     }
@@ -143,8 +143,8 @@ internal static class BalanceService
     public static void DeleteDocumentLinks(string documentNo, string documentType, string status, ref RecordWriter writer)
     {
         writer.BeginCommand(RecordWriter.BatchKind.Delete, "doc_links");
-        writer.AddCondition("doc_no", "=", documentNo, string.Empty);
-        writer.AddCondition("doc_type", "=", documentType, string.Empty);
+        writer.AddCondition("doc_no", "=", documentNo, "AND");
+        writer.AddCondition("doc_type", "=", documentType, "AND");
         writer.AddCondition("status", "=", status, string.Empty);
         writer.EndCommand();
     }

@@ -8,14 +8,9 @@ internal sealed class ComboBinder
 {
     private AllocationEngine engine;
 
-    public ComboBinder(string connectionString)
+    public ComboBinder(ConnectionSettings2 connection)
     {
-        engine = new AllocationEngine(connectionString);
-    }
-
-    /// <summary>Reads through the program's main connection; the binder only reads.</summary>
-    public ComboBinder(DbSession2 session) : this(ConnectionSettings.MainConnectionString)
-    {
+        engine = new AllocationEngine(connection);
     }
 
     /// <summary>Fills both look-ups of a from/to pair with the partners of one kind.</summary>

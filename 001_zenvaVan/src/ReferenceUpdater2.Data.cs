@@ -31,7 +31,7 @@ internal sealed partial class ReferenceUpdater2
         if (exists)
         {
             if (series != null)
-                writer.AddCondition("SQ_NAME", "=", series, string.Empty);
+                writer.AddCondition("SQ_NAME", "=", series, previous != null ? "AND" : string.Empty);
             if (previous != null)
                 writer.AddCondition("SQ_RECENTNO", "=", previous, string.Empty);
         }

@@ -17,7 +17,7 @@ internal static class ReportEngine
     private static readonly Dictionary<string, object> formulas = new Dictionary<string, object>();
     private static readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
-    public static void Connect(string server, string user, string password, string database, object port) { lastError = 0; }
+    public static void Connect(string server, string user, string password, string database, int port) { lastError = 0; }
     public static int LastError() { return lastError; }
 
     public static void LoadReport(string fileName)
@@ -45,7 +45,7 @@ internal static class ReportEngine
     public static void CloseReport() { reportFile = null; }
     public static void Release() { formulas.Clear(); parameters.Clear(); }
 
-    public static void prt(string server, string user, string password, string database, object port) { Connect(server, user, password, database, port); }
+    public static void prt(string server, string user, string password, string database, int port) { Connect(server, user, password, database, port); }
     public static int prt() { return LastError(); }
     public static void prt(string fileName) { LoadReport(fileName); }
     public static void prt(string name, object value) { SetParameter(name, value); }
