@@ -126,6 +126,7 @@ internal sealed partial class AllocationEngine
     public void msv(RepositoryItemComboBox combo) { Bind(combo, Query("SELECT DISTINCT unit FROM item_units ORDER BY unit")); }
     public void FillUnits(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }
     public void FillItems(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }
+    public void FillLookup(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }
     public void LoadItemUnits(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }
     public void LoadItems(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }
     public void Load(RepositoryItemComboBox combo, string itemCode) { msv(combo, itemCode); }

@@ -94,6 +94,7 @@ internal sealed class BalanceCalculator
     }
 
     public int CheckDelete(string refNo, bool showMessages) { return Check(refNo, showMessages); }
+    public int diy(string refNo, bool showMessages) { return Check(refNo, showMessages); }
 
     /// <summary>
     /// -1 while the partner's open balance is within its credit limit (or it has none); 0, after a
