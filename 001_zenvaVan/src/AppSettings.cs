@@ -81,32 +81,24 @@ public static class AppSettings
     public static string bvj = string.Empty;
     public static bool bwz, bxa, bxb, bxc, bxd, bxe, bxg;
 
-    public static bool AddExtraCharge, AllItems, AllWarehouses;
+    public static bool AllItems, AllWarehouses;
     public static bool AllowDiscountFocus, AllowExtraFocus, AllowPriceFocus, AllowQuantityFocus, AllowTaxFocus;
     public static bool AllowShowAllLines;
     public static bool AlwaysFocusDescription, AlwaysFocusDiscount, AlwaysFocusExtra, AlwaysFocusPrice, AlwaysFocusTotal;
     public static string AuditSource = string.Empty, AuditUser = string.Empty;
     public static bool AutoFillFromText, AutoOwnerEnabled, AutoRateEnabled;
-    public static string CashierName = string.Empty, LoginName = string.Empty, UserCode = string.Empty;
     public static int ClosingMonth;
     public static string CurrentWarehouseCode = string.Empty;
-    public static string DefaultAccount = string.Empty, DefaultCategory = string.Empty, DefaultEntity = string.Empty;
+    public static string DefaultCategory = string.Empty;
     public static string DefaultMessage = string.Empty, SpecialMessage = string.Empty;
-    public static string DefaultRateType = string.Empty, DefaultStageCode = string.Empty;
-    public static int DefaultCount, DefaultDueDays, DefaultPaymentDays, DefaultTermDays;
+    public static string DefaultRateType = string.Empty;
     public static double DefaultExchangeRate, DefaultQuantity, DefaultRate;
     public static bool FocusAmountColumn, FocusCategoryColumn, FocusDateColumn, FocusExtraColumn, FocusNameColumn;
     public static bool FocusDiscount, FocusNote, FocusPrice, FocusQuantity, FocusTax, FocusTotal, FocusUnit, FocusUnitPrice;
-    public static bool IncludeInactive, IncludeShipping, IncludeTaxInTotal;
-    public static bool IsAdministrator;
-    public static bool LockByDefault, MultiCurrency, RateLookupEnabled;
-    public static string PriceMode = string.Empty, RecalcMode = string.Empty, ResetOnCustomerChange = string.Empty;
-    public static string ResetQuantityMode = string.Empty, SearchMode = string.Empty;
-    public static bool ShowBatchColumn, ShowCreatedColumn, ShowExtraColumn, ShowGroupColumn, ShowLockColumn;
-    public static bool ShowMarginColumn, ShowModifiedColumn, ShowNoteColumn, ShowProfitColumn, ShowRemarkColumn;
-    public static bool ShowRemarksColumn, ShowTaxColumn;
+    public static bool MultiCurrency, RateLookupEnabled;
+    public static string ResetQuantityMode = string.Empty;
+    public static bool ShowExtraColumn, ShowNoteColumn, ShowTaxColumn;
     public static bool ShowExchangeFields, ShowOptionalFields, ShowPeriodFields, ShowVatFields;
-    public static bool ShowExtraPanel, ShowPicturePanel, ShowTaxPanel, ShowWarningPanel, ShowItemPicture;
     public static string ShiftNumber = string.Empty, StationCode = string.Empty, StoreCode = string.Empty;
     public static bool UseCurrency, UseRateTable, UseSubcategoryLookup;
 
@@ -193,6 +185,41 @@ public static class AppSettings
     public static string DataFolder { get { return crq; } set { crq = value; } }
     public static string DatabaseName { get { return cst; } set { cst = value; } }
     public static int ReportPort { get { return csq; } set { csq = value; } }
+    // Set in the same place of twin forms (same reset step or the same check) as the field they hand on to.
+    public static string SearchMode { get { return ctr; } set { ctr = value; } }
+    public static string PriceMode { get { return cus; } set { cus = value; } }
+    public static string RecalcMode { get { return cus; } set { cus = value; } }
+    public static string ResetOnCustomerChange { get { return cus; } set { cus = value; } }
+    public static bool ShowExtraPanel { get { return cui; } set { cui = value; } }
+    public static bool ShowPicturePanel { get { return cui; } set { cui = value; } }
+    public static bool ShowTaxPanel { get { return cui; } set { cui = value; } }
+    public static bool ShowItemPicture { get { return cui; } set { cui = value; } }
+    public static bool ShowWarningPanel { get { return cui; } set { cui = value; } }
+    public static bool AddExtraCharge { get { return csf; } set { csf = value; } }
+    public static bool IncludeInactive { get { return csf; } set { csf = value; } }
+    public static bool IncludeTaxInTotal { get { return csf; } set { csf = value; } }
+    public static bool IncludeShipping { get { return csf; } set { csf = value; } }
+    public static bool LockByDefault { get { return csf; } set { csf = value; } }
+    public static bool ShowMarginColumn { get { return cuy; } set { cuy = value; } }
+    public static bool ShowLockColumn { get { return cuy; } set { cuy = value; } }
+    public static bool ShowBatchColumn { get { return cuy; } set { cuy = value; } }
+    public static bool ShowModifiedColumn { get { return cuy; } set { cuy = value; } }
+    public static bool ShowRemarkColumn { get { return cuy; } set { cuy = value; } }
+    public static bool ShowProfitColumn { get { return cuz; } set { cuz = value; } }
+    public static bool ShowCreatedColumn { get { return cuz; } set { cuz = value; } }
+    public static bool ShowRemarksColumn { get { return cuz; } set { cuz = value; } }
+    public static bool ShowGroupColumn { get { return cuz; } set { cuz = value; } }
+    public static int DefaultCount { get { return cru; } set { cru = value; } }
+    public static int DefaultTermDays { get { return cru; } set { cru = value; } }
+    public static int DefaultDueDays { get { return cru; } set { cru = value; } }
+    public static int DefaultPaymentDays { get { return cru; } set { cru = value; } }
+    public static string CashierName { get { return crt; } set { crt = value; } }
+    public static string LoginName { get { return crt; } set { crt = value; } }
+    public static string UserCode { get { return crt; } set { crt = value; } }
+    public static string DefaultAccount { get { return crt; } set { crt = value; } }
+    public static string DefaultStageCode { get { return crt; } set { crt = value; } }
+    public static string DefaultEntity { get { return crt; } set { crt = value; } }
+    public static bool IsAdministrator { get { return csg; } set { csg = value; } }
     // ReportGenerator reads the receipt settings in the same order as the receipt printers.
     public static string printToPrinter { get { return ctc; } set { ctc = value; } }
     public static string lang { get { return ctd; } set { ctd = value; } }

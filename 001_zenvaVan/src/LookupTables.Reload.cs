@@ -1,18 +1,33 @@
+using System.Data;
+
 /// <summary>
-/// The refresh ParameterEditorForm runs after saving the parameters: the two settings caches
-/// built at start-up read the stored rows again, so the new values reach AppSettings.
+/// The refresh ParameterEditorForm runs after saving the parameters.
 /// </summary>
 internal sealed partial class LookupTables
 {
+    /// <summary>
+    /// Refills apv with the stored parameters (key to value) of this station's group, AppSettings.crt,
+    /// by the same statement ParameterEditorForm.LoadParameters runs. A failed query leaves apv as
+    /// it was.
+    /// </summary>
     public void aqb()
     {
-        PageCache cache = PageCache.GetInstance();
-        if (cache != null) cache.StartLoad();
+        QueryRunner runner = new QueryRunner(ConnectionSettings.wgc);
+        DataTable table = null;
+        runner.ofu(StringTable.goq(-1823348840));
+        runner.ofu(StringTable.goq(-1823345492), AppSettings.crt);
+        if (runner.ofu(StringTable.goq(-1823348826), ref table) > 0)
+            return;
+        apv.Clear();
+        foreach (DataRow row in table.Rows)
+            apv[ValueConverter.aat(ValueConverter.yqk(row[StringTable.goq(-1823349163)]))] = ValueConverter.aat(ValueConverter.yqk(row[StringTable.goq(-1823345149)]));
     }
 
+    /// <summary>Reads the stored settings into AppSettings again, so saved values take effect.</summary>
     public void yrv()
     {
-        SettingsLoader loader = SettingsLoader.GetInstance();
-        if (loader != null) loader.RunLoad();
+        PageCache cache = PageCache.GetInstance();
+        if (cache != null)
+            cache.StartLoad();
     }
 }
