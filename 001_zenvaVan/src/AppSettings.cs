@@ -6,8 +6,8 @@
  * before any load; text that callers only pass to Convert.ToInt32 starts null, which converts to 0.
  *
  * The program's files call the same setting by two sets of short names (bun.., crs..), one set per
- * group of files; the two sets run in the same order, so each b-name below is the c-name a fixed
- * step further on (e.g. SettingsLoader's bun, bup, bur, bux, buy, buu, buv, buw, buq are PageCache's
+ * group of files; the two sets run in the same order (the c-set has a few extra names), so each
+ * b-name below is the c-name 603 to 609 names further on (e.g. SettingsLoader's bun, bup, bur, bux, buy, buu, buv, buw, buq are PageCache's
  * crs, cru, crw, csc, csd, crz, csa, csb, crv, and the receipt printers read bvx..bwf and ctc..ctl
  * the same way). The b-names therefore hand on to the c-fields. The plain names at the end are other
  * names of the same fields: the code binds them under the same parameter key or in the same place of
