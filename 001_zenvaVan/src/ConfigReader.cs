@@ -20,6 +20,7 @@ internal sealed class ConfigReader
     public string Read(string code) { return kab(code); }
     public string ReadValue(string code) { return kab(code); }
     public string GetValue(string code) { return kab(code); }
+    public string ReadSetting(string code) { return kab(code); }
 
     public string kac(string code) { return binder.GetDescription(code); }
     public string GetItemDescription(string code) { return kac(code); }
