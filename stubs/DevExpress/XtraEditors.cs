@@ -638,7 +638,6 @@ namespace DevExpress.XtraEditors
         {
             int index = SelectedIndex;
             for (int i = 0; i < Panel.Controls.Count; i++) ((RadioButton)Panel.Controls[i]).Checked = i == index;
-            shownIndex = index;
         }
 
         protected override object ReadValue()
@@ -795,7 +794,7 @@ namespace DevExpress.XtraEditors
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Width != 0) FitHeight(); }
     }
 
-    internal static class ButtonImages
+    internal static class ImagePlacement
     {
         /// <summary>Places a button's image as ImageLocation says.</summary>
         internal static void Place(ButtonBase button, ImageLocation location)
@@ -828,11 +827,11 @@ namespace DevExpress.XtraEditors
                 Appearance.ApplyTo(this);
                 TextAlign = Appearance.GetContentAlignment(ContentAlignment.MiddleCenter);
             };
-            ButtonImages.Place(this, imageLocation);
+            ImagePlacement.Place(this, imageLocation);
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ImageLocation ImageLocation { get { return imageLocation; } set { imageLocation = value; ButtonImages.Place(this, value); } }
+        public ImageLocation ImageLocation { get { return imageLocation; } set { imageLocation = value; ImagePlacement.Place(this, value); } }
     }
 
     /// <summary>A toggle button on a CheckBox in button style.</summary>
@@ -843,9 +842,9 @@ namespace DevExpress.XtraEditors
         {
             base.Appearance = System.Windows.Forms.Appearance.Button;
             TextAlign = ContentAlignment.MiddleCenter;
-            ButtonImages.Place(this, imageLocation);
+            ImagePlacement.Place(this, imageLocation);
         }
-        public ImageLocation ImageLocation { get { return imageLocation; } set { imageLocation = value; ButtonImages.Place(this, value); } }
+        public ImageLocation ImageLocation { get { return imageLocation; } set { imageLocation = value; ImagePlacement.Place(this, value); } }
     }
 
     /// <summary>A panel on Panel with a DevExpress border setting.</summary>
