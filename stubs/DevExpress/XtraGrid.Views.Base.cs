@@ -56,6 +56,7 @@ namespace DevExpress.XtraGrid.Views.Base
         GridColumn lastColumn;
         bool updating, rebuildPending, hasParsedValue;
         object parsedValue;
+        CellEditor cellEditor;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
@@ -169,7 +170,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h);
         }
 
-        public void RefreshData() => Rebuild();
+        public void RefreshData() => RequestRebuild();
 
         /// <summary>Shows the error on the focused row's cell of the column (on the row if null).</summary>
         public void SetColumnError(GridColumn column, string errorText)
@@ -211,8 +212,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void ColumnChanged(GridColumn c)
         {
             if (Initializing || GridControl == null || updating) return;
-            if (c?.Column != null && c.Column.Name == c.FieldName
-                && (c.ColumnEdit is RepositoryItemCheckEdit) == (c.Column is DataGridViewCheckBoxColumn))
+            if (c?.Column != null && c.Column.Name == c.FieldName && c.Column.CellTemplate.GetType() == NewCell(c).GetType())
                 Apply(c);
             else
                 SyncColumns();
@@ -233,8 +233,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Clear();
                 foreach (GridColumn c in Columns.OrderBy(c => c.Visible && c.VisibleIndex >= 0 ? c.VisibleIndex : int.MaxValue))
                 {
-                    DataGridViewColumn d = c.ColumnEdit is RepositoryItemCheckEdit
-                        ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    var d = new DataGridViewColumn(NewCell(c));
                     d.Name = c.FieldName;
                     d.Tag = c;
                     if (data != null && data.Table.Columns.Contains(c.FieldName)) d.ValueType = data.Table.Columns[c.FieldName].DataType;
@@ -246,6 +245,13 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { updating = false; }
             Rebuild();
         }
+
+        static DataGridViewCell NewCell(GridColumn c) =>
+            c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxCell() : (DataGridViewCell)new DataGridViewTextBoxCell();
+
+        /// <summary>Cells edited with the repository item's own editor (see XtraGrid.CellEditor.cs).</summary>
+        static bool UsesItemEditor(GridColumn c) =>
+            c.ColumnEdit != null && !(c.ColumnEdit is RepositoryItemCheckEdit) && c.ColumnEdit.GetType() != typeof(RepositoryItemTextEdit);
 
         static void Apply(GridColumn c)
         {
@@ -320,6 +326,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void Attach(GridControl g)
         {
+            cellEditor = new CellEditor(this, g);
             SetData(g.DataSource);
             ApplyOptions();
             g.CurrentCellChanged += (s, e) => { if (!updating) OnCurrentCellChanged(); };
@@ -334,8 +341,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     modifiedRow = e.RowIndex;
                     OnNewRow(h);
                 }
-                if (ColumnOf(e.ColumnIndex) != null) OnBeginEdit(h, ColumnOf(e.ColumnIndex));
+                GridColumn c = ColumnOf(e.ColumnIndex);
+                if (c == null) return;
+                OnBeginEdit(h, c);
+                if (!UsesItemEditor(c)) return;
+                e.Cancel = true;
+                cellEditor.Open(e.RowIndex, c, GetRowCellValue(h, c));
             };
+            g.Scroll += (s, e) => cellEditor.Close(true);
             g.EditingControlShowing += (s, e) =>
             {
                 e.Control.TextChanged -= OnEditorTextChanged;
@@ -347,15 +360,9 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.CellValidating += (s, e) =>
             {
-                if (!g.IsCurrentCellInEditMode || ValidatingEditor == null
-                    || Equals(Convert.ToString(e.FormattedValue), Convert.ToString(g.CurrentCell.FormattedValue))) return;
-                var a = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
-                ValidatingEditor(this, a);
-                if (!a.Valid)
-                {
-                    e.Cancel = true;
-                    g.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = a.ErrorText;
-                }
+                if (!g.IsCurrentCellInEditMode || Equals(Convert.ToString(e.FormattedValue), Convert.ToString(g.CurrentCell.FormattedValue))) return;
+                var a = Validate(e.RowIndex, e.ColumnIndex, e.FormattedValue);
+                if (!a.Valid) e.Cancel = true;
                 else if (!Equals(a.Value, e.FormattedValue)) { parsedValue = a.Value; hasParsedValue = true; }
             };
             g.CellParsing += (s, e) =>
@@ -375,19 +382,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValueChanged += (s, e) =>
             {
                 GridColumn c = ColumnOf(e.ColumnIndex);
-                if (updating || e.RowIndex < 0 || c == null) return;
-                int h = ToHandle(e.RowIndex);
-                if (h == GridControl.NewItemRowHandle && newRow == null) newRow = data.Table.NewRow();
-                DataRow row = RowOf(h);
-                object value = g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                if (row != null && row.Table.Columns.Contains(c.FieldName))
-                {
-                    updating = true;
-                    try { row[c.FieldName] = value ?? DBNull.Value; }
-                    finally { updating = false; }
-                }
-                modifiedRow = e.RowIndex;
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, value));
+                if (!updating && e.RowIndex >= 0 && c != null) WriteCell(e.RowIndex, c, g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             };
             g.Leave += (s, e) =>
             {
@@ -396,6 +391,43 @@ namespace DevExpress.XtraGrid.Views.Base
                 EndRow(g.CurrentCell.RowIndex);
             };
             g.CellFormatting += (s, e) => OnFormatting(e);
+        }
+
+        BaseContainerValidateEditorEventArgs Validate(int rowIndex, int columnIndex, object value)
+        {
+            var a = new BaseContainerValidateEditorEventArgs(value);
+            ValidatingEditor?.Invoke(this, a);
+            GridControl.Rows[rowIndex].Cells[columnIndex].ErrorText = a.Valid ? "" : a.ErrorText;
+            return a;
+        }
+
+        /// <summary>Posts the value of an item's editor to the cell; false if ValidatingEditor refused it.</summary>
+        internal bool PostEditor(int rowIndex, GridColumn c, object value)
+        {
+            if (rowIndex >= GridControl.Rows.Count || c.Column == null) return true;
+            object old = GetRowCellValue(ToHandle(rowIndex), c);
+            if (Equals(value, old is DBNull ? null : old)) return true;
+            var a = Validate(rowIndex, c.Column.Index, value);
+            if (a.Valid) WriteCell(rowIndex, c, a.Value);
+            return a.Valid;
+        }
+
+        /// <summary>Writes an edited cell to its data row (a new item row gets its row made) and
+        /// raises CellValueChanged.</summary>
+        void WriteCell(int index, GridColumn c, object value)
+        {
+            int h = ToHandle(index);
+            if (h == GridControl.NewItemRowHandle && newRow == null) newRow = data.Table.NewRow();
+            DataRow row = RowOf(h);
+            if (row != null && row.Table.Columns.Contains(c.FieldName))
+            {
+                updating = true;
+                try { row[c.FieldName] = value ?? DBNull.Value; }
+                finally { updating = false; }
+                FillRow(index);
+            }
+            modifiedRow = index;
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, value));
         }
 
         /// <summary>On leaving a changed row, validates it; if refused, goes back to it.</summary>
@@ -415,8 +447,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorTextChanged(object sender, EventArgs e)
         {
-            if (GridControl.EditingControl == sender && FocusedColumn != null)
-                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(FocusedRowHandle, FocusedColumn, ((Control)sender).Text));
+            if (GridControl.EditingControl == sender) OnEditorValueChanging(((Control)sender).Text);
+        }
+
+        internal void OnEditorValueChanging(object value)
+        {
+            if (FocusedColumn != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(FocusedRowHandle, FocusedColumn, value));
         }
 
         /// <summary>Validates the changed row being left and posts it (adds a new row to its table);
