@@ -38,6 +38,8 @@ namespace DevExpress.XtraEditors
 
         protected BaseEdit()
         {
+            // Only the inner control takes focus and tab stops; focusing the editor focuses it.
+            SetStyle(ControlStyles.Selectable, false);
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
             inner = CreateInner();
@@ -137,6 +139,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Applies the settings of Properties to the inner control.</summary>
         protected internal virtual void ApplyProperties()
         {
+            inner.ResetForeColor();
             properties.Appearance.ApplyTo(inner);
             if (properties.ReadOnly) properties.AppearanceReadOnly.ApplyTo(inner);
             if (!Enabled) properties.AppearanceDisabled.ApplyTo(inner);
@@ -370,7 +373,7 @@ namespace DevExpress.XtraEditors
             box.SelectedIndexChanged += (s, e) => OnInnerValueChanged();
             box.TextChanged += (s, e) => OnInnerValueChanged();
             // Rows added to the data source after it was set show up when the list opens.
-            box.DropDown += (s, e) => RunUpdate(() => { LoadRows(); ShowValueCore(EditValue); });
+            box.DropDown += (s, e) => ShowValue();
             box.KeyPress += (s, e) => { if (Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard) e.Handled = true; };
             return box;
         }
@@ -400,6 +403,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValueCore(object value)
         {
+            LoadRows();
             int index = IndexOfValue(value);
             Box.SelectedIndex = index;
             if (index < 0) Box.Text = value == null || value is DBNull ? Properties.NullText : Convert.ToString(value, CultureInfo.CurrentCulture);
@@ -416,7 +420,7 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             Properties.Appearance.ApplyTo(Box);
-            RunUpdate(() => { LoadRows(); ShowValueCore(EditValue); });
+            RunUpdate(() => ShowValueCore(EditValue));
         }
     }
 
