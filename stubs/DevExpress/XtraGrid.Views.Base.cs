@@ -461,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (index != modifiedRow || index < 0) return true;
             int h = ToHandle(index);
-            var a = new ValidateRowEventArgs(h, RowOf(h));
+            var a = new ValidateRowEventArgs(h);
             ValidateRow?.Invoke(this, a);
             if (!a.Valid)
             {
@@ -481,7 +481,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 RequestRebuild();
                 for (int i = 0; i < DataCount; i++) if (data[i].Row == row) h = i;
             }
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(h, row));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(h));
             return true;
         }
 
@@ -491,15 +491,13 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = FocusedColumn;
             if (h != lastRowHandle)
             {
-                int prev = lastRowHandle;
                 lastRowHandle = h;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(h));
             }
             if (c != lastColumn)
             {
-                GridColumn prev = lastColumn;
                 lastColumn = c;
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, c));
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(c));
             }
         }
 
@@ -547,28 +545,25 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
+        public FocusedColumnChangedEventArgs(GridColumn focusedColumn) { FocusedColumn = focusedColumn; }
         public GridColumn FocusedColumn { get; }
     }
 
     public class RowObjectEventArgs : EventArgs
     {
-        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public RowObjectEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public object Row { get; }
     }
 
     public class ValidateRowEventArgs : RowObjectEventArgs
     {
-        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        public ValidateRowEventArgs(int rowHandle) : base(rowHandle) { }
         public bool Valid { get; set; } = true;
         public string ErrorText { get; set; } = "";
     }

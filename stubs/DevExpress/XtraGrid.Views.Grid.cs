@@ -5,7 +5,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -62,7 +61,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnBeginEdit(int rowHandle, GridColumn column)
         {
             if (column != null)
-                CustomRowCellEdit?.Invoke(this, new CustomRowCellEditEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), column.ColumnEdit));
+                CustomRowCellEdit?.Invoke(this, new CustomRowCellEditEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
         }
 
         internal override void OnCustomDraw(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
@@ -120,12 +119,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class CustomRowCellEditEventArgs : EventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, object cellValue, RepositoryItem repositoryItem)
-        { RowHandle = rowHandle; Column = column; CellValue = cellValue; RepositoryItem = repositoryItem; }
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object CellValue { get; }
-        public RepositoryItem RepositoryItem { get; set; }
     }
 
     public class PopupMenuShowingEventArgs : EventArgs
