@@ -204,9 +204,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (updating) return;
-            if (e.ListChangedType == ListChangedType.ItemChanged) FillRow(e.NewIndex);
-            else RequestRebuild();
+            if (e.ListChangedType != ListChangedType.ItemChanged) RequestRebuild();
+            else if (!updating) FillRow(e.NewIndex);
         }
 
         internal void ColumnChanged(GridColumn c)
@@ -282,7 +281,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int r = g.CurrentCell?.RowIndex ?? -1, c = g.CurrentCell?.ColumnIndex ?? -1;
                 g.Rows.Clear();
-                int n = DataCount + (NewItemIndex >= 0 ? 1 : 0);
+                int n = g.Columns.Count == 0 ? 0 : DataCount + (NewItemIndex >= 0 ? 1 : 0);
                 for (int i = 0; i < n; i++) g.Rows.Add(Values(i));
                 if (r >= n) r = n - 1;
                 if (r >= 0 && c >= 0 && g.Columns[c].Visible) g.CurrentCell = g.Rows[r].Cells[c];
@@ -331,7 +330,12 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplyOptions();
             g.CurrentCellChanged += (s, e) => { if (!updating) OnCurrentCellChanged(); };
             g.SelectionChanged += (s, e) => { if (!updating) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); };
-            g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            g.KeyDown += (s, e) =>
+            {
+                KeyDown?.Invoke(this, e);
+                // Escape drops the row being added.
+                if (e.KeyCode == Keys.Escape && !g.IsCurrentCellInEditMode && FocusedRowHandle == GridControl.NewItemRowHandle) DeleteRow(FocusedRowHandle);
+            };
             g.CellBeginEdit += (s, e) =>
             {
                 int h = ToHandle(e.RowIndex);
