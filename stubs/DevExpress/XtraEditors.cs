@@ -155,6 +155,8 @@ namespace DevExpress.XtraEditors
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); ApplyProperties(); }
         protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); inner.BackColor = BackColor; }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); inner.Focus(); }
+        /// <summary>Focuses the inner control directly, so that Enter fires once.</summary>
+        public new bool Focus() { return inner.Focus(); }
 
         protected virtual BaseAccessible CreateAccessibleInstance() { return null; }
 
