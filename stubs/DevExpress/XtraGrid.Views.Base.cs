@@ -4,8 +4,9 @@
 // plus, when the view shows a new item row, an empty last row for adding. Row handles are the row
 // indexes; the new item row has a negative handle. A cell edit is written to the DataRow at once;
 // a row being added is a detached DataRow that is added to its table when the row is left and
-// ValidateRow accepts it. Events are raised from the DataGridView's own events. Not done: sorting,
-// grouping, filtering, and in-cell editors other than a text box (a check box for CheckEdit).
+// ValidateRow accepts it; Escape drops it (edits of other rows are not undone). Events are raised
+// from the DataGridView's own events. Not done: sorting, grouping, filtering. (The DataGridView is
+// not data-bound because Mono's bound new row and row validation do not work.)
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -262,7 +263,7 @@ namespace DevExpress.XtraGrid.Views.Base
             d.SortMode = DataGridViewColumnSortMode.NotSortable;
         }
 
-        void RequestRebuild()
+        internal void RequestRebuild()
         {
             if (rebuildPending) return;
             if (GridControl == null || !GridControl.IsHandleCreated) { Rebuild(); return; }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
-            OptionsView = new GridOptionsView { Changed = () => { if (GridControl != null && GridControl.Rows.Count != RowCount + (ShowNewItemRow ? 1 : 0)) Rebuild(); } };
+            OptionsView = new GridOptionsView { Changed = RequestRebuild };
             OptionsSelection = new GridOptionsSelection { Changed = ApplyOptions };
             OptionsNavigation = new GridOptionsNavigation { Changed = ApplyOptions };
         }
