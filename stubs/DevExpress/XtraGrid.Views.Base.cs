@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraGrid.Views.Base, built on Windows Forms. A ColumnView works on the
 // DataGridView of its GridControl, which it fills itself (unbound): a DataGridViewColumn per
-// visible GridColumn and a row per row of the DataSource (a DataTable's DefaultView or a DataView),
+// GridColumn (shown if Visible) and a row per row of the DataSource (a DataTable's DefaultView or a DataView),
 // plus, when the view shows a new item row, an empty last row for adding. Row handles are the row
 // indexes; the new item row has a negative handle. A cell edit is written to the DataRow at once;
 // a row being added is a detached DataRow that is added to its table when the row is left and
