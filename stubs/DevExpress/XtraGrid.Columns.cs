@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn()
         {
             OptionsColumn = new OptionsColumn { Changed = Changed };
+            AppearanceHeader.Changed += (s, e) => Changed();
         }
 
         public string Name { get; set; }

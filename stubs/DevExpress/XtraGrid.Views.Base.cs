@@ -261,7 +261,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (c.Width > 0) d.Width = c.Width;
             d.ReadOnly = c.IsReadOnly;
             d.SortMode = DataGridViewColumnSortMode.NotSortable;
+            if (c.AppearanceHeader.Options.UseTextOptions) d.HeaderCell.Style.Alignment = Align(c.AppearanceHeader.TextOptions.HAlignment);
         }
+
+        static DataGridViewContentAlignment Align(HorzAlignment a) =>
+            a == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+            : a == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
 
         internal void RequestRebuild()
         {
@@ -519,9 +524,7 @@ namespace DevExpress.XtraGrid.Views.Base
             AppearanceObject ap = c.AppearanceCell;
             if (ap.Options.UseBackColor) e.CellStyle.BackColor = ap.BackColor;
             if (ap.Options.UseForeColor) e.CellStyle.ForeColor = ap.ForeColor;
-            if (ap.Options.UseTextOptions && ap.TextOptions.HAlignment != HorzAlignment.Default)
-                e.CellStyle.Alignment = ap.TextOptions.HAlignment == HorzAlignment.Near ? DataGridViewContentAlignment.MiddleLeft
-                    : ap.TextOptions.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleRight;
+            if (ap.Options.UseTextOptions && ap.TextOptions.HAlignment != HorzAlignment.Default) e.CellStyle.Alignment = Align(ap.TextOptions.HAlignment);
             if (a.Appearance.BackColor != Color.Empty) e.CellStyle.BackColor = a.Appearance.BackColor;
             if (a.Appearance.ForeColor != Color.Empty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
             if (e.Value is bool) return;
