@@ -202,15 +202,21 @@ namespace DevExpress.XtraEditors
             };
             box.KeyDown += (s, e) =>
             {
-                if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
-                {
-                    var spin = new SpinEventArgs(e.KeyCode == Keys.Up);
-                    OnSpin(spin);
-                    e.Handled = spin.Handled;
-                }
+                if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) e.Handled = SpinBy(e.KeyCode == Keys.Up);
             };
-            box.MouseWheel += (s, e) => OnSpin(new SpinEventArgs(e.Delta > 0));
+            box.MouseWheel += (s, e) => SpinBy(e.Delta > 0);
             return box;
+        }
+
+        /// <summary>Raises Spin; unless a handler sets Handled, a numeric mask steps the number by one.</summary>
+        private bool SpinBy(bool up)
+        {
+            var e = new SpinEventArgs(up);
+            OnSpin(e);
+            if (e.Handled || Properties.ReadOnly || Properties.Mask.MaskType != MaskType.Numeric) return e.Handled;
+            decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal value);
+            EditValue = value + (up ? 1m : -1m);
+            return true;
         }
 
         /// <summary>Raised when the value is spun with the up/down keys or the mouse wheel; Handled stops the spin.</summary>
