@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Drawing;
 
-public sealed class ResultDialog2 : DevExpress.XtraEditors.XtraForm
+public class ResultDialog2 : DevExpress.XtraEditors.XtraForm
 {
     public string contentText;
     public string titleText;

@@ -1,0 +1,8 @@
+/// <summary>
+/// The open list window that RecordEditForm4 refreshes after a save, found by its Name among the open
+/// forms. No form of the first commit carries that name, so nothing implements it yet.
+/// </summary>
+public interface ListForm3
+{
+    void psa();
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The open list window that StockEntryForm (anr) or EntryEditForm2 (RefreshList) refreshes after a save, found by its Name among the open
+/// forms. No form of the first commit carries that name, so nothing implements it yet.
+/// </summary>
+public interface ListForm4
+{
+    void anr();
+    void RefreshList();
+}
