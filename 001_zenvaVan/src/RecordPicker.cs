@@ -33,7 +33,9 @@ public sealed class RecordPicker : PickerForm
 
     public int wau()
     {
-        return ShowDialog() == DialogResult.OK && rows.Rows.Count > 0 ? 1 : 0;
+        DialogResult result = ShowDialog();
+        BindingContext[rows].EndCurrentEdit();
+        return result == DialogResult.OK && rows.Rows.Count > 0 ? 1 : 0;
     }
 
     public DataTable jhy() { return rows; }
