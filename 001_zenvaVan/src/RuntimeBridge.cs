@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-internal sealed class RuntimeBridge
+internal sealed partial class RuntimeBridge
 {
     /// <summary>
     /// 实例缓存

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 
-internal sealed class RuntimeBridge
+internal sealed partial class RuntimeBridge
 {
                 private byte[] keyBytes;
 
