@@ -78,6 +78,7 @@ public sealed class DataAccess
     public void AddParameter(string name, object value) { this.uf(name, value); }
     public void AddCommandParam(string name, object value) { this.uf(name, value); }
     public void AddSql(string name, object value) { this.uf(name, value); }
+    public void Prepare(string name, object value) { this.uf(name, value); }
     public void Query(string name, object value) { this.uf(name, value); }
     public void AppendInputParameter(string name, object value) { this.uf(name, value); }
 
@@ -131,6 +132,7 @@ public sealed class DataAccess
     public int Fill(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int FillTable(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int Query(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
+    public int Prepare(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int ExecuteSQLAdaptor(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int ExecuteNonQuery(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
 
@@ -144,6 +146,7 @@ public sealed class DataAccess
 
     public int CheckExists(string table, string column, object value) { return this.uf(table, column, value); }
     public int CountExisting(string table, string column, object value) { return this.uf(table, column, value); }
+    public int CountMatches(string table, string column, object value) { return this.uf(table, column, value); }
     public int CountRows(string table, string column, object value) { return this.uf(table, column, value); }
     public int RecordExists(string table, string column, object value) { return this.uf(table, column, value); }
     public int Prepare(string table, string column, object value) { return this.uf(table, column, value); }

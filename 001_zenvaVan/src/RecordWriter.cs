@@ -35,8 +35,14 @@ public sealed class RecordWriter
 
     public void dly(BatchKind kind, string table)
     {
+        this.Begin(KindOf(kind.ToString()), table);
+    }
+
+    /// <summary>Starts a statement of kind 'I', 'U', 'D', 'Q' (command text) or 'P' (stored procedure).</summary>
+    internal void Begin(char kind, string table)
+    {
         this.current = new Statement();
-        this.current.Kind = KindOf(kind.ToString());
+        this.current.Kind = kind;
         this.current.Table = table;
     }
 
@@ -46,7 +52,7 @@ public sealed class RecordWriter
     public void BeginRecord(global::BatchKind kind, string table) { this.dly((BatchKind)Enum.Parse(typeof(BatchKind), kind.ToString()), table); }
     public void BeginStatement(BatchKind kind, string table) { this.dly(kind, table); }
 
-    /// <summary>The command text of a Query statement.</summary>
+    /// <summary>The command text of a Query statement (the procedure's name for a procedure).</summary>
     public void dly(string sql)
     {
         this.current.Text = sql;
@@ -54,7 +60,7 @@ public sealed class RecordWriter
 
     public void dlz(string name, object value)
     {
-        if (this.current.Kind == 'Q')
+        if (this.current.Kind == 'Q' || this.current.Kind == 'P')
             this.current.Bound.Add(new KeyValuePair<string, object>(name, value));
         else
             this.current.Values.Add(new KeyValuePair<string, object>(name, value));
@@ -109,7 +115,9 @@ public sealed class RecordWriter
                         {
                             foreach (KeyValuePair<string, object> pair in statement.Bound)
                                 command.Parameters.AddWithValue(pair.Key, pair.Value ?? DBNull.Value);
-                            if (statement.Kind != 'Q')
+                            if (statement.Kind == 'P')
+                                command.CommandType = System.Data.CommandType.StoredProcedure;
+                            else if (statement.Kind != 'Q')
                                 command.CommandText = DataAccess.Statement(statement.Kind, statement.Table, statement.Values, statement.Conditions, command.Parameters);
                             command.ExecuteNonQuery();
                         }

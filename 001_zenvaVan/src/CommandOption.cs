@@ -1,0 +1,8 @@
+/*
+ * Kinds of statement QueryRunner.BeginCommand starts.
+ */
+public enum CommandOption
+{
+    Insert,
+    Update
+}

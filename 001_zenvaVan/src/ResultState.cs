@@ -1,0 +1,8 @@
+/*
+ * Which statement SqliteCommandRunner builds for a row.
+ */
+public enum ResultState
+{
+    InsertCommand,
+    UpdateCommand
+}
