@@ -1,0 +1,19 @@
+/*
+ * Builds the data set of one report layout (ImagePickerForm). Its queries and table names are not in
+ * the program's files, so dav() cannot be written from them: it throws NotSupportedException
+ * naming the class, and that layout cannot be printed.
+ */
+using System;
+using System.Data;
+
+public sealed class DetailLoader
+{
+    public DetailLoader(string key)
+    {
+    }
+
+    public DataSet dav()
+    {
+        throw new NotSupportedException("DetailLoader: the queries of this report layout are not in the program's files");
+    }
+}
