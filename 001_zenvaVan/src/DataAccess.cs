@@ -72,7 +72,7 @@ public sealed class DataAccess
 
     public void uf(string name, object value)
     {
-        this.parameters.Add(new NpgsqlParameter(name, value ?? DBNull.Value));
+        this.parameters.Add(Parameter(name, value));
     }
 
     public void AddParameter(string name, object value) { this.uf(name, value); }
@@ -201,7 +201,7 @@ public sealed class DataAccess
     {
         string name = "@w" + this.parameters.Count;
         this.conditions.Append(Condition(column, parameter, name)).Append(' ').Append(joiner).Append(' ');
-        this.parameters.Add(new NpgsqlParameter(name, value ?? DBNull.Value));
+        this.parameters.Add(Parameter(name, value));
     }
 
     public void AddCondition(string column, string parameter, object value, string joiner) { this.uf(column, parameter, value, joiner); }
@@ -275,7 +275,7 @@ public sealed class DataAccess
         foreach (KeyValuePair<string, object> pair in columns)
         {
             string name = "@v" + bound.Count;
-            bound.Add(new NpgsqlParameter(name, pair.Value ?? DBNull.Value));
+            bound.Add(Parameter(name, pair.Value));
             names.Add(Name(pair.Key));
             settings.Add(Name(pair.Key) + " = " + name);
         }
@@ -302,6 +302,19 @@ public sealed class DataAccess
         if (comparison != "like" && comparison.Trim('=', '<', '>', '!').Length > 0)
             comparison = "=";
         return Name(column) + " " + comparison + " " + name;
+    }
+
+    /// <summary>
+    /// A parameter for value (null as DBNull). Text goes with no type of its own, so the database
+    /// reads it as the type of the column it is written to or compared with, as text typed into an
+    /// editor is meant.
+    /// </summary>
+    internal static NpgsqlParameter Parameter(string name, object value)
+    {
+        NpgsqlParameter parameter = new NpgsqlParameter(name, value ?? DBNull.Value);
+        if (value is string)
+            parameter.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Unknown;
+        return parameter;
     }
 
     /// <summary>A plain name stays as written; one with other characters (a space) is quoted.</summary>

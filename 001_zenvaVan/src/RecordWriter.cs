@@ -114,7 +114,7 @@ public sealed class RecordWriter
                         using (NpgsqlCommand command = new NpgsqlCommand(statement.Text, connection, transaction))
                         {
                             foreach (KeyValuePair<string, object> pair in statement.Bound)
-                                command.Parameters.AddWithValue(pair.Key, pair.Value ?? DBNull.Value);
+                                command.Parameters.Add(DataAccess.Parameter(pair.Key, pair.Value));
                             if (statement.Kind == 'P')
                                 command.CommandType = System.Data.CommandType.StoredProcedure;
                             else if (statement.Kind != 'Q')

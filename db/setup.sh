@@ -1,0 +1,15 @@
+#!/bin/bash
+# Creates the program's database on the local PostgreSQL server (already started) and loads
+# db/schema.sql. It matches ConnectionSettings: 127.0.0.1:5432, database, user and password
+# zenvavan. Safe to run again.
+set -e
+cd "$(dirname "$0")"
+as_postgres() { if [ "$(id -un)" = postgres ]; then "$@"; else su postgres -c "$(printf '%q ' "$@")"; fi; }
+as_postgres psql -v ON_ERROR_STOP=1 -q -c "do \$\$ begin
+  if not exists (select from pg_roles where rolname = 'zenvavan') then
+    create role zenvavan login password 'zenvavan';
+  end if; end \$\$;"
+if [ -z "$(as_postgres psql -tAc "select 1 from pg_database where datname = 'zenvavan'")" ]; then
+  as_postgres createdb -O zenvavan zenvavan
+fi
+PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=zenvavan psql -h 127.0.0.1 -p 5432 -U zenvavan -d zenvavan -v ON_ERROR_STOP=1 -q -f schema.sql
