@@ -136,12 +136,19 @@ public sealed class DataAccess
     public int ExecuteSQLAdaptor(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int ExecuteNonQuery(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
 
-    /// <summary>Returns 1 when a row of table has column equal to value, 0 when none has.</summary>
+    /// <summary>Returns 1 when a row of table has column equal to value, 0 when none has, -1 when the database cannot tell.</summary>
     public int uf(string table, string column, object value)
     {
         this.uf("select count(*) from " + table + " where " + column + " = @value");
         this.uf("@value", value);
-        return Convert.ToInt64(this.Scalar()) > 0 ? 1 : 0;
+        try
+        {
+            return Convert.ToInt64(this.Scalar()) > 0 ? 1 : 0;
+        }
+        catch (Exception)
+        {
+            return -1;
+        }
     }
 
     public int CheckExists(string table, string column, object value) { return this.uf(table, column, value); }
@@ -216,17 +223,18 @@ public sealed class DataAccess
     /// </summary>
     public int uh()
     {
-        using (NpgsqlConnection connection = new NpgsqlConnection(this.settings.GetConnectionString()))
-        using (NpgsqlCommand command = this.CreateCommand(connection))
+        NpgsqlCommand command = null;
+        try
         {
-            try
+            using (NpgsqlConnection connection = new NpgsqlConnection(this.settings.GetConnectionString()))
+            using (command = this.CreateCommand(connection))
             {
                 command.ExecuteNonQuery();
             }
-            catch (Exception ex)
-            {
-                throw new CommandException(ex.Message, command.CommandText, ex);
-            }
+        }
+        catch (Exception ex)
+        {
+            throw new CommandException(ex.Message, command != null ? command.CommandText : this.commandText, ex);
         }
         return 0;
     }
@@ -271,22 +279,19 @@ public sealed class DataAccess
     internal static string Statement(char kind, string table, List<KeyValuePair<string, object>> columns, string conditions, NpgsqlParameterCollection bound)
     {
         List<string> names = new List<string>();
+        List<string> placeholders = new List<string>();
         List<string> settings = new List<string>();
         foreach (KeyValuePair<string, object> pair in columns)
         {
             string name = "@v" + bound.Count;
             bound.Add(Parameter(name, pair.Value));
             names.Add(Name(pair.Key));
+            placeholders.Add(name);
             settings.Add(Name(pair.Key) + " = " + name);
         }
         string where = conditions.Trim().Length > 0 ? " where " + conditions : string.Empty;
         if (kind == 'I')
-        {
-            List<string> placeholders = new List<string>();
-            foreach (string setting in settings)
-                placeholders.Add(setting.Substring(setting.LastIndexOf(' ') + 1));
             return "insert into " + Name(table) + " (" + string.Join(", ", names) + ") values (" + string.Join(", ", placeholders) + ")";
-        }
         if (kind == 'U')
             return "update " + Name(table) + " set " + string.Join(", ", settings) + where;
         return "delete from " + Name(table) + where;

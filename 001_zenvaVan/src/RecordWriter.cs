@@ -102,12 +102,12 @@ public sealed class RecordWriter
     public int dly(out string error)
     {
         error = string.Empty;
-        using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionSettings.MainConnectionString.GetConnectionString()))
+        try
         {
-            connection.Open();
-            using (NpgsqlTransaction transaction = connection.BeginTransaction())
+            using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionSettings.MainConnectionString.GetConnectionString()))
             {
-                try
+                connection.Open();
+                using (NpgsqlTransaction transaction = connection.BeginTransaction())
                 {
                     foreach (Statement statement in this.statements)
                     {
@@ -123,16 +123,17 @@ public sealed class RecordWriter
                         }
                     }
                     transaction.Commit();
-                    this.statements.Clear();
-                    return 0;
-                }
-                catch (PostgresException ex)
-                {
-                    transaction.Rollback();
-                    error = ex.Message;
-                    return ex.SqlState == "23505" ? -2 : -1;
                 }
             }
+            this.statements.Clear();
+            return 0;
+        }
+        catch (Exception ex)
+        {
+            // A transaction left without its commit is rolled back as it is disposed.
+            error = ex.Message;
+            PostgresException refused = ex as PostgresException;
+            return refused != null && refused.SqlState == "23505" ? -2 : -1;
         }
     }
 
