@@ -128,6 +128,6 @@ public class DataTests
         this.dataAccess.uf(DataAccess.CallKind.Insert, "pos_o_sales_return_master");
         this.dataAccess.ug("no_such_column", 1);
         CommandException refused = Assert.Throws<CommandException>(() => this.dataAccess.uh());
-        Assert.Contains("insert into pos_o_sales_return_master", refused.vll());
+        Assert.Equal("42703", refused.vll());
     }
 }

@@ -1,19 +1,20 @@
 /*
- * Thrown by DataAccess when the database refuses a command; vll gives the command's text.
+ * Thrown by DataAccess when the database refuses a command; vll gives the database's error code
+ * (SQLSTATE, empty when the server was not reached).
  */
 using System;
 
 public sealed class CommandException : DataAccessException
 {
-    private readonly string commandText;
+    private readonly string code;
 
-    public CommandException(string message, string commandText, Exception inner) : base(message, inner)
+    public CommandException(string message, string code, Exception inner) : base(message, inner)
     {
-        this.commandText = commandText;
+        this.code = code;
     }
 
     public string vll()
     {
-        return this.commandText;
+        return this.code;
     }
 }

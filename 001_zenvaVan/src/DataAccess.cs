@@ -223,18 +223,18 @@ public sealed class DataAccess
     /// </summary>
     public int uh()
     {
-        NpgsqlCommand command = null;
         try
         {
             using (NpgsqlConnection connection = new NpgsqlConnection(this.settings.GetConnectionString()))
-            using (command = this.CreateCommand(connection))
+            using (NpgsqlCommand command = this.CreateCommand(connection))
             {
                 command.ExecuteNonQuery();
             }
         }
         catch (Exception ex)
         {
-            throw new CommandException(ex.Message, command != null ? command.CommandText : this.commandText, ex);
+            PostgresException refused = ex as PostgresException;
+            throw new CommandException(ex.Message, refused != null ? refused.SqlState : string.Empty, ex);
         }
         return 0;
     }
