@@ -322,9 +322,11 @@ public sealed class DataAccess
         return parameter;
     }
 
-    /// <summary>A plain name stays as written; one with other characters (a space) is quoted.</summary>
+    /// <summary>A plain name stays as written; one with other characters (a space) or a leading digit is quoted.</summary>
     internal static string Name(string name)
     {
+        if (name.Length > 0 && char.IsDigit(name[0]))
+            return "\"" + name + "\"";
         foreach (char c in name)
         {
             if (!char.IsLetterOrDigit(c) && c != '_' && c != '.')
