@@ -1,9 +1,12 @@
 #!/bin/bash
-# Creates the program's database on the local PostgreSQL server (already started) and loads
+# Starts the local PostgreSQL cluster if it is down, creates the program's database and loads
 # db/schema.sql. It matches ConnectionSettings: 127.0.0.1:5432, database, user and password
 # zenvavan. Safe to run again.
 set -e
 cd "$(dirname "$0")"
+pg_lsclusters -h | while read -r version cluster port status rest; do
+  [ "$status" = online ] || pg_ctlcluster "$version" "$cluster" start
+done
 as_postgres() { if [ "$(id -un)" = postgres ]; then "$@"; else su postgres -c "$(printf '%q ' "$@")"; fi; }
 as_postgres psql -v ON_ERROR_STOP=1 -q -c "do \$\$ begin
   if not exists (select from pg_roles where rolname = 'zenvavan') then
