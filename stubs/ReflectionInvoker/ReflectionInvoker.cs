@@ -7,7 +7,7 @@
 using System;
 using System.IO;
 
-internal sealed class ReflectionInvoker
+internal class ReflectionInvoker
 {
     private readonly ItemRegistry registry;
 
@@ -28,10 +28,22 @@ internal sealed class ReflectionInvoker
 
     public void InvokeVoid(Stream resource, string key, object[] args) { throw Hidden(key); }
 
+    public object rd(Stream resource, string key, object[] args) { throw Hidden(key); }
+
     public object Execute(Stream resource, string key, object[] args) { throw Hidden(key); }
 
     private static NotSupportedException Hidden(string key)
     {
         return new NotSupportedException("hidden method body: " + key);
+    }
+}
+
+/// <summary>
+/// The same dispatcher as DataStore reaches it through SharedResources.
+/// </summary>
+internal sealed class RemoteInvoker : ReflectionInvoker
+{
+    public RemoteInvoker(ItemRegistry registry) : base(registry)
+    {
     }
 }
