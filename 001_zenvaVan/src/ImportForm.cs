@@ -82,6 +82,8 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
         AbortCallback = new WorkHandler(Abort);
         ImportContinue = false;
     }
+    // FormOpener opens the form for a menu command, titled with the menu text.
+    public ImportForm(string menu) : this() { Text = menu; }
     //--
     private void Initialization()
     {

@@ -10,9 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using zenvaVan.AraclarUI.Base;
 using zenvaVan.Base;
-using zenvaVan.UIs.StokModulleri.Network;
 
 namespace zenvaVan.AraclarUI
 {
