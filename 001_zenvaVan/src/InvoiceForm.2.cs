@@ -246,7 +246,7 @@ public sealed partial class InvoiceForm : XtraForm
 				string unitName = ValueConverter.ToText(itemRow[StringLookup.Get(-374550140)]);
 				double quantity = ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
 				string kind = ValueConverter.ToText(itemRow[StringLookup.Get(-374572288)]);
-				writer.BeginCommand(RecordWriter.BatchKind.Insert, this.detailTable);
+				writer.BeginCommand(RecordWriter.BatchKind.Insert, this.detailTableName);
 				writer.AddValue(StringLookup.Get(-374597164), ValueConverter.ToText(itemRow[StringLookup.Get(-374597164)]));
 				writer.AddValue(StringLookup.Get(-374597320), ValueConverter.ToInteger(itemRow[StringLookup.Get(-374597320)]));
 				writer.AddValue(StringLookup.Get(-374597610), code);
@@ -494,7 +494,7 @@ public sealed partial class InvoiceForm : XtraForm
 						// The stock for a removed line is posted back with a positive quantity,
 						// undoing the negative posting made when the line was saved.
 						LedgerPosting.PostStock(ValueConverter.ToText(savedRow[StringLookup.Get(-374550112)]), this.previousDetail, ValueConverter.ToText(savedRow[StringLookup.Get(-374550140)]), ValueConverter.ToDouble(savedRow[StringLookup.Get(-374601142)]), kind, ref updateWriter);
-						updateWriter.BeginCommand(RecordWriter.BatchKind.Delete, this.detailTable);
+						updateWriter.BeginCommand(RecordWriter.BatchKind.Delete, this.detailTableName);
 						updateWriter.AddCondition(StringLookup.Get(-374597164), StringLookup.Get(-374582135), lineId, string.Empty);
 						updateWriter.EndCommand();
 						result++;
@@ -519,7 +519,7 @@ public sealed partial class InvoiceForm : XtraForm
 					double oldQuantity = ValueConverter.ToDouble(oldRow[StringLookup.Get(-374601142)]);
 					double newQuantity = ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
 					string kind = ValueConverter.ToText(itemRow[StringLookup.Get(-374572288)]);
-					updateWriter.BeginCommand(RecordWriter.BatchKind.Update, this.detailTable);
+					updateWriter.BeginCommand(RecordWriter.BatchKind.Update, this.detailTableName);
 					updateWriter.AddValue(StringLookup.Get(-374597164), lineId);
 					updateWriter.AddValue(StringLookup.Get(-374597610), code);
 					updateWriter.AddValue(StringLookup.Get(-374597320), ValueConverter.ToInteger(itemRow[StringLookup.Get(-374597320)]));
@@ -553,7 +553,7 @@ public sealed partial class InvoiceForm : XtraForm
 					string unitName = ValueConverter.ToText(itemRow[StringLookup.Get(-374550140)]);
 					double quantity = ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
 					string kind = ValueConverter.ToText(itemRow[StringLookup.Get(-374572288)]);
-					updateWriter.BeginCommand(RecordWriter.BatchKind.Insert, this.detailTable);
+					updateWriter.BeginCommand(RecordWriter.BatchKind.Insert, this.detailTableName);
 					updateWriter.AddValue(StringLookup.Get(-374597164), lineId);
 					updateWriter.AddValue(StringLookup.Get(-374597320), ValueConverter.ToInteger(itemRow[StringLookup.Get(-374597320)]));
 					updateWriter.AddValue(StringLookup.Get(-374597610), code);
@@ -587,7 +587,7 @@ public sealed partial class InvoiceForm : XtraForm
 					double oldQuantity = ValueConverter.ToDouble(oldRow[StringLookup.Get(-374601142)]);
 					double newQuantity = ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
 					string kind = ValueConverter.ToText(itemRow[StringLookup.Get(-374572288)]);
-					updateWriter.BeginCommand(RecordWriter.BatchKind.Update, this.detailTable);
+					updateWriter.BeginCommand(RecordWriter.BatchKind.Update, this.detailTableName);
 					updateWriter.AddValue(StringLookup.Get(-374597164), lineId);
 					updateWriter.AddValue(StringLookup.Get(-374597320), ValueConverter.ToInteger(itemRow[StringLookup.Get(-374597320)]));
 					updateWriter.AddCondition(StringLookup.Get(-374597164), StringLookup.Get(-374582135), lineId, string.Empty);
