@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Shows message dialogs.
 /// </summary>
-sealed class ErrorReporter
+sealed partial class ErrorReporter
 {
 	/// <summary>
 	/// Initializes a new instance of the ErrorReporter class.
