@@ -1802,4 +1802,19 @@ public sealed class MainForm
     {
         return instance;
     }
+
+    /// <summary>Other name of ngo(), used by RecordEditForm2.</summary>
+    public static MainForm GetInstance() { return ngo(); }
+
+    /// <summary>
+    /// Takes over the branch and the warehouse/item scope after the active warehouse changed, then
+    /// runs the form's own state refresh (a dispatched body).
+    /// </summary>
+    public void RefreshWarehouse(string branchId, bool allWarehouses, bool allItems)
+    {
+        PermissionChecker.BranchId = branchId;
+        AppSettings.AllWarehouses = allWarehouses;
+        AppSettings.AllItems = allItems;
+        RefreshState();
+    }
 }

@@ -650,4 +650,13 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             czw(null, (DevExpress.Data.SelectionChangedEventArgs)null);
         }
     }
+
+    // Other names that this piece uses for members of the form's other pieces.
+    private string cur { get { return formKey; } }
+    private void czw(object sender, DevExpress.Data.SelectionChangedEventArgs e) { HandleSelectionChanged(sender, e); }
+    private void czx(string code) { LoadItems(code); }
+    private void czy(string code) { LoadPriceRows(code); }
+    private void czz() { UpdateButtonsForMode(); }
+    private void dac() { ActivateOpenForm(); }
+    private void dae() { CalculateAdjustments(); }
 }

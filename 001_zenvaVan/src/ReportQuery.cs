@@ -155,6 +155,9 @@ internal sealed class ReportQuery
 
         return reportData;
     }
+
+    /// <summary>Other name of BuildDataSet, used by ReportGenerator.</summary>
+    public DataSet GetDataSet() { return BuildDataSet(); }
     #endregion
 }
 #endregion

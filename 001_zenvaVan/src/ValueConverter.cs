@@ -193,6 +193,7 @@ public partial class ValueConverter
             if (string.Equals(MonthName(month), name, StringComparison.CurrentCultureIgnoreCase)) return month;
         return 0;
     }
+    public static int wlv(string name) { return ypy(name); }
 
     // ---- line totals ----
     /// <summary>Quantity times price less four discount percentages, each taken from what is left.</summary>
@@ -326,6 +327,7 @@ public partial class ValueConverter
             process.WaitForExit();
         }
     }
+    public static void tca(string program, string folder, string arguments, ref string output, ref string error) { aas(program, folder, arguments, ref output, ref error); }
 
     // ---- set-up calls with nothing to set up in the first commit ----
     public static void wlq() { }
