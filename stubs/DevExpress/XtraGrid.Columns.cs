@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get => allowSort; set { allowSort = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
+        /// <summary>Keeps the column's width when the grid sizes its columns (the grid here never does).</summary>
+        public bool FixedWidth { get; set; }
     }
 
     public class OptionsColumnFilter
