@@ -66,6 +66,7 @@ internal sealed partial class ReferenceUpdater2
     public void Update(string number) { Release(number); }
 
     /// <summary>Queues, in the save batch, the move of the series from the issued number to the typed one.</summary>
+    public void vmz(string issued, string typed, ref cf batch) { QueueStore(batch.writer, issued, typed, true); }
     public void vmz(string issued, string typed, ref RecordWriter writer)
     {
         QueueStore(writer, issued, typed, true);
