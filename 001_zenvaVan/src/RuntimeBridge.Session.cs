@@ -4,6 +4,7 @@
  * GetResourceStream. ActionDispatcher (vx.cs, ConfirmDialog.cs, zenvaVan.cs) reaches the same pair.
  */
 using System.IO;
+using System.Runtime.CompilerServices;
 
 internal sealed partial class RuntimeBridge
 {
@@ -14,11 +15,21 @@ internal sealed partial class RuntimeBridge
     public static Stream nyu() { return GetResourceStream(); }
 
     public static Stream GetModule() { return GetResourceStream(); }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public static ScriptHost AcquireHost()
+    {
+        if (m_Registry == null)
+        {
+            m_Registry = new ItemRegistry();
+        }
+        return new ScriptHost(m_Registry);
+    }
 }
 
 internal static class ActionDispatcher
 {
-    public static ReflectionInvoker lus() { return RuntimeBridge.AcquireSession(); }
+    public static ScriptHost lus() { return RuntimeBridge.AcquireHost(); }
 
     public static Stream luq() { return RuntimeBridge.GetResourceStream(); }
 }

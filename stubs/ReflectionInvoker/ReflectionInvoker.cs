@@ -47,3 +47,13 @@ internal sealed class RemoteInvoker : ReflectionInvoker
     {
     }
 }
+
+/// <summary>
+/// The same dispatcher as zenvaVan.cs and vx.cs reach it through ActionDispatcher.
+/// </summary>
+internal sealed class ScriptHost : ReflectionInvoker
+{
+    public ScriptHost(ItemRegistry registry) : base(registry)
+    {
+    }
+}
