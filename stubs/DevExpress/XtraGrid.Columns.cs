@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get => allowSort; set { allowSort = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
+        public bool FixedWidth { get; set; }
     }
 
     public class OptionsColumnFilter

@@ -260,6 +260,7 @@ namespace DevExpress.XtraGrid.Views.Base
             d.Visible = c.Visible;
             if (c.Width > 0) d.Width = c.Width;
             d.ReadOnly = c.IsReadOnly;
+            d.Resizable = c.OptionsColumn.FixedWidth ? DataGridViewTriState.False : DataGridViewTriState.NotSet;
             d.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (c.AppearanceHeader.Options.UseTextOptions) d.HeaderCell.Style.Alignment = Align(c.AppearanceHeader.TextOptions.HAlignment);
         }
