@@ -74,7 +74,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
             // The price from sessionState is replaced by one resolved for the chosen unit, the
             // current rate type and the rate in quantityEdit. So the rate type and rate in force
             // at pick time decide the line price.
-            price = catalog.Resolve(itemId, unit, rateTypeEdit.Text, Convert.ToDouble(quantityEdit.EditValue));
+            price = catalog.FetchConvertedAmount(itemId, unit, rateTypeEdit.Text, Convert.ToDouble(quantityEdit.EditValue));
             // This stops the discount branch from asking its price question when the discount
             // reset further down fires CellValueChanged for this row. The discount branch clears
             // the flag again.
@@ -257,7 +257,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
             isCalculating = true;
             txt_unit = ((Object)e.Value).ToString();
 
-            unit_price = catalog.Resolve(txt_productid, txt_unit
+            unit_price = catalog.FetchConvertedAmount(txt_productid, txt_unit
                                       , rateTypeEdit.Text
                                       , Convert.ToDouble(quantityEdit.EditValue));
 
@@ -312,7 +312,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // This catalog.Resolve call takes no rate type. It turns the quantity into a base
                 // quantity for the entry editor.
-                base_qty = catalog.Resolve(txt_productid, txt_unit, tmp_double);
+                base_qty = catalog.FetchScaledValue(txt_productid, txt_unit, tmp_double);
 
                 EntryEditorForm entryEditor = new EntryEditorForm(txt_productid, txt_linekey, null, base_qty, baseKey, ledgerTable);
                 entryEditor.ShowDialog();
@@ -378,7 +378,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            int lookup_result = catalog.Resolve(txt_input, photoEdit, customerLabel
+            int lookup_result = catalog.LoadRecordDetailsWithOptions(txt_input, photoEdit, customerLabel
                        , ref txt_productid
                        , ref txt_code
                        , ref txt_productname

@@ -422,3 +422,15 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm {
         base.Dispose(disposing);
     }
 }
+
+public sealed partial class BillingEntryForm
+{
+    /// <summary>
+    /// After the lines are repriced the discount percentage is turned into an amount of the new
+    /// total again, as AllocationForm does with OnPercentEdited after its own recalculation.
+    /// </summary>
+    private void OnRecalculateClick(object sender, System.EventArgs e) { this.OnDiscountPercentValidated(null, null); }
+
+    /// <summary>Refreshing settles the change in progress, as the other change handlers do.</summary>
+    private void OnReloadClick(object sender, System.EventArgs e) { this.ReturnToEditMode(); }
+}

@@ -183,3 +183,14 @@ public sealed partial class DocumentForm : XtraForm
 		base.Dispose(disposing);
 	}
 }
+
+public sealed partial class DocumentForm
+{
+	// Names that SaveDocument (DocumentForm.2) and ApplyAbsoluteValue call. SaveRecord (DocumentForm.3)
+	// ends a successful save with the same steps: the number goes to changeLogger, the mode is
+	// applied and the open lists are refreshed.
+	private void wdb(string documentNo) { this.changeLogger.wpn(documentNo); }
+	private void lln() { this.ApplyModeState(); }
+	private void llq() { this.ActivateExistingForm(); }
+	private void lls() { this.RecalculateTotals(); }
+}
