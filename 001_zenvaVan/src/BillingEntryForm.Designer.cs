@@ -3,12 +3,12 @@ using System.Windows.Forms;
 public sealed partial class BillingEntryForm
 {
     /// <summary>
-    /// The designer part is not in the first commit: FormBuilder makes the controls. The buttons are
+    /// The designer part is not in the first commit: FormLayout makes the controls. The buttons are
     /// hooked to the handlers that OnFormKeyDown runs for them.
     /// </summary>
     private void InitializeComponent()
     {
-        FormBuilder.Build(this);
+        FormLayout.Build(this);
         this.KeyPreview = true;
         this.Load += this.OnFormLoad;
         this.KeyDown += this.OnFormKeyDown;
