@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get => allowSort; set { allowSort = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
+        /// <summary>The plain DataGridView never resizes its columns to the grid, so every width stays as set.</summary>
+        public bool FixedWidth { get; set; }
     }
 
     public class OptionsColumnFilter
