@@ -27,6 +27,8 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         clsDb = new DataAccess(ConnectionSettings.pnh);
         clsModal = new AllocationEngine(ConnectionSettings.pnh);
     }
+    // FormOpener opens the form for a menu command, titled with the menu text.
+    public ReportForm(string menu) : this() { Text = menu; }
 
     private void form_init()
     {
