@@ -131,7 +131,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         {
             _LineID = ValueConverter.ToText(dtRow[StringLookup.Get(-374597164)]);
             string _ItemCode = ValueConverter.ToText(dtRow[StringLookup.Get(-374801315)]);
-            ValueConverter.FindValues(detailTable, _ItemCode, ref _Cost, ref _CostUnit);
+            ValueConverter.FindValues(itemsTable, _ItemCode, ref _Cost, ref _CostUnit);
             // Lines in the modified state rewrite every stored column, and the stock moves from
             // the old item, unit and warehouse to the new ones.
             if (ValueConverter.ToText(dtRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597910)))
@@ -379,7 +379,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             addressLine4 = ValueConverter.ToText(_Header[StringLookup.Get(-374782699)]);
             this.cboCurrency.EditValue = ValueConverter.ToText(_Header[StringLookup.Get(-374586843)]);
             this.txtExchangeRate.EditValue = ValueConverter.ToDouble(_Header[StringLookup.Get(-374599582)]);
-            this.txtDescription.EditValue = ValueConverter.ToText(_Header[StringLookup.Get(-374600856)]);
+            this.detailEdit.EditValue = ValueConverter.ToText(_Header[StringLookup.Get(-374600856)]);
             this.txtSubTotal.EditValue = ValueConverter.ToDouble(_Header[StringLookup.Get(-374601676)]);
             this.txtDiscountRate.EditValue = ValueConverter.ToDouble(_Header[StringLookup.Get(-374802920)]);
             this.txtDiscountAmount.EditValue = ValueConverter.ToDouble(_Header[StringLookup.Get(-374436580)]);
@@ -456,7 +456,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             for (_Row = 0; _Row < _dataTable.Rows.Count; _Row++)
             {
                 DataRow dtRow = _dataTable.Rows[_Row];
-                _NewRow = detailTable.NewRow();
+                _NewRow = itemsTable.NewRow();
                 // Convert.ToInt32 throws if ExtractNumber returns a value that is not numeric or
                 // is out of the Int32 range.
                 _LineNumber = Convert.ToInt32(ValueConverter.ExtractNumber(ValueConverter.ToText(dtRow[StringLookup.Get(-374597164)])));
@@ -478,14 +478,14 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
                 _NewRow[StringLookup.Get(-374807838)] = ValueConverter.ToText(dtRow[StringLookup.Get(-374807838)]);
                 _NewRow[StringLookup.Get(-374802452)] = ValueConverter.ToText(dtRow[StringLookup.Get(-374802452)]);
                 _NewRow[StringLookup.Get(-374550727)] = ValueConverter.ToText(dtRow[StringLookup.Get(-374550727)]);
-                detailTable.Rows.Add(_NewRow);
+                itemsTable.Rows.Add(_NewRow);
                 if (_LineNumber > lastLineNumber)
                 {
                     lastLineNumber = _LineNumber;
                 }
             }
         }
-        this.gridDetail.DataSource = detailTable;
+        this.gridDetail.DataSource = itemsTable;
         CalculateTotals();
         _dataTable = null;
     }

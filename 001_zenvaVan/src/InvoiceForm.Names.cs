@@ -15,8 +15,10 @@ public sealed partial class InvoiceForm
     private ref string customerCode => ref bankCode;
     private ref double idx => ref secondAmount;
 
-    private ref string headerTable => ref headerText;
-    private string detailTableName => StringLookup.Get(-374817776);
+    // header and lines tables: the first and second table constants, as in EntryForm (InvoiceForm.4
+    // deletes the lines table headerText before its parent captionText)
+    private ref string headerTable => ref captionText;
+    private ref string detailTableName => ref headerText;
     private ref TextEdit sourceLookUp => ref accountEdit;
     private ref TextEdit statusComboBox => ref customerCodeEdit;
     private ref TextEdit balanceEdit => ref noteEdit;
