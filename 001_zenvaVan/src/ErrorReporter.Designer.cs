@@ -36,4 +36,10 @@ sealed partial class ErrorReporter
 		dialog.Text = message;
 		dialog.ShowDialog();
 	}
+
+	// The forms report a failed save or load under these names: the message and the error
+	// text behind it, shown as by ShowTextDialog.
+	public static void ubu(string message, string source) => ShowTextDialog(message, source);
+	public static void Show(string message, string source) => ShowTextDialog(message, source);
+	public static void Report(string message, string source) => ShowTextDialog(message, source);
 }
