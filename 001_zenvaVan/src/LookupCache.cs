@@ -53,4 +53,6 @@ internal sealed class LookupCache
     internal static Dictionary<string, int> CodeTable41;
     internal static Dictionary<string, int> CodeTable42;
     internal static Dictionary<string, int> CodeTable43;
+    // SettingsLoader fills this on first use.
+    internal static Dictionary<string, int> umx;
 }
