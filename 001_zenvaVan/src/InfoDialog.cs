@@ -1,3 +1,4 @@
+using q = StringLookup;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,3 +1,4 @@
+using q = StringLookup;
 using System;
 using System.Data;
 using System.Text;

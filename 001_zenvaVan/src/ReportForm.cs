@@ -1,3 +1,4 @@
+using q = StringLookup;
 using System.Data;
 using System.Windows.Forms;
 
