@@ -37,9 +37,8 @@ sealed partial class ErrorReporter
 		dialog.ShowDialog();
 	}
 
-	// The forms report a failed save or load under these names: the message and the error
-	// text behind it, shown as by ShowTextDialog.
-	public static void ubu(string message, string source) => ShowTextDialog(message, source);
-	public static void Show(string message, string source) => ShowTextDialog(message, source);
-	public static void Report(string message, string source) => ShowTextDialog(message, source);
+	// Other names of ShowTextDialog that the forms call.
+	public static void ubu(string message, string source) { ShowTextDialog(message, source); }
+	public static void Report(string message, string source) { ShowTextDialog(message, source); }
+	public static void Show(string message, string source) { ShowTextDialog(message, source); }
 }

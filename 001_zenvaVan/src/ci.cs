@@ -1,14 +1,14 @@
 /*
- * Builds the data set of one report layout (ItemPickerForm). Its queries and table names are not in
- * the program's files, so dni() cannot be written from them: it throws NotSupportedException
- * naming the class, and that layout cannot be printed.
+ * Builds the data set of the DN and POSRetailD report layouts for ItemPickerForm. Their queries and table names
+ * are not in the program's files, so dni() throws NotSupportedException naming the class (as
+ * DataLoader does), and those layouts cannot be filled.
  */
 using System;
 using System.Data;
 
-public sealed class ci
+internal sealed class ci
 {
-    public ci(string key)
+    public ci(string connectionString)
     {
     }
 

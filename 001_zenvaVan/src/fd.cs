@@ -1,18 +1,18 @@
 /*
- * Builds the data set of one report layout (ItemPickerForm). Its queries and table names are not in
- * the program's files, so gxu() cannot be written from them: it throws NotSupportedException
- * naming the class, and that layout cannot be printed.
+ * Builds the data set of the POSMobile and POSOrder report layouts for ItemPickerForm. Their queries and table names
+ * are not in the program's files, so gxu() throws NotSupportedException naming the class (as
+ * DataLoader does), and those layouts cannot be filled.
  */
 using System;
 using System.Data;
 
-public sealed class fd
+internal sealed class fd
 {
-    public fd(string key)
+    public fd(string connectionString)
     {
     }
 
-    public DataSet gxu(bool mobileLayout2 = false)
+    public DataSet gxu(bool secondLayout = false)
     {
         throw new NotSupportedException("fd: the queries of this report layout are not in the program's files");
     }

@@ -1,14 +1,14 @@
 /*
- * Builds the data set of one report layout (ItemPickerForm). Its queries and table names are not in
- * the program's files, so npc() cannot be written from them: it throws NotSupportedException
- * naming the class, and that layout cannot be printed.
+ * Builds the data set of the SalesInvoice and POSRetail report layouts for ItemPickerForm. Their queries and table names
+ * are not in the program's files, so npc() throws NotSupportedException naming the class (as
+ * DataLoader does), and those layouts cannot be filled.
  */
 using System;
 using System.Data;
 
-public sealed class lg
+internal sealed class lg
 {
-    public lg(string key, string layoutType)
+    public lg(string connectionString, string layoutType)
     {
     }
 

@@ -1,14 +1,14 @@
 /*
- * Builds the data set of one report layout (ItemPickerForm). Its queries and table names are not in
- * the program's files, so psj() cannot be written from them: it throws NotSupportedException
- * naming the class, and that layout cannot be printed.
+ * Builds the data set of the CND report layouts for ItemPickerForm. Their queries and table names
+ * are not in the program's files, so psj() throws NotSupportedException naming the class (as
+ * DataLoader does), and those layouts cannot be filled.
  */
 using System;
 using System.Data;
 
-public sealed class nm
+internal sealed class nm
 {
-    public nm(string key)
+    public nm(string connectionString)
     {
     }
 

@@ -1,14 +1,14 @@
 /*
- * Builds the data set of one report layout (ItemPickerForm). Its queries and table names are not in
- * the program's files, so vmi() cannot be written from them: it throws NotSupportedException
- * naming the class, and that layout cannot be printed.
+ * Builds the data set of the VID, PRI and LayoutType18 report layouts for ItemPickerForm. Their queries and table names
+ * are not in the program's files, so vmi() throws NotSupportedException naming the class (as
+ * DataLoader does), and those layouts cannot be filled.
  */
 using System;
 using System.Data;
 
-public sealed class tc
+internal sealed class tc
 {
-    public tc(string key)
+    public tc(string connectionString)
     {
     }
 
