@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using q = StringLookup;
 
 /// <summary>
 /// Loyalty points per sale and receipt message text, driven by settings held in static fields so

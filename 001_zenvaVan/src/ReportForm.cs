@@ -1,5 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
+using q = StringLookup;
 
 /// <summary>
 /// Monthly report screen: the chosen month and year set the date range, and genReport fills
