@@ -36,4 +36,9 @@ sealed partial class ErrorReporter
 		dialog.Text = message;
 		dialog.ShowDialog();
 	}
+
+	// Other names of ShowTextDialog that the forms call.
+	public static void ubu(string message, string source) { ShowTextDialog(message, source); }
+	public static void Report(string message, string source) { ShowTextDialog(message, source); }
+	public static void Show(string message, string source) { ShowTextDialog(message, source); }
 }

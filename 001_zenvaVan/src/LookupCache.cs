@@ -53,4 +53,6 @@ internal sealed class LookupCache
     internal static Dictionary<string, int> CodeTable41;
     internal static Dictionary<string, int> CodeTable42;
     internal static Dictionary<string, int> CodeTable43;
+    /// <summary>Setting name to case number, built by SettingsLoader on first use.</summary>
+    internal static Dictionary<string, int> umx;
 }
