@@ -15,7 +15,9 @@ internal sealed class FixedWidthWriter
     {
         Normal = 0,
         Condensed = 1,
-        Double = 2
+        Double = 2,
+        // Other names used by the receipt builders: plain text, and text in the decorated-line sequence.
+        None = Normal, Bold = Condensed
     }
     #endregion
 
