@@ -3,7 +3,7 @@
  */
 using System.Collections;
 
-internal sealed class BoundedList
+internal sealed partial class BoundedList
 {
     private ArrayList data;
     private int first_period_size = -1;
