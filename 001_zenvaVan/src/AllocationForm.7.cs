@@ -72,7 +72,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				lineInfo.Clear();
 				return;
 			}
-			lookupResult = ledgerService.LookupItem(enteredCode, lookupMode, lookupScope, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref extraInfo, ref itemType, ref note, ref location);
+			lookupResult = ledgerService.LoadRecordDetailsSimple(enteredCode, photoBox, balanceLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref extraInfo, ref itemType, ref note, ref location);
 			// Only results 0 and 1 count as a found item. Both take the same path below, and the
 			// cell value is replaced with the code returned by the lookup, not the text the user
 			// typed.
@@ -95,7 +95,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				bool stockOk;
 				// This checks a quantity of 1 only, to confirm at least one unit is available. The
 				// real quantity is checked later, when the quantity cell is validated.
-				stockOk = ledgerService.CheckStock(lineInfo.GetCode(),1,lineInfo.GetUnit(),statusCombo.Text, lineInfo.GetItemType());
+				stockOk = ledgerService.ConfirmQuantityChange(lineInfo.GetCode(),1,lineInfo.GetUnit(),statusCombo.Text, lineInfo.GetItemType());
 				if (!stockOk)
 				{
 					// Sends a keystroke to the grid after a failed stock check. The cell is marked
@@ -125,7 +125,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (e.Value != null)
 			{
-				bool quantityOk = ledgerService.CheckStock(lineInfo.GetCode(),System.Convert.ToDouble(e.Value),lineInfo.GetUnit(),statusCombo.Text, lineInfo.GetItemType());
+				bool quantityOk = ledgerService.ConfirmQuantityChange(lineInfo.GetCode(),System.Convert.ToDouble(e.Value),lineInfo.GetUnit(),statusCombo.Text, lineInfo.GetItemType());
 				if (!quantityOk)
 				{
 					System.Windows.Forms.SendKeys.Send(StringLookup.Get(-374598566));
@@ -310,7 +310,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		string location = string.Empty;
 		rateEdit.EditValue = System.Math.Abs(System.Convert.ToDouble(rateEdit.EditValue));
 		int lookupResult;
-		lookupResult = ledgerService.LookupItem(searchText, lookupMode, lookupScope, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref extraInfo, ref itemType, ref note, ref location);
+		lookupResult = ledgerService.LoadRecordDetailsSimple(searchText, photoBox, balanceLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref extraInfo, ref itemType, ref note, ref location);
 		if (lookupResult == 0 || lookupResult == 1)
 		{
 			int existingRow;
@@ -320,7 +320,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			if (existingRow == -1)
 			{
 				quantity = System.Convert.ToDouble(rateEdit.EditValue);
-				price = ledgerService.GetPrice(itemCode, categoryLookUp.EditValue.ToString(), unit, quantity, documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
+				price = ledgerService.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, quantity, documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
 				allocationEngine.GetCustomerDiscounts(categoryLookUp.EditValue.ToString(), itemCode, out discountMode, out discountOne, out discountTwo, out discountThree, out discountFour);
 				// In this discount mode the first customer discount is moved to the document-level
 				// percentage field and removed from the line, so it is not applied twice.
@@ -340,7 +340,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				bool stockOk;
 				// Stock is checked only after the row number and sequence have been advanced. A
 				// failed check therefore leaves a gap in rowSequence but adds no row.
-				stockOk = ledgerService.CheckStock(itemCode, quantity, unit, statusCombo.Text, itemType);
+				stockOk = ledgerService.ConfirmQuantityChange(itemCode, quantity, unit, statusCombo.Text, itemType);
 				if (!stockOk)
 				{
 					return;
@@ -402,7 +402,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				// Stock is checked for the combined quantity, meaning the existing amount plus the
 				// new amount, before the row is modified. A failure leaves the row's quantity,
 				// price and total unchanged.
-				bool stockOk = ledgerService.CheckStock(itemCode, quantity + ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), unit, statusCombo.Text, itemType);
+				bool stockOk = ledgerService.ConfirmQuantityChange(itemCode, quantity + ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), unit, statusCombo.Text, itemType);
 				if (!stockOk)
 				{
 					return;
@@ -411,7 +411,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				// The price is re-queried for the new total quantity, so quantity-break pricing
 				// applies. The stored discounts are kept, and the line total is recomputed with
 				// them.
-				price = ledgerService.GetPrice(itemCode, categoryLookUp.EditValue.ToString(), unit, ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
+				price = ledgerService.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
 				AuditLog.Write(itemName, price.ToString(StringLookup.Get(-374582079)));
 				existing[StringLookup.Get(-374550140)] = unit;
 				existing[StringLookup.Get(-374550213)] = price;
