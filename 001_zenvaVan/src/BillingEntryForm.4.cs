@@ -310,7 +310,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
 
             if (isPrinting)
             {
-                // This catalog.Resolve call takes no rate type. It turns the quantity into a base
+                // This catalog.FetchScaledValue call takes no rate type. It turns the quantity into a base
                 // quantity for the entry editor.
                 base_qty = catalog.FetchScaledValue(txt_productid, txt_unit, tmp_double);
 
