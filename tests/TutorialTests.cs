@@ -9,6 +9,9 @@ public class TutorialTests
     [Fact]
     public void MenuListsTheHtmlFilesOfTheTutorialFolder()
     {
+        // The menu builds its path with backslashes; without MONO_IOMAP=all the folder is not found
+        // and its error box would wait for a click.
+        Assert.Equal("all", System.Environment.GetEnvironmentVariable("MONO_IOMAP"));
         string dir = Path.Combine(Application.StartupPath, "Tutorial");
         Directory.CreateDirectory(dir);
         File.WriteAllText(Path.Combine(dir, "one.html"), "<p>1</p>");
