@@ -1,6 +1,5 @@
 /*
- * Table work of AllocationEngine (kept out of the build until DataAccess, ConnectionSettings and
- * the DevExpress stand-in compile). Tables read, none of them given by the first commit:
+ * Table work of AllocationEngine. Tables read, none of them given by the first commit:
  *   partners(code, name, kind, category, address, bank, owner, term_days)
  *   code_list(list, code, name, rate, mode, text1, text2, text3, text4)
  *   item_units(item_code, unit)

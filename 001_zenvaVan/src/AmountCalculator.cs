@@ -1,6 +1,5 @@
 /*
- * Balance checks of the invoice form; the same work as BalanceCalculator, handed on to it
- * (kept out of the build until BalanceCalculator compiles).
+ * Balance checks of the invoice form; the same work as BalanceCalculator, handed on to it.
  */
 internal static class AmountCalculator
 {

@@ -1,6 +1,5 @@
 /*
- * Keeps the open balance of documents and their lines (kept out of the build until RecordWriter,
- * cf, DataAccess and ConnectionSettings compile). Tables, none given by the first commit:
+ * Keeps the open balance of documents and their lines. Tables, none given by the first commit:
  *   balances(ref_no, kind, partner, amount, applied): open balance of a document = amount - applied
  *   line_balances(line_id, ref_no, available, remaining)
  *   partners(code, credit_limit)

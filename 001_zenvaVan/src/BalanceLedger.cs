@@ -1,7 +1,6 @@
 /*
  * Account balance changes of the grid editor; the same work as BalanceCalculator.QueueAdjustment,
- * either queued in the caller's batch or run at once (kept out of the build until
- * BalanceCalculator compiles).
+ * either queued in the caller's batch or run at once.
  */
 internal static class BalanceLedger
 {

@@ -1,6 +1,5 @@
 /*
- * Stock and document-link postings of the grid editor (kept out of the build until DataAccess,
- * RecordWriter, ConnectionSettings and BalanceCalculator compile). Every posting is queued in the
+ * Stock and document-link postings of the grid editor. Every posting is queued in the
  * caller's batch (the overloads without a batch run at once), so it commits or fails with the
  * document; a reversal is the same posting with the quantity negated. Tables, none given by the
  * first commit:

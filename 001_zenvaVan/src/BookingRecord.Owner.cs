@@ -1,5 +1,5 @@
 /*
- * The owner link of BookingRecord (kept out of the build until zenvaVan.InvoiceForm compiles).
+ * The owner link of BookingRecord.
  */
 public sealed partial class BookingRecord
 {

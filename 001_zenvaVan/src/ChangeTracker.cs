@@ -1,6 +1,6 @@
 /*
  * Document-number changes of the grid editor, for callers that hold no number series: the same
- * work as ReferenceUpdater2 (kept out of the build until ReferenceUpdater2.Data.cs compiles).
+ * work as ReferenceUpdater2.
  */
 internal static class ChangeTracker
 {

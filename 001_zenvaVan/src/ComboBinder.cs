@@ -1,6 +1,6 @@
 /*
  * The look-up filler of the report and import forms; it does the same work as AllocationEngine
- * and hands each call on to it (kept out of the build until AllocationEngine.Data.cs compiles).
+ * and hands each call on to it.
  */
 using DevExpress.XtraEditors;
 

@@ -1,5 +1,5 @@
 /*
- * The receipt footer (kept out of the build until AppSettings compiles). mof rebuilds it from the
+ * The receipt footer. mof rebuilds it from the
  * footer setting (AppSettings.ctp) when that setting changes; mog gives the footer, building it
  * once if it was never built. The footer is the setting's lines, each ended with a line break.
  */

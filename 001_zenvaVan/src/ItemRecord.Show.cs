@@ -1,5 +1,5 @@
 /*
- * The show calls of ItemRecord (kept out of the build until ValueConverter.FilterResult compiles).
+ * The show calls of ItemRecord.
  * Each returns the result its callers test for a confirmed edit, Cancel otherwise.
  */
 internal sealed partial class ItemRecord

@@ -1,6 +1,5 @@
 /*
- * Stock postings of the invoice form: the same work as BalanceService, handed on to it (kept out
- * of the build with BalanceService).
+ * Stock postings of the invoice form: the same work as BalanceService, handed on to it.
  */
 internal static class LedgerPosting
 {

@@ -1,6 +1,5 @@
 /*
- * Converts an amount in a currency to the base currency at the rate valid on a date (kept out of
- * the build until DataAccess compiles). Rates come from currency_rates(currency, valid_from, rate),
+ * Converts an amount in a currency to the base currency at the rate valid on a date. Rates come from currency_rates(currency, valid_from, rate),
  * a table the first commit does not give; a currency without a rate counts as the base currency.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Table work of ReferenceUpdater2 (kept out of the build until DataAccess and RecordWriter compile).
+ * Table work of ReferenceUpdater2.
  * Every name that issues a number reserves it at once, so two forms never get the same one.
  */
 using System.Data;

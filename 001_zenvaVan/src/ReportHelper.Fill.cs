@@ -1,6 +1,5 @@
 /*
- * The pick-list calls of ReportHelper (kept out of the build until the DevExpress stand-in,
- * ConnectionSettings and AllocationEngine.Data.cs compile).
+ * The pick-list calls of ReportHelper.
  */
 using System.Data;
 using DevExpress.XtraEditors;

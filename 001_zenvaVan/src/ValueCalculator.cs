@@ -1,5 +1,5 @@
 /*
- * The invoice form's name for RateCalculator.ConvertAmount (kept out of the build with it).
+ * The invoice form's name for RateCalculator.ConvertAmount.
  */
 internal static class ValueCalculator
 {
