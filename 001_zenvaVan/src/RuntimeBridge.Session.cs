@@ -1,10 +1,10 @@
 /*
  * The other names under which the program's files reach RuntimeBridge's session and resource
  * stream: nyt() and GetRuntime() hand on to AcquireSession, nyu() and GetModule() to
- * GetResourceStream. ActionDispatcher (vx.cs, ConfirmDialog.cs, zenvaVan.cs) reaches the same pair.
+ * GetResourceStream. ActionDispatcher (vx.cs, ConfirmDialog.cs, zenvaVan.cs) and SharedResources
+ * (DataStore) reach the same registry and stream.
  */
 using System.IO;
-using System.Runtime.CompilerServices;
 
 internal sealed partial class RuntimeBridge
 {
@@ -16,20 +16,20 @@ internal sealed partial class RuntimeBridge
 
     public static Stream GetModule() { return GetResourceStream(); }
 
-    [MethodImpl(MethodImplOptions.Synchronized)]
-    public static ScriptHost AcquireHost()
+    /// <summary>The registry of AcquireSession, which creates it on first use.</summary>
+    public static ItemRegistry Registry
     {
-        if (m_Registry == null)
+        get
         {
-            m_Registry = new ItemRegistry();
+            AcquireSession();
+            return m_Registry;
         }
-        return new ScriptHost(m_Registry);
     }
 }
 
 internal static class ActionDispatcher
 {
-    public static ScriptHost lus() { return RuntimeBridge.AcquireHost(); }
+    public static ScriptHost lus() { return new ScriptHost(RuntimeBridge.Registry); }
 
     public static Stream luq() { return RuntimeBridge.GetResourceStream(); }
 }

@@ -7,7 +7,7 @@ using System.IO;
 
 internal static class SharedResources
 {
- public static RemoteInvoker GetShared() { return new RemoteInvoker(new ItemRegistry()); }
+ public static RemoteInvoker GetShared() { return new RemoteInvoker(RuntimeBridge.Registry); }
 
  public static Stream GetResourceStream() { return RuntimeBridge.GetResourceStream(); }
 }
