@@ -54,6 +54,8 @@ internal sealed class BalanceCalculator
 
     public void diz(string refNo, string kind, double amount, double applied, ref RecordWriter writer) { QueueAdjustment(refNo, kind, amount, applied, ref writer); }
 
+    public void diy(string refNo, string kind, double amount, double applied, ref RecordWriter writer) { QueueAdjustment(refNo, kind, amount, applied, ref writer); }
+
     public void diy(string refNo, string kind, double amount, double applied, ref cf writer)
     {
         Queue(writer.writer, AdjustSql, "@amount", amount, "@applied", applied, "@ref", refNo, "@kind", kind);

@@ -243,6 +243,10 @@ public sealed class DataAccess
     public int voi() { return this.uh(); }
     public int Apply() { return this.uh(); }
     public int Execute() { return this.uh(); }
+    // EntryForm and InvoiceForm call the query steps Execute: the SQL text, a parameter, the run.
+    public void Execute(string sql) { this.uf(sql); }
+    public void Execute(string name, object value) { this.uf(name, value); }
+    public int Execute(string tableName, ref DataTable table) { return this.uf(tableName, ref table); }
     public int ExecuteCommand() { return this.uh(); }
     public int ExecuteInsert() { return this.uh(); }
     public int ExecuteNonQuery() { return this.uh(); }
