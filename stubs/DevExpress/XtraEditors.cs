@@ -924,9 +924,19 @@ namespace DevExpress.XtraEditors
                     text.X += image.Width + 6;
                     text.Width -= image.Width + 6;
                 }
-                TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, text, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, text, e.ForeColor, TextFlags);
             }
             e.DrawFocusRectangle();
+        }
+
+        private const TextFormatFlags TextFlags = TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine;
+
+        /// <summary>Widens the columns so that the item's image and text fit on one line.</summary>
+        internal void FitColumn(ImageListBoxItem item)
+        {
+            Image image = GetImage(item.ImageIndex);
+            int width = TextRenderer.MeasureText(GetItemText(item), Font, Size.Empty, TextFlags).Width + (image != null ? image.Width + 6 : 0) + 2;
+            if (MultiColumn && width > ColumnWidth) ColumnWidth = width;
         }
 
         public void BeginInit() { }
@@ -939,7 +949,12 @@ namespace DevExpress.XtraEditors
         internal ImageListBoxItemCollection(ImageListBoxControl owner) { this.owner = owner; }
         public int Count { get { return owner.BaseItems.Count; } }
         public ImageListBoxItem this[int index] { get { return (ImageListBoxItem)owner.BaseItems[index]; } }
-        public int Add(object value, int imageIndex) { return owner.BaseItems.Add(new ImageListBoxItem(value, imageIndex)); }
+        public int Add(object value, int imageIndex)
+        {
+            ImageListBoxItem item = new ImageListBoxItem(value, imageIndex);
+            owner.FitColumn(item);
+            return owner.BaseItems.Add(item);
+        }
         public int Add(object value) { return Add(value, -1); }
         public void Clear() { owner.BaseItems.Clear(); }
     }
