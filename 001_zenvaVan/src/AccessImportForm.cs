@@ -206,7 +206,16 @@ public sealed class AccessImportForm : XtraForm
         DataTable _dt = null;
         // The main query fills _dt; a positive result means it failed, and the method returns
         // before any progress or insert.
-        if (_queryRunner.ofu(StringTable.goq(-1823220643), ref _dt) > 0) return;
+        if (_queryRunner.ofu(StringTable.goq(-1823220643), ref _dt) > 0)
+        {
+            _session.Close();
+            _running = false;
+            if (InvokeRequired)
+            {
+                Invoke(_failCallback);
+            }
+            return;
+        }
         _totalRows = _dt.Rows.Count;
         double div = _totalRows;
 
@@ -398,13 +407,19 @@ public sealed class AccessImportForm : XtraForm
         _exportDone = 0;
 
         // When the caption shows the running text and the user answers Yes, the worker thread is
-        // aborted and the controls are restored at once, without waiting for the worker to finish.
-        if (_btnExport.Text.Equals(StringTable.goq(-1823217740)) && MessageBox.Show(StringTable.goq(-1823217760), StringValues.FirstValue, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+        // aborted and waited for, the session is closed and the controls are restored; No leaves
+        // the export running.
+        if (_btnExport.Text.Equals(StringTable.goq(-1823217740)))
         {
-            _exportThread.Abort();
-            _exportThread = null;
-            _running = false;
-            OnExportFinished();
+            if (MessageBox.Show(StringTable.goq(-1823217760), StringValues.FirstValue, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            {
+                _exportThread.Abort();
+                _exportThread.Join();
+                _session.Close();
+                _exportThread = null;
+                _running = false;
+                OnExportFinished();
+            }
             return;
         }
 
@@ -430,7 +445,16 @@ public sealed class AccessImportForm : XtraForm
 
         // Any existing file at the path is deleted, so the destination is always created from
         // scratch.
-        if (File.Exists(_Fl)) File.Delete(_Fl);
+        try
+        {
+            if (File.Exists(_Fl)) File.Delete(_Fl);
+        }
+        catch (Exception _erro)
+        {
+            MessageBox.Show(_erro.Message, StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ResetControls();
+            return;
+        }
 
         // OpenDestination returns 0 only on success; any other value restores the controls and no
         // thread is started.
@@ -654,6 +678,7 @@ public sealed class AccessImportForm : XtraForm
 
             if (_saida != 0)
             {
+                _session.Close();
                 _running = false;
                 return _retorno;
             }
@@ -679,6 +704,10 @@ public sealed class AccessImportForm : XtraForm
         }
         catch (Exception _erro)
         {
+            if (_session != null)
+            {
+                _session.Close();
+            }
             MessageBox.Show(StringTable.goq(-1823282256) + _erro.Message, StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return _retorno;
         }
