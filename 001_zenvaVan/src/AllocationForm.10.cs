@@ -49,7 +49,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm {
       Gsp = System.Convert.ToDouble(dataView.GetRowCellValue(rowHandle, "GSP"));
       Ctp = System.Convert.ToDouble(dataView.GetRowCellValue(rowHandle, "IPOSP"));
 
-    } catch (Exception) { }
+    } catch (Exception) { strCODIGO = ""; }
 
     // An empty code means nothing was read, so no item record is built or saved.
     if (strCODIGO.Equals(string.Empty)) {
@@ -66,7 +66,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm {
     cli.fac_DETALLE(strDETALLE);
     cli.fac_TIPODOCUMENTO(documentTypeComboBox.EditValue.ToString());
     cli.fac_MONTO(Convert.ToDouble(amountEdit.EditValue));
-    cli.fac_SUBGRUPO(categoryLookUp.EditValue.ToString());
+    cli.fac_SUBGRUPO(Convert.ToString(categoryLookUp.EditValue));
     cli.fac_TALLA(strTALLA);
     cli.fac_COSTO(Ctv);
     cli.fac_BRAVADOR(Cti);
