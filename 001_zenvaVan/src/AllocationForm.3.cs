@@ -81,7 +81,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 
         // A limit check result of zero or more stops the save silently, but only when lineTax is
         // positive. No message is shown here, so any message has to come from CheckLimit itself.
-        if (lineTax > 0.0d && balanceCalculator.CheckLimit(categoryLookUp.EditValue.ToString()) >= 0) {
+        if (lineTax > 0.0d && balanceCalculator.CheckLimit(System.Convert.ToString(categoryLookUp.EditValue)) >= 0) {
             return result;
         }
 
@@ -219,10 +219,9 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
             insertBatch.SetValue(StringLookup.Get(-374803178), includeInactive);
             insertBatch.SetValue(StringLookup.Get(-374601703), AppSettings.CurrentUser);
             insertBatch.SetValue(StringLookup.Get(-374803104), ValueConverter.GetTerminalName());
-            // The computed amount depends on the date, the quantity and the category. The
-            // category's EditValue is dereferenced here, so a non-blank category text with a null
-            // value would throw.
-            insertBatch.SetValue(StringLookup.Get(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, System.Convert.ToDouble(quantityEdit.EditValue), categoryLookUp.EditValue.ToString()));
+            // The computed amount depends on the date, the quantity and the category. A blank
+            // category's EditValue reaches the calculator as an empty string.
+            insertBatch.SetValue(StringLookup.Get(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, System.Convert.ToDouble(quantityEdit.EditValue), System.Convert.ToString(categoryLookUp.EditValue)));
             insertBatch.SetValue(StringLookup.Get(-374429475), memoEdit.EditValue);
             insertBatch.EndCommand();
 
@@ -408,7 +407,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
             updateBatch.SetValue(StringLookup.Get(-374782936), closingBalance);
             updateBatch.SetValue(StringLookup.Get(-374803178), includeInactive);
 
-            updateBatch.SetValue(StringLookup.Get(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, System.Convert.ToDouble(quantityEdit.EditValue), categoryLookUp.EditValue.ToString()));
+            updateBatch.SetValue(StringLookup.Get(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, System.Convert.ToDouble(quantityEdit.EditValue), System.Convert.ToString(categoryLookUp.EditValue)));
             updateBatch.SetValue(StringLookup.Get(-374429475), memoEdit.EditValue);
             // The header update is matched on currentNumber, the number before this save, so the
             // code itself can change in the same update.
@@ -590,7 +589,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 
             // The balance recalculation is queued last, after the line and ledger commands, so it
             // runs after the line changes within the batch.
-            balanceCalculator.QueueRecalculation(currentNumber, ref updateBatch);
+            balanceCalculator.QueueRecalculation(code, ref updateBatch);
 
             ValueConverter.ShowProgress(100);
 
