@@ -395,7 +395,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			this.carrierCode = ValueConverter.wmh(dataTable.Rows[0][StringLookup.alk(-374782962)]);
 			this.includeInactive = ValueConverter.wmm(dataTable.Rows[0][StringLookup.alk(-374803178)]);
 			this.memoEdit.EditValue = ValueConverter.wmi(dataTable.Rows[0][StringLookup.alk(-374429475)]);
-			this.lastCategory = this.categoryLookUp.EditValue.ToString();
+			this.lastCategory = Convert.ToString(this.categoryLookUp.EditValue);
 			// A missing or unconvertible date is ignored and documentDate keeps its previous
 			// value.
 			try
@@ -597,8 +597,8 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 
 	/// <summary>
 	/// Reprices every line and detail row from the current category, type and amount, marks them
-	/// changed so they are written on save, and refreshes totals; does nothing while a document is
-	/// still loading.
+	/// changed (rows still marked added stay added) so they are written on save, and refreshes
+	/// totals; does nothing while a document is still loading.
 	/// </summary>
 	private void RecalculateAmounts()
 	{
@@ -626,13 +626,16 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			empty = ValueConverter.wmh(dataRow[StringLookup.alk(-374550112)]);
 			empty1 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550140)]);
 			num1 = (double)ValueConverter.wmi(dataRow[StringLookup.alk(-374601142)]);
-			num = this.ledgerService.FetchRoundedAmount(empty, this.categoryLookUp.EditValue.ToString(), empty1, num1, ((Control)this.documentTypeComboBox).Text, Convert.ToDouble(this.amountEdit.EditValue));
+			num = this.ledgerService.FetchRoundedAmount(empty, Convert.ToString(this.categoryLookUp.EditValue), empty1, num1, ((Control)this.documentTypeComboBox).Text, Convert.ToDouble(this.amountEdit.EditValue));
 			num = Math.Round(num, AppSettings.UserName);
 			dataRow[StringLookup.alk(-374550213)] = num;
 			// Line total is the price less its percentage discount, times quantity; for example
 			// price 10, discount 20 and quantity 3 give (10 - 2) * 3 = 24.
 			dataRow[StringLookup.alk(-374600381)] = (num - (double)ValueConverter.wmi(dataRow[StringLookup.alk(-374521268)]) / 100 * num) * (double)ValueConverter.wmi(dataRow[StringLookup.alk(-374601142)]);
-			dataRow[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			if (!ValueConverter.wmh(dataRow[StringLookup.alk(-374597339)]).Equals(StringLookup.alk(-374597890)))
+			{
+				dataRow[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			}
 			dataRow.EndEdit();
 		}
 		foreach (System.Data.DataRow dataRow1 in this.detailTable.Rows)
@@ -641,12 +644,15 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			empty = ValueConverter.wmh(dataRow1[StringLookup.alk(-374521626)]);
 			empty1 = ValueConverter.wmh(dataRow1[StringLookup.alk(-374550140)]);
 			num1 = (double)ValueConverter.wmi(dataRow1[StringLookup.alk(-374601142)]);
-			num = this.ledgerService.FetchRoundedAmount(empty, this.categoryLookUp.EditValue.ToString(), empty1, num1, ((Control)this.documentTypeComboBox).Text, Convert.ToDouble(this.amountEdit.EditValue));
+			num = this.ledgerService.FetchRoundedAmount(empty, Convert.ToString(this.categoryLookUp.EditValue), empty1, num1, ((Control)this.documentTypeComboBox).Text, Convert.ToDouble(this.amountEdit.EditValue));
 			num = Math.Round(num, AppSettings.UserName);
 			dataRow1[StringLookup.alk(-374550213)] = num;
 			// Detail rows take no discount: price times quantity.
 			dataRow1[StringLookup.alk(-374600381)] = num * (double)ValueConverter.wmi(dataRow1[StringLookup.alk(-374601142)]);
-			dataRow1[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			if (!ValueConverter.wmh(dataRow1[StringLookup.alk(-374597339)]).Equals(StringLookup.alk(-374597890)))
+			{
+				dataRow1[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			}
 			dataRow1.EndEdit();
 		}
 		this.Recalculate();
