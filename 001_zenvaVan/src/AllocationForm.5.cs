@@ -94,7 +94,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
             unit = ValueConverter.wmh(datarow[StringLookup.alk(-374550140)]);
             // Read for every row although it comes from the form, so a null EditValue throws here
             // before any row is added; rows already added stay in detailTable.
-            string category = categoryLookUp.EditValue.ToString();
+            string category = Convert.ToString(categoryLookUp.EditValue);
             quantity = ValueConverter.wmi(datarow[StringLookup.alk(-374601142)]);
             double amount = Convert.ToDouble(amountEdit.EditValue);
             unitPrice = ledgerService.FetchRoundedAmount(itemCode, category, unit, quantity, documentTypeComboBox.Text, amount);
@@ -228,10 +228,11 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
     private void OnConfirmClicked(object sender, EventArgs e)
     {
         ValueConverter.tcb();
-        // On denied permission the method returns before tcc, so the tcb call is left without its
+        // On denied permission tcc is called before returning, so the tcb call keeps its matching
         // tcc.
         if (!permissionChecker.jzt(StringLookup.alk(-374769215), PermissionChecker.AccessLevel.Write, true))
         {
+            ValueConverter.tcc();
             return;
         }
         SaveDocument(true);
@@ -368,6 +369,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
         {
             ReturnToEditMode();
         }
+        creditDialog.Dispose();
     }
 
     //=====================================================================
@@ -399,7 +401,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
             // Reads stop at the first failure, so fields after it keep their zero or empty
             // defaults while earlier ones are filled.
             xQuantity = Convert.ToDouble(dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374601142)));
-            xCategory = categoryLookUp.EditValue.ToString();
+            xCategory = Convert.ToString(categoryLookUp.EditValue);
             xUnit = dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550140)).ToString();
             xAmount = Convert.ToDouble(amountEdit.EditValue);
             xAdjusted = Convert.ToDouble(dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550213)));
@@ -427,6 +429,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
         // The returned amount is written back unconditionally, even if the dialog was closed
         // without changes.
         xAdjusted = lineItemsForm.GetAdjustedAmount();
+        lineItemsForm.Dispose();
         dataView.SetRowCellValue(rowSelected, StringLookup.alk(-374550213), xAdjusted);
     }
 
