@@ -22,14 +22,14 @@ public sealed partial class AllocationForm : XtraForm
 		string itemCode = string.Empty;
 		string lineKey = string.Empty;
 		// A failed read or conversion stops the remaining reads, so later fields keep their empty
-		// defaults; an empty item code then fails validation below.
+		// defaults; the item code is read first, so only a row without one fails validation below.
 		try
 		{
+			itemCode = Convert.ToString(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550112)));
 			quantity = Convert.ToDouble(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374601142)));
 			price = Convert.ToDouble(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550213)));
 			discount = Convert.ToDouble(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374521268)));
 			itemType = Convert.ToString(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374521051)));
-			itemCode = Convert.ToString(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550112)));
 			unit = Convert.ToString(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550140)));
 			lineKey = Convert.ToString(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374597164)));
 		}
@@ -51,7 +51,7 @@ public sealed partial class AllocationForm : XtraForm
 		// so 2.7 becomes 2 and the detail dialog receives the whole value.
 		if (itemType.Equals(StringLookup.alk(-374582255)))
 		{
-			quantity = Math.Floor(quantity);
+			quantity = Math.Truncate(quantity);
 			// The detail dialog opens only while the flag is set; the flag is cleared at the end
 			// of validation, so it opens at most once per arming.
 			if (this.showDetailDialog)
@@ -60,6 +60,7 @@ public sealed partial class AllocationForm : XtraForm
 				CreditDialog creditDialog = new CreditDialog(itemCode, lineKey, null, this.currentNumber, scaledValue, this.detailCaption, this.lookupTable);
 				creditDialog.ssz(this.statusCombo.Text);
 				creditDialog.ShowDialog();
+				creditDialog.Dispose();
 			}
 		}
 		// Quantity, price and the first discount are stored as absolute values, so a typed -3 is
@@ -145,7 +146,7 @@ public sealed partial class AllocationForm : XtraForm
 			}
 			// The header price read above is replaced by a lookup that depends on category, unit,
 			// quantity, document type and the amount field.
-			price = this.ledgerService.FetchRoundedAmount(itemCode, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
+			price = this.ledgerService.FetchRoundedAmount(itemCode, Convert.ToString(this.categoryLookUp.EditValue), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
 			// The floor-price warning is one-shot: the flag is cleared whether or not the warning
 			// is shown or the setting matches.
 			if (this.isRecalcPending)
@@ -162,7 +163,7 @@ public sealed partial class AllocationForm : XtraForm
 				}
 				this.isRecalcPending = false;
 			}
-			this.allocationEngine.msv(this.categoryLookUp.EditValue.ToString(), itemCode, out discountMode, out discount1, out discount2, out discount3, out discount4);
+			this.allocationEngine.msv(Convert.ToString(this.categoryLookUp.EditValue), itemCode, out discountMode, out discount1, out discount2, out discount3, out discount4);
 			// In this mode the first returned value goes to the total field instead of being a
 			// line discount, and discount1 is zeroed before the second lookup can adjust it.
 			if (discountMode.Equals(StringLookup.alk(-374801649)))
@@ -278,7 +279,7 @@ public sealed partial class AllocationForm : XtraForm
 				discount4 = Math.Abs(Convert.ToDouble(this.dataView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374782390))));
 				// Price is refetched for the new quantity because the lookup takes quantity as an
 				// input, and it is written back before the line total.
-				price = this.ledgerService.FetchRoundedAmount(itemCode, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
+				price = this.ledgerService.FetchRoundedAmount(itemCode, Convert.ToString(this.categoryLookUp.EditValue), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
 				lineTotal = ValueConverter.tca(quantity, price, discount1, discount2, discount3, discount4);
 				this.dataView.SetRowCellValue(e.RowHandle, StringLookup.alk(-374550213), price);
 				this.dataView.SetRowCellValue(e.RowHandle, StringLookup.alk(-374600381), lineTotal);
@@ -556,7 +557,7 @@ public sealed partial class AllocationForm : XtraForm
 				return;
 			}
 			unit = e.Value.ToString();
-			amount = this.ledgerService.FetchRoundedAmount(itemCode, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
+			amount = this.ledgerService.FetchRoundedAmount(itemCode, Convert.ToString(this.categoryLookUp.EditValue), unit, quantity, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
 			this.dataView.SetRowCellValue(e.RowHandle, StringLookup.alk(-374550213), amount);
 		}
 	}
