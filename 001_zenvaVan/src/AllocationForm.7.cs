@@ -195,8 +195,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 
 	/// <summary>
 	/// This is the inverse of OnPercentEdited: the amount is turned back into a percentage of
-	/// costEdit. For example, 25 of 250 gives 10. A zero cost gives an infinite or NaN percentage,
-	/// because double division does not throw.
+	/// costEdit. For example, 25 of 250 gives 10. A zero cost gives a zero percentage.
 	/// </summary>
 	private void OnBaseAmountEdited(object sender, System.EventArgs e)
 	{
@@ -205,7 +204,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		if (discount > 0.0f)
 		{
 			double cost = System.Convert.ToDouble(costEdit.EditValue);
-			double percent = (discount / cost) * 100;
+			double percent = cost != 0 ? (discount / cost) * 100 : 0;
 			totalEdit.EditValue = percent;
 		}
 		else
@@ -320,8 +319,8 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			if (existingRow == -1)
 			{
 				quantity = System.Convert.ToDouble(rateEdit.EditValue);
-				price = ledgerService.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, quantity, documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
-				allocationEngine.GetCustomerDiscounts(categoryLookUp.EditValue.ToString(), itemCode, out discountMode, out discountOne, out discountTwo, out discountThree, out discountFour);
+				price = ledgerService.FetchRoundedAmount(itemCode, Convert.ToString(categoryLookUp.EditValue), unit, quantity, documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
+				allocationEngine.GetCustomerDiscounts(Convert.ToString(categoryLookUp.EditValue), itemCode, out discountMode, out discountOne, out discountTwo, out discountThree, out discountFour);
 				// In this discount mode the first customer discount is moved to the document-level
 				// percentage field and removed from the line, so it is not applied twice.
 				if (discountMode.Equals(StringLookup.Get(-374801649)))
@@ -411,7 +410,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				// The price is re-queried for the new total quantity, so quantity-break pricing
 				// applies. The stored discounts are kept, and the line total is recomputed with
 				// them.
-				price = ledgerService.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
+				price = ledgerService.FetchRoundedAmount(itemCode, Convert.ToString(categoryLookUp.EditValue), unit, ValueConverter.ToDouble(existing[StringLookup.Get(-374601142)]), documentTypeComboBox.Text,System.Convert.ToDouble(amountEdit.EditValue));
 				AuditLog.Write(itemName, price.ToString(StringLookup.Get(-374582079)));
 				existing[StringLookup.Get(-374550140)] = unit;
 				existing[StringLookup.Get(-374550213)] = price;
@@ -456,6 +455,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		{
 			SearchForm searchForm = new SearchForm(documentCode, StringLookup.Get(-374456992));
 			searchForm.ShowDialog();
+			searchForm.Dispose();
 		}
 	}
 
@@ -492,12 +492,12 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnCustomerChanged(object sender, System.EventArgs e)
 	{
-		documentTypeComboBox.EditValue = allocationEngine.GetDocumentType(categoryLookUp.EditValue.ToString());
+		documentTypeComboBox.EditValue = allocationEngine.GetDocumentType(Convert.ToString(categoryLookUp.EditValue));
 		if (AppSettings.AutoOwnerEnabled.Equals(true))
 		{
-			ownerLookUp.EditValue = allocationEngine.GetOwner(categoryLookUp.EditValue.ToString());
+			ownerLookUp.EditValue = allocationEngine.GetOwner(Convert.ToString(categoryLookUp.EditValue));
 		}
-		int paymentDays = allocationEngine.GetPaymentDays(categoryLookUp.EditValue.ToString());
+		int paymentDays = allocationEngine.GetPaymentDays(Convert.ToString(categoryLookUp.EditValue));
 		// A customer with zero payment days falls back to the default term. The due date is always
 		// counted from the document date.
 		if (paymentDays.Equals(0))
@@ -510,10 +510,10 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		}
 		// Rows are repriced only when the setting asks for it and the customer actually differs
 		// from the last one repriced. A changed customer alone does not trigger it.
-		if (AppSettings.ResetOnCustomerChange.Equals(StringLookup.Get(-374582375)) && !categoryLookUp.EditValue.ToString().Trim().Equals(lastCategory.Trim()))
+		if (AppSettings.ResetOnCustomerChange.Equals(StringLookup.Get(-374582375)) && !Convert.ToString(categoryLookUp.EditValue).Trim().Equals(lastCategory.Trim()))
 		{
 			RecalculateRows();
-			lastCategory = categoryLookUp.EditValue.ToString().Trim();
+			lastCategory = Convert.ToString(categoryLookUp.EditValue).Trim();
 		}
 		RefreshSummary();
 	}
@@ -559,7 +559,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		}
 		bool handled = true;
 		// e.Handled is only ever set when handled is false, which leaves it false. In practice
-		// only F11 clears handled, so other keys keep their default processing.
+		// F11 and unlisted keys clear handled, so other keys keep their default processing.
 		ProcessShortcutKey(e.KeyCode,e.Control,ref handled);
 		if (!handled)
 		{
@@ -678,7 +678,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 				}
 				break;
 			default:
-				handled = true;
+				handled = false;
 				break;
 		}
 	}
@@ -1072,7 +1072,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 		dialog.SetProjectCode(projectCode);
 		try
 		{
-			dialog.SetCustomer(categoryLookUp.EditValue.ToString());
+			dialog.SetCustomer(Convert.ToString(categoryLookUp.EditValue));
 		}
 		catch (System.Exception)
 		{
