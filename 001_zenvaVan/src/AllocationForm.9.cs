@@ -216,9 +216,9 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			insertWriter.dlz(StringLookup.alk(-374803178), includeInactive);
 			insertWriter.dlz(StringLookup.alk(-374601703), AppSettings.bvj);
 			insertWriter.dlz(StringLookup.alk(-374803104), ValueConverter.wlr());
-			// The category editor value is dereferenced here without the blank check used above,
-			// so a blank category reaches ToString on a possibly null value.
-			insertWriter.dlz(StringLookup.alk(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, Convert.ToDouble(quantityEdit.EditValue), categoryLookUp.EditValue.ToString()));
+			// The category editor value is used here without the blank check used above, so a
+			// blank category reaches the calculator as an empty string.
+			insertWriter.dlz(StringLookup.alk(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, Convert.ToDouble(quantityEdit.EditValue), Convert.ToString(categoryLookUp.EditValue)));
 			insertWriter.dlz();
 			ValueConverter.wlt(20);
 			// Each grid line becomes one detail insert followed by a ledger status posting. The
@@ -399,7 +399,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
 			updateWriter.dlz(StringLookup.alk(-374782762), freightCharge);
 			updateWriter.dlz(StringLookup.alk(-374782936), closingBalance);
 			updateWriter.dlz(StringLookup.alk(-374803178), includeInactive);
-			updateWriter.dlz(StringLookup.alk(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, Convert.ToDouble(quantityEdit.EditValue), categoryLookUp.EditValue.ToString()));
+			updateWriter.dlz(StringLookup.alk(-374432848), priceCalculator.ComputeAmount(documentDateEdit.DateTime, Convert.ToDouble(quantityEdit.EditValue), Convert.ToString(categoryLookUp.EditValue)));
 			// The update is keyed on the previously loaded number, not the new code, so a
 			// renumbered document still finds its own row.
 			updateWriter.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), (object)currentNumber, string.Empty);
