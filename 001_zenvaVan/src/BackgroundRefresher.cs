@@ -149,7 +149,10 @@ sealed class BackgroundRefresher {
 
     private void DemoProc() {
 
-        // Every call creates a new form on the shared session, and frm keeps only the latest one.
+        // A new form is created on the shared session only when no earlier one is still open.
+        if (frm != null && !frm.IsDisposed) {
+            return;
+        }
         frm = new DataForm(con);
         frm.Show(parent);
         
