@@ -233,6 +233,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
             SyncLedgerRows(ref writer);
             // A nonzero amount is posted and remembered in lastAdjustment so that a later edit can
             // reverse it. A zero amount posts nothing.
+            double savedAdjustment = lastAdjustment;
             if (Convert.ToDouble(amountInput.EditValue) != 0d)
             {
                 catalog.QueueAmountUpdate(accountEdit.Text, Convert.ToDouble(amountInput.EditValue), ref writer);
@@ -260,6 +261,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
                 ValueConverter.wlx(ValueConverter.DefaultSaveMode);
                 return;
             }
+            lastAdjustment = savedAdjustment;
             // After a -2 result the form switches to Edit, so the next save takes the update path
             // and does not insert again.
             if (cnt == -2)
@@ -416,7 +418,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
                     // The difference is computed between the stored and the edited quantity for
                     // the same line.
                     catalog.QueueDifferenceCommand(ValueConverter.wmh(previous[StringLookup.alk(-374802553)]), accountEdit.Text, oldItemCode,
-                        newQuantity, oldQuantity, newQuantity, ref writer);
+                        ValueConverter.wmi(row[StringLookup.alk(-374446797)]), oldQuantity, newQuantity, ref writer);
                     if (flag.Equals(StringLookup.alk(-374582255)))
                     {
                         catalog.QueueTransactionCommand(newItemCode, newUnit, ValueConverter.wmi(row[StringLookup.alk(-374550213)]),
@@ -488,13 +490,14 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
 
             if (!documentKey.Equals(str))
                 referenceUpdater.vmz(documentKey, str, ref writer);
-            if (Convert.ToDouble(amountInput.EditValue) != 0d)
+            double savedAdjustment = lastAdjustment;
+            if (Convert.ToDouble(amountInput.EditValue) != 0d || lastAdjustment != 0d)
             {
                 // On edit the amount posted earlier is reversed before the new one is posted, so
                 // the account moves only by the difference. With lastAdjustment 40 and a new
                 // amount of 55 the queue holds -40 then +55, a net change of +15. lastAdjustment
-                // then holds 55 for the next edit. When the new amount is 0 nothing is queued and
-                // lastAdjustment keeps its old value.
+                // then holds 55 for the next edit. When the new amount is 0 the earlier amount is
+                // still reversed and lastAdjustment becomes 0.
                 catalog.QueueAmountUpdate(accountEdit.Text, lastAdjustment * -1d, ref writer);
                 catalog.QueueAmountUpdate(accountEdit.Text, Convert.ToDouble(amountInput.EditValue), ref writer);
                 lastAdjustment = Convert.ToDouble(amountInput.EditValue);
@@ -520,6 +523,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
                 ValueConverter.wlt(100);
                 return;
             }
+            lastAdjustment = savedAdjustment;
             fisno = string.Format(StringLookup.alk(-374536529), str);
             ErrorReporter.ubu(fisno, donen);
         }
