@@ -263,6 +263,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
 
             gridView.SetRowCellValue(e.RowHandle, StringLookup.Get(-374550213), unit_price);
             gridView.SetRowCellValue(e.RowHandle, StringLookup.Get(-374802535), StringLookup.Get(-374582079));
+            isCalculating = false;
         }
         RecalculateTotals();
     }
@@ -285,11 +286,11 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
+            txt_productid = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550112)));
             tmp_double = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
             tmp_price = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
             tmp_discount = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
             txt_trackflag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521051)));
-            txt_productid = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550112)));
             txt_unit = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550140)));
             txt_linekey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374597164)));
         }
@@ -306,7 +307,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
         // outcome.
         if (txt_trackflag.Equals(StringLookup.Get(-374582255)))
         {
-            tmp_double = Math.Floor(tmp_double);
+            tmp_double = Math.Truncate(tmp_double);
 
             if (isPrinting)
             {
@@ -445,7 +446,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
         if (edit_discount_validated > 0)
         {
             double textEdit_sum_total = Convert.ToDouble(discountInput.EditValue);
-            double txt_percent = (edit_discount_validated / textEdit_sum_total) * 100;
+            double txt_percent = textEdit_sum_total != 0 ? (edit_discount_validated / textEdit_sum_total) * 100 : 0;
             adjustmentEdit.EditValue = txt_percent;
         }
         else
@@ -625,6 +626,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
         string txt_code = codeEdit.Text.Trim();
         ItemPickerForm pickerForm = new ItemPickerForm(txt_code, baseKey);
         pickerForm.ShowDialog();
+        pickerForm.Dispose();
     }
 
     private void OnPriceValidated(object sender, EventArgs e)
