@@ -247,8 +247,9 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm {
         if (sGUID.Equals(string.Empty)) {
             return;
         }
-        RowDetailsDialog subForm = new RowDetailsDialog(sGUID);
-        subForm.ShowDialog();
+        using (RowDetailsDialog subForm = new RowDetailsDialog(sGUID)) {
+            subForm.ShowDialog();
+        }
     }
     
     /// <summary>
@@ -309,6 +310,7 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm {
             aC_VAT_TYPE = System.Convert.ToDouble(this.gridView.GetRowCellValue(activeRecord, StringLookup.Get(-374600381)));
         }
         catch (System.Exception) {
+            sGUID = string.Empty;
         }
         if (sGUID.Equals(string.Empty)) {
             message = string.Format(StringLookup.Get(-374805956));
@@ -319,9 +321,8 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm {
         subForm.SetBaseKey(this.baseKey);
         subForm.SetParentGuid(sP_GUID);
         subForm.SetRemark(dA_REMARK);
-        // This throws if the customer lookup has no EditValue, because it runs outside the try
-        // block.
-        subForm.SetCustomer(this.customerLookup.EditValue.ToString());
+        // An empty customer is passed when the customer lookup has no EditValue.
+        subForm.SetCustomer(System.Convert.ToString(this.customerLookup.EditValue));
         subForm.SetDocumentNo(dA_NO);
         subForm.SetVatRate(aB_VAT_RATE);
         subForm.SetVatType(aB_VAT_TYPE);
