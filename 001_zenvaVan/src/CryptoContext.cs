@@ -65,7 +65,15 @@ public sealed partial class CryptoContext
                     // KeySize comes before GenerateKey because setting KeySize on a
                     // SymmetricAlgorithm discards the current key, so the reverse order would
                     // throw the generated key away.
-                    algorithm.KeySize = 40;
+                    int maxKeySize = 0;
+                    foreach (KeySizes sizes in algorithm.LegalKeySizes)
+                    {
+                        if (sizes.MaxSize > maxKeySize)
+                        {
+                            maxKeySize = sizes.MaxSize;
+                        }
+                    }
+                    algorithm.KeySize = maxKeySize;
                     algorithm.GenerateKey();
                     algorithm.GenerateIV();
                     return;
