@@ -473,6 +473,10 @@ public sealed class DataImportForm : XtraForm
 				unit = unit.Trim();
 				groupCode = groupCode.Trim();
 			}
+			catch (ThreadAbortException)
+			{
+				throw;
+			}
 			catch (Exception ex2)
 			{
 				this.log = this.log + StringTable.Get(-1823273378) + itemCode + StringTable.Get(-1823319748) + itemName + StringTable.Get(-1823303155) + ex2.Message + StringTable.Get(-1823355094);
@@ -583,6 +587,10 @@ public sealed class DataImportForm : XtraForm
 				amount = ValueConverter.ToDouble(dataRow[4]);
 				code = code.Trim();
 				name = name.Trim();
+			}
+			catch (ThreadAbortException)
+			{
+				throw;
 			}
 			catch (Exception ex)
 			{
