@@ -23,6 +23,17 @@ internal sealed class DataSetLoader
     }
     public DataSet LoadDataSet()
     {
+        this.dataSet.Relations.Clear();
+        foreach (DataTable existing in this.dataSet.Tables)
+        {
+            for (int i = existing.Constraints.Count - 1; i >= 0; i--)
+            {
+                if (existing.Constraints[i] is ForeignKeyConstraint)
+                {
+                    existing.Constraints.RemoveAt(i);
+                }
+            }
+        }
         this.dataSet.Tables.Clear();
         DataTable table;
         string text = string.Empty;
