@@ -24,7 +24,7 @@ sealed class DataSetLoader3
 
     public System.Data.DataSet BuildDataSet()
     {
-        this.dataSet.Tables.Clear();
+        this.dataSet.Reset();
 
         string sql = string.Empty;
         sql = StringTable.Get(-1823333788);
