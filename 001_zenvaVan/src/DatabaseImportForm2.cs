@@ -172,6 +172,10 @@ public sealed class DatabaseImportForm2 : XtraForm
     /// </summary>
     private void LoadSheets()
     {
+        if (_connection != null)
+        {
+            _connection.Close();
+        }
         _session = new OleDbSession(_fileName);
         if (_session.Open() != 0)
         {
@@ -249,6 +253,10 @@ public sealed class DatabaseImportForm2 : XtraForm
         }
         _log = string.Empty;
         countTable = new DataTable(StringTable.Get(-1823304183));
+        if (_connection != null)
+        {
+            _connection.Close();
+        }
         _session = null;
         _session = new OleDbSession(_fileName);
         // The header checkbox is passed to Open, so whether the first sheet row is treated as
@@ -374,12 +382,21 @@ public sealed class DatabaseImportForm2 : XtraForm
         }
         string sheetName = cboSheet.Text.Trim();
         sql = string.Empty;
+        if (_connection != null)
+        {
+            _connection.Close();
+        }
         _session = null;
         _session = new OleDbSession(_fileName);
         // The worker opens its own session on the same file with the same header setting that
         // StartImport used.
         if (_session.Open(chkHeader.Checked, true) != 0)
         {
+            _isRunning = false;
+            if (base.InvokeRequired)
+            {
+                base.Invoke(_failAction);
+            }
             return;
         }
         _connection = _session.GetConnection();
@@ -390,6 +407,11 @@ public sealed class DatabaseImportForm2 : XtraForm
         // FillTable returning a positive value is treated as failure and ends the worker at once.
         if (_queryRunner.FillTable(StringTable.Get(-1823303241), ref groupTable) > 0)
         {
+            _isRunning = false;
+            if (base.InvokeRequired)
+            {
+                base.Invoke(_failAction);
+            }
             return;
         }
         if (groupTable != null)
@@ -413,7 +435,10 @@ public sealed class DatabaseImportForm2 : XtraForm
                 {
                     _log = _log + StringTable.Get(-1823303972) + ex.Message + StringTable.Get(-1823355094);
                     _isRunning = false;
-                    ShowFailure();
+                    if (base.InvokeRequired)
+                    {
+                        base.Invoke(_failAction);
+                    }
                     return;
                 }
                 // A group key with no matching sheet rows produces no header and no log entry.
@@ -434,6 +459,11 @@ public sealed class DatabaseImportForm2 : XtraForm
                     // is logged and counted, and no header is written for the key.
                     if (_queryRunner.FillTable(StringTable.Get(-1823302761), ref checkTable) > 0)
                     {
+                        _isRunning = false;
+                        if (base.InvokeRequired)
+                        {
+                            base.Invoke(_failAction);
+                        }
                         return;
                     }
                     if (checkTable != null)
@@ -475,6 +505,7 @@ public sealed class DatabaseImportForm2 : XtraForm
                             {
                                 _log = _log + StringTable.Get(-1823303144) + documentNumber + StringTable.Get(-1823303155) + ex.Message + StringTable.Get(-1823355094);
                                 errorCount++;
+                                continue;
                             }
                             foreach (DataRow row in _sourceRows.Rows)
                             {
@@ -512,6 +543,10 @@ public sealed class DatabaseImportForm2 : XtraForm
                                     quantity = ValueConverter.ToDouble(row[5]);
                                     rowKey = rowKey.Trim();
                                     itemCode = itemCode.Trim();
+                                }
+                                catch (ThreadAbortException)
+                                {
+                                    throw;
                                 }
                                 catch (Exception ex)
                                 {
@@ -559,6 +594,11 @@ public sealed class DatabaseImportForm2 : XtraForm
                                         balanceRows = null;
                                         if (_queryRunner.FillTable(StringTable.Get(-1823302455), ref balanceRows) > 0)
                                         {
+                                            _isRunning = false;
+                                            if (base.InvokeRequired)
+                                            {
+                                                base.Invoke(_failAction);
+                                            }
                                             return;
                                         }
                                         if (balanceRows != null)
