@@ -420,7 +420,7 @@ internal sealed class DatabaseUpgrader
     /// </summary>
     private void SetVersion(int version)
     {
-        string commandText = "INSERT INTO UPDVERSION (VER) VALUES (" + version.ToString();
+        string commandText = "INSERT INTO UPDVERSION (VER) VALUES (" + version.ToString() + ")";
         this.Execute(commandText);
     }
 }
