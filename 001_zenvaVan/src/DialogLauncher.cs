@@ -9,14 +9,16 @@ sealed class DialogLauncher
     public DialogLauncher() { }
 
     public static void ShowEditDialog(string caption, string message) {
-        ResultDialog2 resultDialog = new ResultDialog2(caption, message);
-        resultDialog.ShowDialog();
+        using (ResultDialog2 resultDialog = new ResultDialog2(caption, message)) {
+            resultDialog.ShowDialog();
+        }
     }
 
     public static void ShowInputDialog(string caption, string value) {
-        InputDialog inputDialog = new InputDialog();
-        inputDialog.lmj = value;
-        inputDialog.Text = caption;
-        inputDialog.ShowDialog();
+        using (InputDialog inputDialog = new InputDialog()) {
+            inputDialog.lmj = value;
+            inputDialog.Text = caption;
+            inputDialog.ShowDialog();
+        }
     }
 }
