@@ -496,7 +496,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 
 			// This loads the stored lines of the document so they can be compared with the lines
 			// in the grid.
-			dataAccess.SetCommand( "DELETE FROM " + tableName + " WHERE number=:number " );
+			dataAccess.SetCommand( "SELECT * FROM " + tableName + " WHERE number=:number " );
 			dataAccess.AddParameter( ":number" , number ) ;
 
 			DataTable existing = null;
@@ -645,7 +645,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 
 		changedCount = 0;
 		ClearDocument();
-		dataAccess.SetCommand( "UPDATE ij SET bloqueado=0" );
+		dataAccess.SetCommand( "SELECT * FROM " + tableName + " WHERE number=:number " );
 		dataAccess.AddParameter( ":number"  , numberToLoad );
 		stored = null;
 		int loadResult = dataAccess.FillTable( "lines" , ref stored );
@@ -662,9 +662,10 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 				newRow = linesTable.NewRow();
 
 				double cost = ValueConverter.ToDouble( stored.Rows[ index ] [ "avg_cost" ] );
-				// Only the digits of the stored line id are parsed. The highest value seen becomes
+				// Only the digits after the last '-' of the stored line id are parsed. The highest value seen becomes
 				// lastLineNumber, so line ids created later continue after it.
-				lineNumber = Convert.ToInt32( ValueConverter.DigitsOnly( ValueConverter.ToText( stored.Rows[ index ] [ "line" ] ) ) );
+				string storedLine = ValueConverter.ToText( stored.Rows[ index ] [ "line" ] );
+				lineNumber = Convert.ToInt32( ValueConverter.DigitsOnly( storedLine.Substring( storedLine.LastIndexOf( '-' ) + 1 ) ) );
 				newRow [ "line" ] = ValueConverter.ToText( stored.Rows[ index ] [ "line" ] );
 				newRow [ "status" ] = "CURR";
 				newRow [ "number" ] = ValueConverter.ToCode( stored.Rows[ index ] [ "number" ] );
@@ -917,8 +918,8 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 			string unit;
 			double cost;
 			
-			description = configReader.GetItemDescription( value.ToString() );
-			unit = configReader.GetItemUnit( value.ToString() );
+			description = configReader.GetItemDescription( Convert.ToString( value ) );
+			unit = configReader.GetItemUnit( Convert.ToString( value ) );
 			cost = allocationEngine.GetAverageCost( unit );
 
 			rowCount = ValueConverter.CountRows( linesTable );
@@ -1035,7 +1036,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			// The description is filled in while the item code is still being chosen, before the
 			// change is committed.
-			itemCode = ( ( object ) e.Value ).ToString() ;
+			itemCode = Convert.ToString( e.Value ) ;
 			string description = configReader.GetItemDescription( itemCode );
 			linesView.SetRowCellValue( e.RowHandle , "item_description" , description );
 		}
@@ -1144,6 +1145,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		string number = this.numberEdit.Text.Trim();
 		ItemPickerForm picker = new ItemPickerForm ( number, documentKind );
 		picker.ShowDialog();
+		picker.Dispose();
 
 	}
 	private void NumberEdit_EditValueChanged( object sender, System.EventArgs e )
