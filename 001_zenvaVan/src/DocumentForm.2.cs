@@ -245,8 +245,9 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 			writer = null;
 			if (result == 0)
 			{
-				// previousTitle and previousSource advance only after a successful send. A failed
-				// save keeps the old values, so the next attempt still finds the stored rows.
+				// previousTitle and previousSource advance only after a successful send; on -2 below
+				// previousTitle follows too. Any other failed save keeps the old values, so the next
+				// attempt still finds the stored rows.
 				previousTitle = documentNo;
 				previousSource = this.sourceCombo.Text;
 
@@ -266,6 +267,7 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 			if (result == -2)
 			{
 				this.currentState = ValueConverter.EditMode.Modify;
+				previousTitle = documentNo;
 			}
 
 			message = string.Format(StringLookup.alk(-374536529), documentNo);
@@ -443,6 +445,7 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 					writer.dlz(StringLookup.alk(-374802452), ValueConverter.wmh(row[StringLookup.alk(-374802452)]));
 					writer.dlz();
 
+					ledgerWriter.QueueDifferenceCommand(ValueConverter.wmh(row[StringLookup.alk(-374802553)]), this.ownerEdit.Text, ValueConverter.wmh(row[StringLookup.alk(-374550112)]), ValueConverter.wmi(row[StringLookup.alk(-374446797)]), 0d, ValueConverter.wmi(row[StringLookup.alk(-374601142)]), ref writer);
 					ledgerWriter.QueueStatusFlag(itemCode, this.sourceCombo.Text, accountCode, quantity, rowUser, ref writer);
 					if (rowStatus.Equals(StringLookup.alk(-374582255)))
 					{
@@ -602,12 +605,13 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 		int rowIndex = -1;
 		string documentNo = string.Empty;
 
-		documentNo = this.searchBox.Text;
+		documentNo = this.searchBox.Text.Trim();
+		string storedNo = currentState == ValueConverter.EditMode.Modify ? previousTitle : documentNo;
 
 		string procedureName = StringLookup.alk(-374803457);
 
 		this.procedureRunner.uf(procedureName);
-		this.procedureRunner.uf(StringLookup.alk(-374850725), documentNo);
+		this.procedureRunner.uf(StringLookup.alk(-374850725), storedNo);
 		DataTable savedRows = null;
 		int queryResult = this.procedureRunner.uf(StringLookup.alk(-374597992), ref savedRows);
 		// A positive result ends the method before the second lookup, so any commands already
@@ -628,7 +632,7 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 		procedureName = StringLookup.alk(-374803675);
 
 		this.procedureRunner.uf(procedureName);
-		this.procedureRunner.uf(StringLookup.alk(-374803826), documentNo);
+		this.procedureRunner.uf(StringLookup.alk(-374803826), storedNo);
 		savedRows = null;
 		queryResult = this.procedureRunner.uf(StringLookup.alk(-374597992), ref savedRows);
 		// The same early exit applies to the second lookup; no log or audit commands are queued
@@ -650,7 +654,7 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow row in existingRows.Rows)
 		{
-			documentNo = this.searchBox.Text;
+			documentNo = this.searchBox.Text.Trim();
 			lineKey = ValueConverter.wmh(row[StringLookup.alk(-374851023)]);
 			prefix = string.Empty;
 			suffix = string.Empty;
