@@ -40,8 +40,8 @@ using DevExpress.XtraEditors;
             this.versionTag = ValueConverter.wmh(table.Rows[0][StringLookup.alk( -374802961)]);
             this.batchEdit.EditValue = ValueConverter.wmh(table.Rows[0][StringLookup.alk( -374802980)]);
             this.absoluteEdit.EditValue = ValueConverter.wmi(table.Rows[0][StringLookup.alk( -374429475)]);
-            // If either date fails to convert, both the effective date and the day count keep
-            // their earlier values and no error is shown.
+            // If either date fails to convert, both the effective date and the day count are
+            // cleared and no error is shown.
             try
             {
                 this.effectiveDateEdit.EditValue = ValueConverter.wmg(table.Rows[0][StringLookup.alk( -374803193)]).Date;
@@ -51,6 +51,8 @@ using DevExpress.XtraEditors;
             }
             catch (Exception)
             {
+                this.effectiveDateEdit.EditValue = null;
+                this.countSpinEdit.Value = 0;
             }
             this.previousSource = this.sourceCombo.Text;
             this.LoadScheduleRows(documentNo);
@@ -275,8 +277,10 @@ using DevExpress.XtraEditors;
             // and quantity 2 give (10 - 0.5) * 2 = 19. The percentage column is read as a
             // whole-number percent.
             row[StringLookup.alk( -374600381)] = (price - ValueConverter.wmi(row[StringLookup.alk( -374521268)]) / 100.0 * price) * ValueConverter.wmi(row[StringLookup.alk( -374601142)]);
-            // Every repriced row gets this status value, whatever status it had when loaded.
-            row[StringLookup.alk( -374597339)] = StringLookup.alk( -374597910);
+            // Every repriced row gets this status value, except a new row, which keeps its new
+            // status so that the save still inserts it.
+            if (!ValueConverter.wmh(row[StringLookup.alk( -374597339)]).Equals(StringLookup.alk( -374597890)))
+                row[StringLookup.alk( -374597339)] = StringLookup.alk( -374597910);
             row.EndEdit();
         }
         this.RecalculateTotals();
@@ -529,12 +533,14 @@ using DevExpress.XtraEditors;
             return;
         }
         amount = this.ledgerWriter.FetchScaledValue(itemCode, unit, quantity);
-        EntryEditorForm editor = new EntryEditorForm(itemCode, lineKey, null, amount, this.currentUser, this.existingRows);
-        editor.ShowDialog();
-        // The form returns to edit mode only when the editor reports a change.
-        if (editor.wea())
+        using (EntryEditorForm editor = new EntryEditorForm(itemCode, lineKey, null, amount, this.currentUser, this.existingRows))
         {
-            this.ReturnToEditMode();
+            editor.ShowDialog();
+            // The form returns to edit mode only when the editor reports a change.
+            if (editor.wea())
+            {
+                this.ReturnToEditMode();
+            }
         }
     }
     private void OnSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
