@@ -124,11 +124,11 @@ public sealed partial class DocumentForm : XtraForm
 		{
 			try
 			{
-				num2 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
+				num2 = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213))));
 				// Quantity, price and discount are taken as absolute values, so a negative entry
 				// is treated as positive in the amount.
 				num = Math.Abs(Convert.ToDouble(value));
-				num3 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
+				num3 = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268))));
 				// Line amount is quantity times the price less a percentage discount. For example,
 				// quantity 3, price 20 and discount 10 give 3 * (20 - 10 / 100 * 20) = 54. The
 				// quantity and discount branches below use the same formula, so a change here must
@@ -150,7 +150,7 @@ public sealed partial class DocumentForm : XtraForm
 			{
 				num2 = Math.Abs(Convert.ToDouble(value));
 				num = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142))));
-				num3 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
+				num3 = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268))));
 				num4 = num * (num2 - num3 / 100.0 * num2);
 				itemsGrid.SetRowCellValue(e.RowHandle, StringLookup.Get(-374600381), num4);
 				if (!s_code.Equals(StringLookup.Get(-374597890)))
@@ -181,7 +181,7 @@ public sealed partial class DocumentForm : XtraForm
 		{
 			try
 			{
-				num2 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
+				num2 = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213))));
 				num = Math.Abs(Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142))));
 				num3 = Math.Abs(Convert.ToDouble(value));
 				num4 = num * (num2 - num3 / 100.0 * num2);
@@ -240,13 +240,16 @@ public sealed partial class DocumentForm : XtraForm
 		{
 			return;
 		}
-		if (text2.Equals(StringLookup.Get(-374550140)))
+		// The changed cell must be the focused unit cell itself, so the price written below is not
+		// taken for a unit when it re-enters this handler.
+		if (text2.Equals(StringLookup.Get(-374550140)) && e.Column.FieldName.Equals(text2))
 		{
 			hasNegativeValue = true;
 			hasNegativeAmount = true;
 			text = e.Value.ToString();
 			num = ledgerWriter.FetchConvertedAmount(s, text, categoryCombo.Text, Convert.ToDouble(unitPriceEdit.EditValue));
 			itemsGrid.SetRowCellValue(e.RowHandle, StringLookup.Get(-374550213), num);
+			hasNegativeAmount = false;
 			itemsGrid.SetRowCellValue(e.RowHandle, StringLookup.Get(-374802535), StringLookup.Get(-374582079));
 		}
 	}
@@ -267,9 +270,9 @@ public sealed partial class DocumentForm : XtraForm
 		string r_state = string.Empty;
 		try
 		{
-			num = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
-			num2 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
-			num3 = Convert.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
+			num = ValueConverter.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
+			num2 = ValueConverter.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
+			num3 = ValueConverter.ToDouble(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
 			text = Convert.ToString(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521051)));
 			text3 = Convert.ToString(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550112)));
 			text2 = Convert.ToString(itemsGrid.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550140)));
@@ -293,6 +296,7 @@ public sealed partial class DocumentForm : XtraForm
 				num4 = ledgerWriter.FetchScaledValue(text3, text2, num);
 				EntryEditorForm entryEditorForm = new EntryEditorForm(text3, r_state, null, num4, currentUser, existingRows);
 				entryEditorForm.ShowDialog();
+				entryEditorForm.Dispose();
 			}
 		}
 		// Price and discount are made absolute here but never written back. Only the quantity is
@@ -504,6 +508,7 @@ public sealed partial class DocumentForm : XtraForm
 		string text = searchBox.Text.Trim();
 		ItemPickerForm itemPickerForm = new ItemPickerForm(text, currentUser);
 		itemPickerForm.ShowDialog();
+		itemPickerForm.Dispose();
 	}
 
 	private void OnRecalcClick(object sender, EventArgs e)
@@ -538,9 +543,9 @@ public sealed partial class DocumentForm : XtraForm
 
 	private void OnCustomerChanged(object sender, EventArgs e)
 	{
-		categoryCombo.EditValue = comboLoader.GetCategory(accountLookup.EditValue.ToString());
-		notesMemo.Text = comboLoader.GetNotes(accountLookup.EditValue.ToString());
-		int num = comboLoader.GetTermDays(accountLookup.EditValue.ToString());
+		categoryCombo.EditValue = comboLoader.GetCategory(Convert.ToString(accountLookup.EditValue));
+		notesMemo.Text = comboLoader.GetNotes(Convert.ToString(accountLookup.EditValue));
+		int num = comboLoader.GetTermDays(Convert.ToString(accountLookup.EditValue));
 		// A customer term of 0 falls back to the default term days from the settings.
 		if (num.Equals(0))
 		{
