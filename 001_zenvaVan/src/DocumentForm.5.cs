@@ -49,7 +49,7 @@ public sealed partial class DocumentForm : XtraForm
 		double num7 = 0.0;
 		double num8 = 0.0;
 		string text6 = string.Empty;
-		// Any failure here, such as no selected row, leaves the defaults. An empty first value
+		// Any failure here, such as no selected row, clears the first value. An empty first value
 		// then stops the method with a message before an ItemRecord is built.
 		try
 		{
@@ -68,6 +68,7 @@ public sealed partial class DocumentForm : XtraForm
 		}
 		catch
 		{
+			text = string.Empty;
 		}
 		if (text.Equals(string.Empty))
 		{
