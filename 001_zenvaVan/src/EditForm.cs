@@ -259,6 +259,11 @@ public sealed class EditForm : XtraForm {
             // record.
             updateWriter.dly(StringLookup.alk(-374535641), StringLookup.alk(-374582135), recordCode, StringLookup.alk(-374584771));
             updateWriter.dlz();
+            // Stored items are moved to the code in the editor so they follow a rename.
+            updateWriter.dly(RecordWriter.BatchKind.Update, StringLookup.alk(-374536380));
+            updateWriter.dlz(StringLookup.alk(-374535641), codeEdit.EditValue);
+            updateWriter.dly(StringLookup.alk(-374535641), StringLookup.alk(-374582135), recordCode, StringLookup.alk(-374584771));
+            updateWriter.dlz();
             foreach (DataRow row in itemTable.Rows) {
                 string status = ValueConverter.wmh(row[StringLookup.alk(-374597339)]);
                 if (status.Equals(StringLookup.alk(-374597890))) {
@@ -414,15 +419,15 @@ public sealed class EditForm : XtraForm {
         foreach (int rowHandle in itemView.GetSelectedRows()) {
             string itemCode = string.Empty; string itemVariant = string.Empty;
             try {
-                // Matches on the item code and variant plus the code in the editor. If the code
-                // was edited but not saved, the delete targets the new code, not the stored one.
+                // Matches on the item code and variant plus the code the form loaded. If the code
+                // was edited but not saved, the delete still targets the stored one.
                 itemCode = itemView.GetRowCellValue(rowHandle, StringLookup.alk(-374550112)).ToString();
                 itemVariant = itemView.GetRowCellValue(rowHandle, StringLookup.alk(-374550140)).ToString();
             } catch (Exception) { }
             writer.dly(RecordWriter.BatchKind.Delete, StringLookup.alk(-374536380));
             writer.dly(StringLookup.alk(-374550543), StringLookup.alk(-374582135), itemCode, StringLookup.alk(-374536798));
             writer.dly(StringLookup.alk(-374550746), StringLookup.alk(-374582135), itemVariant, StringLookup.alk(-374536798));
-            writer.dly(StringLookup.alk(-374535641), StringLookup.alk(-374582135), codeEdit.EditValue.ToString().Trim(), StringLookup.alk(-374584771));
+            writer.dly(StringLookup.alk(-374535641), StringLookup.alk(-374582135), recordCode, StringLookup.alk(-374584771));
             writer.dlz();
         }
         result = writer.dly(out errorText);
@@ -432,8 +437,8 @@ public sealed class EditForm : XtraForm {
             itemView.DeleteSelectedRows();
             message = string.Format(StringLookup.alk(-374536778), new object[0]);
             MessageBox.Show(message, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            // The form goes into Edit mode even when the header was never saved.
-            editMode = ValueConverter.EditMode.Edit;
+            // The form goes into Edit mode only when the header has been saved.
+            editMode = recordCode.Equals(string.Empty) ? ValueConverter.EditMode.Add : ValueConverter.EditMode.Edit;
             return;
         }
         message = string.Format(StringLookup.alk(-374536816), new object[0]);
