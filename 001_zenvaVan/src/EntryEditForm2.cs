@@ -464,8 +464,10 @@ public sealed class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
     private void simpleButton2_Click(object sender, EventArgs e)
     {
         string BillNo = eosBillCode.Text.Trim();
-        ItemPickerForm nf = new ItemPickerForm(BillNo, billType);
-        nf.ShowDialog();
+        using (ItemPickerForm nf = new ItemPickerForm(BillNo, billType))
+        {
+            nf.ShowDialog();
+        }
     }
 
     private void simpleButton3_Click(object sender, EventArgs e)
@@ -789,9 +791,9 @@ public sealed class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
     {
         // Picking an account also sets the bill currency and the amount label. The balance is
         // looked up only for a non-empty account.
-        eosCurrencyType.EditValue = configReader.GetCurrency(luAccount.EditValue.ToString());
+        eosCurrencyType.EditValue = configReader.GetCurrency(Convert.ToString(luAccount.EditValue));
         labelAmount.Text = StringLookup.Get(-374603699) + eosCurrencyType.Text + StringLookup.Get(-374585661);
-        if (!luAccount.EditValue.ToString().Equals(string.Empty))
+        if (!Convert.ToString(luAccount.EditValue).Equals(string.Empty))
         {
             double squ = configReader.GetBalance(DateTime.Now, luAccount.EditValue.ToString());
             eosBalance.EditValue = squ;
