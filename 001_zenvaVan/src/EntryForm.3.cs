@@ -231,7 +231,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // 540. The rounded price is stored first so the amount is computed from the same
             // rounded figure the grid shows.
             row[StringLookup.alk(-374600381)] = (price - ValueConverter.wmi(row[StringLookup.alk(-374521268)]) / 100 * price) * ValueConverter.wmi(row[StringLookup.alk(-374601142)]);
-            row[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+            if (!ValueConverter.wmh(row[StringLookup.alk(-374597339)]).Equals(StringLookup.alk(-374597890)))
+                row[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
             row.EndEdit();
         }
 
@@ -374,9 +375,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         this.database.uf(StringLookup.alk(-374804935));
         this.database.uf(StringLookup.alk(-374598005), documentNo);
         DataTable table = null;
-        // The operation code is passed in the slot where the other queries pass their execute
-        // command. This query therefore depends on that field being set.
-        var result = this.database.uf(this.operationCode, ref table);
+        // The execute command is passed here, as in the other queries.
+        var result = this.database.uf(StringLookup.alk(-374597992), ref table);
         if (result > 0) return;
 
         if (table == null) return;
@@ -532,6 +532,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         // Only when the dialog reports a change does the form go back to edit mode.
         if (dialog.wli())
             this.ReturnToEditMode();
+
+        dialog.Dispose();
     }
 
     private void HandleSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
