@@ -26,9 +26,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         // unreadable item code therefore rejects the row below.
         try
         {
-            quantity = System.Convert.ToDouble(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
-            price = System.Convert.ToDouble(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
-            amount = System.Convert.ToDouble(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
+            quantity = ToDoubleOrZero(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
+            price = ToDoubleOrZero(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
+            amount = ToDoubleOrZero(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
             rowType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521051)));
             itemCode = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550112)));
             unit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550140)));
@@ -56,6 +56,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 CreditDialog dialog = new CreditDialog(itemCode, lineKey, null, this.originalReference, balance, this.moduleCode, this.existingRows);
                 dialog.SetStatus(this.statusCombo.Text);
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
         }
         // The signs are removed after the dialog has seen the raw floored quantity, so the balance
@@ -78,6 +79,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         // The flag is cleared on every exit path, so the credit dialog fires at most once per new
         // row.
         this.isInitialized = false;
+    }
+    private static double ToDoubleOrZero(object value)
+    {
+        return (value == null || value == System.DBNull.Value) ? 0 : System.Convert.ToDouble(value);
     }
     private void AbsoluteAmountEdited(object sender, System.EventArgs e)
     {
@@ -103,8 +108,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// This is the inverse of RecalculatePercentAmount: percent = amount / base × 100. For example
-    /// 10 of 200 gives 5 %. When the base is zero the division yields infinity or NaN, not an
-    /// exception.
+    /// 10 of 200 gives 5 %. A zero base gives a zero percentage.
     /// </summary>
     private void RecalculatePercentFromAmount(object sender, System.EventArgs e)
     {
@@ -113,7 +117,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (num > 0)
         {
             double num2 = System.Convert.ToDouble(this.unitEdit.EditValue);
-            double num3 = num / num2 * 100.0;
+            double num3 = num2 != 0 ? num / num2 * 100.0 : 0;
             this.chargeEdit.EditValue = num3;
         }
         else
@@ -209,6 +213,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         string text = this.referenceEdit.Text.Trim();
         ItemPickerForm form = new ItemPickerForm(text, this.moduleCode);
         form.ShowDialog();
+        form.Dispose();
     }
     private void RefreshOnNoteLeave(object sender, System.EventArgs e)
     {
@@ -240,8 +245,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     }
     private void LoadItemCodeAndText(object sender, System.EventArgs e)
     {
-        this.typeCombo.EditValue = this.lookupLoader.GetName(this.accountLookup.EditValue.ToString());
-        this.notesEdit.Text = this.lookupLoader.GetDescription(this.accountLookup.EditValue.ToString());
+        this.typeCombo.EditValue = this.lookupLoader.GetName(System.Convert.ToString(this.accountLookup.EditValue));
+        this.notesEdit.Text = this.lookupLoader.GetDescription(System.Convert.ToString(this.accountLookup.EditValue));
         this.ReturnToEditMode();
     }
     /// <summary>
@@ -750,7 +755,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        if (text2.Equals(StringLookup.Get(-374550140)))
+        // The changed cell must be the focused unit cell itself, so a price written by code while
+        // the unit column has focus is not taken for a unit.
+        if (text2.Equals(StringLookup.Get(-374550140)) && e.Column.FieldName.Equals(text2))
         {
             unit = e.Value.ToString();
             price = this.ledger.Calculate(text, unit, this.typeCombo.Text, System.Convert.ToDouble(this.periodEdit.EditValue));
