@@ -251,10 +251,9 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
         // processOutput and result come back by reference, but only result is examined afterwards.
         ValueConverter.aas(progressPath, backupPath, backupCommand, ref processOutput, ref result);
         Environment.SetEnvironmentVariable("PGPASSWORD", string.Empty);
-        // ErrorCount takes the position of a marker text in result. It is -1 when the marker is
-        // absent and a non-negative index when present, and later failures add to this starting
-        // value.
-        state.ErrorCount = result.IndexOf(StringTable.goq(-1823251201));
+        // ErrorCount starts at 1 when a marker text appears in result and at 0 when it is absent,
+        // and later failures add to this starting value.
+        state.ErrorCount = (result.IndexOf(StringTable.goq(-1823251201)) >= 0) ? 1 : 0;
         // On the worker thread InvokeRequired is true, so the backup output is shown through
         // state.gtj on the UI thread. There is no return here: the run carries on whatever the
         // output contained.
@@ -776,8 +775,7 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
             return;
         }
         // For each row a second query is bound to its item code and category code. Its rows are
-        // inserted only when that query returns 0, and a failing lookup is passed over without a
-        // log line or error count.
+        // inserted only when that query returns 0, and a failing lookup is logged and counted.
         foreach (DataRow row in stockRows.Rows) {
             string linkedCode = ValueConverter.yqk(row[StringTable.goq(-1823381983)]);
             string groupCode = ValueConverter.yqk(row[StringTable.goq(-1823366111)]);
@@ -809,6 +807,9 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
                         log = log + StringTable.goq(-1823271799) + exception.Message + StringTable.goq(-1823355094);
                     }
                 }
+            } else {
+                state.ErrorCount++;
+                log = log + StringTable.goq(-1823271799) + state.LastError + StringTable.goq(-1823355094);
             }
         }
         status = StringTable.goq(-1823271079);
@@ -1132,11 +1133,15 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
         this.queryRunner.ofu(StringTable.goq(-1823418287), (object)AppSettings.crv);
         this.queryRunner.ofu(StringTable.goq(-1823425213), (object)1);
         this.queryRunner.ofu(StringTable.goq(-1823260513), (object)AppSettings.crw);
-        // Only an exception counts as a failure here; the code returned by ofu is discarded. The
-        // logged text is whatever LastError holds at that moment.
+        // An exception or a return code above 0 counts as a failure here. The logged text is
+        // whatever LastError holds at that moment.
         try {
-            this.queryRunner.ofu(out state.LastError);
-            log += StringTable.goq(-1823269429);
+            if (this.queryRunner.ofu(out state.LastError) > 0) {
+                state.ErrorCount++;
+                log = log + StringTable.goq(-1823269461) + state.LastError + StringTable.goq(-1823355094);
+            } else {
+                log += StringTable.goq(-1823269429);
+            }
         } catch (Exception) {
             state.ErrorCount++;
             log = log + StringTable.goq(-1823269461) + state.LastError + StringTable.goq(-1823355094);
@@ -1156,9 +1161,15 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
         this.queryRunner.ofu(command);
         this.queryRunner.ofu(StringTable.goq(-1823260525), (object)AppContext.vur);
         DataTable balanceRows = null;
-        // A failed balance query ends the run at once, with no log line, no reportText update and
-        // no UI callback.
+        // A failed balance query ends the run at once. The error is logged, reportText takes the
+        // log and finishAction restores the form.
         if (this.queryRunner.ofu(StringTable.goq(-1823260115), ref balanceRows, out state.LastError, true) > 0) {
+            state.ErrorCount++;
+            log = log + state.LastError + StringTable.goq(-1823355094);
+            if (base.InvokeRequired) {
+                this.reportText = log;
+                base.Invoke(this.finishAction);
+            }
             return;
         }
         double primaryTotal = 0.0;
@@ -1194,7 +1205,10 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
                 this.queryRunner.ofu(StringTable.goq(-1823260525), (object)AppContext.vur);
                 this.queryRunner.ofu(StringTable.goq(-1823259324), (object)DateTime.Now);
                 try {
-                    this.queryRunner.ofu(out state.LastError);
+                    if (this.queryRunner.ofu(out state.LastError) > 0) {
+                        state.ErrorCount++;
+                        log = log + StringTable.goq(-1823269797) + state.LastError + StringTable.goq(-1823355094);
+                    }
                 } catch (Exception) {
                     state.ErrorCount++;
                     log = log + StringTable.goq(-1823269797) + state.LastError + StringTable.goq(-1823355094);
@@ -1214,7 +1228,10 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
         this.queryRunner.ofu(StringTable.goq(-1823260525), (object)AppContext.vur);
         this.queryRunner.ofu(StringTable.goq(-1823259324), (object)DateTime.Now);
         try {
-            this.queryRunner.ofu(out state.LastError);
+            if (this.queryRunner.ofu(out state.LastError) > 0) {
+                state.ErrorCount++;
+                log = log + StringTable.goq(-1823269856) + state.LastError + StringTable.goq(-1823355094);
+            }
         } catch (Exception) {
             state.ErrorCount++;
             log = log + StringTable.goq(-1823269856) + state.LastError + StringTable.goq(-1823355094);
@@ -1227,8 +1244,12 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
         // one.
         this.queryRunner.ofu(StringTable.goq(-1823269713), (object)period);
         try {
-            this.queryRunner.ofu(out state.LastError);
-            log += StringTable.goq(-1823269758);
+            if (this.queryRunner.ofu(out state.LastError) > 0) {
+                state.ErrorCount++;
+                log = log + StringTable.goq(-1823269024) + state.LastError + StringTable.goq(-1823355094);
+            } else {
+                log += StringTable.goq(-1823269758);
+            }
         } catch (Exception) {
             state.ErrorCount++;
             log = log + StringTable.goq(-1823269024) + state.LastError + StringTable.goq(-1823355094);
@@ -1819,8 +1840,8 @@ public sealed partial class ExportForm : DevExpress.XtraEditors.XtraForm {
 
     private sealed partial class RunState {
         /// <summary>
-        /// Starts from the IndexOf result of the backup output and goes up by one for each logged
-        /// failure.
+        /// Starts at 1 when the backup output holds the marker text, else at 0, and goes up by one
+        /// for each logged failure.
         /// </summary>
         public int ErrorCount;
         /// <summary>
