@@ -50,6 +50,7 @@ sealed class FormOpener
                 // ShowDialog is modal, so OpenByCommand does not return until the user closes the
                 // window, and the user cannot work in the calling window meanwhile.
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -69,6 +70,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822962105);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -85,6 +87,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822962141);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -101,6 +104,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822962146);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -117,6 +121,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822961922);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -132,6 +137,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822961953);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -147,6 +153,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822961987);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -162,6 +169,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822962042);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -177,6 +185,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822953106);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -192,6 +201,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822953106);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -207,6 +217,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822953169);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
@@ -222,6 +233,7 @@ sealed class FormOpener
                 item.Name = StringTable.Get(-1822953169);
                 _pop_position(item);
                 item.ShowDialog();
+                item.Dispose();
                 return;
             }
         }
