@@ -226,7 +226,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         {
 
             double sodMod = System.Convert.ToDouble(baseAmountEdit2.EditValue);
-            double per = sodpkh / sodMod * 100;
+            double per = sodMod != 0 ? sodpkh / sodMod * 100 : 0;
             baseAmountEdit.EditValue = per;
         }
         else
@@ -520,8 +520,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         if (AppSettings.bxi.Equals(StringLookup.alk(-374586809)))
         {
             string user = currentUser;
-            ItemPickerForm dos = new ItemPickerForm(temp, user);
-            dos.ShowDialog();
+            using (ItemPickerForm dos = new ItemPickerForm(temp, user))
+            {
+                dos.ShowDialog();
+            }
             return;
         }
         if (AppSettings.bwl == StringLookup.alk(-374503003))
@@ -533,8 +535,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         string owner = currentUser;
-        ItemPickerForm form = new ItemPickerForm(temp, owner);
-        form.ShowDialog();
+        using (ItemPickerForm form = new ItemPickerForm(temp, owner))
+        {
+            form.ShowDialog();
+        }
     }
 
     private void OpenProductPicker(object sender, EventArgs e)
@@ -673,8 +677,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         }
         if (code.Equals(string.Empty))
             return;
-        DetailForm form = new DetailForm(code);
-        form.ShowDialog();
+        using (DetailForm form = new DetailForm(code))
+        {
+            form.ShowDialog();
+        }
     }
 
     /// <summary>
