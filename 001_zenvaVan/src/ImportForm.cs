@@ -1101,7 +1101,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
             }
 
             //Opening stock
-            if (dQty > 0d)
+            if (dQty > 0d && !strCode.Equals(string.Empty) && (bSaved || !strMode.Equals(StringLookup.Get(-374582175))))
             {
                 lStockSeq++;
                 strPeriodId = GetPeriodId();
@@ -1115,7 +1115,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
                 dacCmd.AddParameter(StringLookup.Get(-374449883), strWarehouse);
                 dacCmd.AddParameter(StringLookup.Get(-374601142), dQty);
                 dacCmd.AddParameter(StringLookup.Get(-374446797), 0);
-                dacCmd.AddParameter(StringLookup.Get(-374550140), strUnit);
+                dacCmd.AddParameter(StringLookup.Get(-374550140), EnsureUnit(strUnit));
                 dacCmd.AddParameter(StringLookup.Get(-374550213), dPrice);
                 // Stock value is price times quantity, for example 3 × 12.50 = 37.50.
                 dacCmd.AddParameter(StringLookup.Get(-374600381), dPrice * dQty);
@@ -1125,7 +1125,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
                 {
                     dacCmd.Execute();
                     // The status flag is only updated when the stock insert did not throw.
-                    recordGateway.CheckStatusFlag(strCode, strWarehouse, strUnit, dQty, strType);
+                    recordGateway.CheckStatusFlag(strCode, strWarehouse, EnsureUnit(strUnit), dQty, strType);
                 }
                 catch (CommandException ex)
                 {
@@ -1447,8 +1447,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ShowErrorLog(object sender, EventArgs e)
     {
-        MessageForm frmLog = new MessageForm(StringLookup.Get(-374491331), ErrorLog);
-        frmLog.ShowDialog();
+        using (MessageForm frmLog = new MessageForm(StringLookup.Get(-374491331), ErrorLog))
+        {
+            frmLog.ShowDialog();
+        }
     }
 
     /// <summary>
