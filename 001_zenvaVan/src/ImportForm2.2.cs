@@ -160,7 +160,12 @@ public sealed class ImportForm2 : XtraForm
         {
             return;
         }
-        this.sourceConnection = this.databaseFile.GetConnection();
+        OleDbConnection newConnection = this.databaseFile.GetConnection();
+        if (this.sourceConnection != null && this.sourceConnection != newConnection)
+        {
+            this.sourceConnection.Close();
+        }
+        this.sourceConnection = newConnection;
         DataTable schemaTable = this.sourceConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
         this.tableComboBox.Properties.Items.Clear();
         foreach (object obj in schemaTable.Rows)
@@ -224,7 +229,12 @@ public sealed class ImportForm2 : XtraForm
         {
             return;
         }
-        this.sourceConnection = this.databaseFile.GetConnection();
+        OleDbConnection runConnection = this.databaseFile.GetConnection();
+        if (this.sourceConnection != null && this.sourceConnection != runConnection)
+        {
+            this.sourceConnection.Close();
+        }
+        this.sourceConnection = runConnection;
         // The row count is read before the data only to scale the progress bar. The bracketed name
         // lets table names containing spaces work.
         text2 = "SELECT Count(*) FROM [" + text + "]";
@@ -994,7 +1004,7 @@ public sealed class ImportForm2 : XtraForm
         {
             return flag;
         }
-        if (dataTable.Rows.Count > 0)
+        if (dataTable.Rows.Count > 0 && ValueConverter.ToCount(dataTable.Rows[0][0]) > 0)
         {
             flag = true;
         }
@@ -1028,8 +1038,10 @@ public sealed class ImportForm2 : XtraForm
 
     private void viewLogButton_Click(object sender, EventArgs e)
     {
-        MessageForm messageForm = new MessageForm("Log Content.", this.logText);
-        messageForm.ShowDialog();
+        using (MessageForm messageForm = new MessageForm("Log Content.", this.logText))
+        {
+            messageForm.ShowDialog();
+        }
     }
 
     private void templateButton_Click(object sender, EventArgs e)
