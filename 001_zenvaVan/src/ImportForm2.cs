@@ -170,6 +170,12 @@ public sealed class ImportForm2: XtraForm
 		// row is written.
 		if (queryRunner.ofu(StringTable.goq(-1823220643), ref table) > 0)
 		{
+			session.Close();
+			isRunning = false;
+			if (base.InvokeRequired)
+			{
+				Invoke(runStoppedCallback);
+			}
 			return;
 		}
 		totalRows = table.Rows.Count;
@@ -284,6 +290,7 @@ public sealed class ImportForm2: XtraForm
 			{
 				workerThread.Abort();
 				workerThread = null;
+				session.Close();
 				isRunning = false;
 				ResetAfterRun();
 			}
@@ -305,9 +312,18 @@ public sealed class ImportForm2: XtraForm
 		btnShowLog.Visible = false;
 		isRunning = true;
 		// An existing file is deleted so that OpenTarget creates the target from scratch.
-		if (File.Exists(fileName))
+		try
 		{
-			File.Delete(fileName);
+			if (File.Exists(fileName))
+			{
+				File.Delete(fileName);
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringTable.goq(-1823282256) + ex.Message, StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			ResetAfterOpenError();
+			return;
 		}
 		// When OpenTarget returns nonzero, the controls are restored and no worker thread is
 		// started.
@@ -382,6 +398,7 @@ public sealed class ImportForm2: XtraForm
 		btnProcess.Text = StringTable.goq(-1823376507);
 		progressBar.Position = 0;
 		btnBrowse.Enabled = true;
+		cmbFormat.Enabled = true;
 		isRunning = false;
 	}
 
@@ -405,8 +422,10 @@ public sealed class ImportForm2: XtraForm
 
 	private void btnShowLog_Click(object sender, EventArgs e)
 	{
-		MessageForm messageForm = new MessageForm(StringTable.goq(-1823265433), errorLog);
-		messageForm.ShowDialog();
+		using (MessageForm messageForm = new MessageForm(StringTable.goq(-1823265433), errorLog))
+		{
+			messageForm.ShowDialog();
+		}
 	}
 
 	private void btnBrowse_Click(object sender, EventArgs e)
@@ -477,6 +496,7 @@ public sealed class ImportForm2: XtraForm
 		string query = string.Empty;
 		status = -1;
 		int failureStatus;
+		bool opened = false;
 		string fileName = txtFile.Text.Trim();
 		try
 		{
@@ -488,6 +508,7 @@ public sealed class ImportForm2: XtraForm
 			}
 			else
 			{
+				opened = true;
 				connection = session.GetConnection();
 				query = cmbFormat.EditValue.Equals(StringTable.goq(-1823273647)) ? StringTable.goq(-1823305377) : StringTable.goq(-1823305669);
 				new OleDbCommand(query, connection).ExecuteNonQuery();
@@ -498,6 +519,10 @@ public sealed class ImportForm2: XtraForm
 		catch (Exception ex)
 		{
 			MessageBox.Show(StringTable.goq(-1823282256) + ex.Message, StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			if (opened)
+			{
+				session.Close();
+			}
 			failureStatus = status;
 		}
 		return failureStatus;
