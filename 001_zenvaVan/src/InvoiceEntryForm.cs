@@ -579,8 +579,15 @@ public sealed class InvoiceEntryForm : XtraForm
 			}
 			// Serials and payments are queued after the lines, so they share the batch and its
 			// all-or-nothing outcome.
+			this.queueFailed = false;
 			this.QueueSerialChanges(ref dataManager);
 			this.QueuePaymentChanges(ref dataManager);
+			if (this.queueFailed)
+			{
+				text = string.Format(StringLookup.Get(-374536529), text3);
+				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			num = dataManager.Execute(out text2);
 			dataManager = null;
 			// Execute returns 0 on success. The form reloads from the database so the grid shows
@@ -658,11 +665,13 @@ public sealed class InvoiceEntryForm : XtraForm
 			this.dataAccess.SetQuery(StringLookup.Get(-374803087));
 			this.dataAccess.AddParameter(StringLookup.Get(-374598005), this.currentNumber);
 			DataTable dataTable2 = null;
-			// A Fill result greater than zero ends the save silently, with the header update
+			// A Fill result greater than zero ends the save with a message, with the header update
 			// queued but never executed.
 			num = this.dataAccess.Fill(StringLookup.Get(-374597992), ref dataTable2);
 			if (num > 0)
 			{
+				text = string.Format(StringLookup.Get(-374536529), text3);
+				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			num2 = 0;
@@ -785,8 +794,15 @@ public sealed class InvoiceEntryForm : XtraForm
 			{
 				this.referenceUpdater.QueueNumberChange(this.currentNumber, text3, ref dataManager2);
 			}
+			this.queueFailed = false;
 			this.QueueSerialChanges(ref dataManager2);
 			this.QueuePaymentChanges(ref dataManager2);
+			if (this.queueFailed)
+			{
+				text = string.Format(StringLookup.Get(-374536529), text3);
+				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			num = dataManager2.Execute(out text2);
 			dataManager2 = null;
 			if (num == 0)
@@ -900,6 +916,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		int num = this.dataAccess.Fill(StringLookup.Get(-374597992), ref dataTable);
 		if (num > 0)
 		{
+			this.queueFailed = true;
 			return;
 		}
 		// dataTable is used without a null check. It relies on Fill returning a table whenever the
@@ -941,6 +958,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		int num2 = this.dataAccess.Fill(StringLookup.Get(-374597992), ref dataTable);
 		if (num2 > 0)
 		{
+			this.queueFailed = true;
 			return;
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
@@ -974,7 +992,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (!flag)
 			{
 				this.balanceCalculator.QueueAdjustment(a, this.balanceType, num, 0.0, ref writer);
-				writer.Begin(RecordWriter.BatchKind.del, StringLookup.Get(-374808328));
+				writer.Begin(RecordWriter.BatchKind.ins, StringLookup.Get(-374808328));
 				writer.Add(StringLookup.Get(-374808380), text3);
 				writer.Add(StringLookup.Get(-374807871), a);
 				writer.Add(StringLookup.Get(-374808347), num);
@@ -1841,8 +1859,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void OnPrintClick(object sender, EventArgs e)
 	{
 		string text = this.numberEdit.Text.Trim();
-		ItemPickerForm itemPickerForm = new ItemPickerForm(text, this.transactionType);
-		itemPickerForm.ShowDialog();
+		using (ItemPickerForm itemPickerForm = new ItemPickerForm(text, this.transactionType))
+		{
+			itemPickerForm.ShowDialog();
+		}
 	}
 
 	private void OnFieldChanged(object sender, EventArgs e)
@@ -3406,6 +3426,8 @@ public sealed class InvoiceEntryForm : XtraForm
 	private int lastLineNumber;
 
 	private bool newRowPending;
+
+	private bool queueFailed;
 
 	private double paidAmount;
 
