@@ -91,7 +91,7 @@ public sealed partial class InvoiceForm : XtraForm
 		}
 		// When change is positive and the limit check on the category returns zero or more, the
 		// save stops with no message from this method.
-		if (change > 0.0 && AmountCalculator.CheckLimit(this.categoryLookUp.EditValue.ToString()) >= 0)
+		if (change > 0.0 && AmountCalculator.CheckLimit(Convert.ToString(this.categoryLookUp.EditValue)) >= 0)
 		{
 			return -1;
 		}
@@ -232,7 +232,7 @@ public sealed partial class InvoiceForm : XtraForm
 			writer.AddValue(StringLookup.Get(-374803178), this.includeSurcharge);
 			writer.AddValue(StringLookup.Get(-374601703), AppSettings.StoreCode);
 			writer.AddValue(StringLookup.Get(-374803104), ValueConverter.GetCurrentUser());
-			writer.AddValue(StringLookup.Get(-374432848), ValueCalculator.Compute(this.dateEdit.DateTime, Convert.ToDouble(this.totalEdit.EditValue), this.categoryLookUp.EditValue.ToString()));
+			writer.AddValue(StringLookup.Get(-374432848), ValueCalculator.Compute(this.dateEdit.DateTime, Convert.ToDouble(this.totalEdit.EditValue), Convert.ToString(this.categoryLookUp.EditValue)));
 			writer.AddValue(StringLookup.Get(-374429475), this.taxRateEdit.EditValue);
 			writer.AddValue(StringLookup.Get(-374429464), this.taxModeEdit.EditValue);
 			writer.EndCommand();
@@ -283,12 +283,11 @@ public sealed partial class InvoiceForm : XtraForm
 			}
 			this.WriteLinkedRecords(ref writer);
 			this.WriteJournal(ref writer);
-			// The deposit is posted only for a non-zero paid amount. It is remembered so that a
-			// later edit can reverse exactly this amount.
+			// The deposit is posted only for a non-zero paid amount. It is remembered once the
+			// batch is written, so that a later edit can reverse exactly this amount.
 			if (Convert.ToDouble(this.paidAmountEdit.EditValue) != 0.0)
 			{
 				LedgerPosting.PostDeposit(this.sourceLookUp.Text, Convert.ToDouble(this.paidAmountEdit.EditValue), ref writer);
-				this.previousPaidAmount = Convert.ToDouble(this.paidAmountEdit.EditValue);
 			}
 			// Execute runs the whole queued batch. Form state is refreshed only when it returns 0.
 			result = writer.Execute(out errorDetail);
@@ -297,6 +296,7 @@ public sealed partial class InvoiceForm : XtraForm
 			{
 				// The saved code and detail become the baseline that the next edit compares
 				// against.
+				this.previousPaidAmount = Convert.ToDouble(this.paidAmountEdit.EditValue);
 				this.currencyCode = code;
 				this.previousDetail = this.detailComboBox.Text;
 				this.ShowRecord(code);
@@ -340,6 +340,7 @@ public sealed partial class InvoiceForm : XtraForm
 			RecordWriter updateWriter = new RecordWriter();
 			updateWriter.BeginCommand(RecordWriter.BatchKind.Update, this.headerTable);
 			updateWriter.AddValue(StringLookup.Get(-374597610), code);
+			updateWriter.AddValue(StringLookup.Get(-374601691), this.descriptionEdit.EditValue);
 			updateWriter.AddValue(StringLookup.Get(-374600762), value);
 			updateWriter.AddValue(StringLookup.Get(-374572288), this.unitCode);
 			updateWriter.AddValue(StringLookup.Get(-374470548), this.categoryLookUp.EditValue);
@@ -438,7 +439,7 @@ public sealed partial class InvoiceForm : XtraForm
 			updateWriter.AddValue(StringLookup.Get(-374782762), this.thirdAmount);
 			updateWriter.AddValue(StringLookup.Get(-374782936), this.fourthAmount);
 			updateWriter.AddValue(StringLookup.Get(-374803178), this.includeSurcharge);
-			updateWriter.AddValue(StringLookup.Get(-374432848), ValueCalculator.Compute(this.dateEdit.DateTime, Convert.ToDouble(this.totalEdit.EditValue), this.categoryLookUp.EditValue.ToString()));
+			updateWriter.AddValue(StringLookup.Get(-374432848), ValueCalculator.Compute(this.dateEdit.DateTime, Convert.ToDouble(this.totalEdit.EditValue), Convert.ToString(this.categoryLookUp.EditValue)));
 			updateWriter.AddValue(StringLookup.Get(-374429475), this.taxRateEdit.EditValue);
 			updateWriter.AddValue(StringLookup.Get(-374429464), this.taxModeEdit.EditValue);
 			updateWriter.AddValue(StringLookup.Get(-374803157), this.paymentReference);
@@ -459,9 +460,11 @@ public sealed partial class InvoiceForm : XtraForm
 			DataTable savedItems = null;
 			found = DataAccess2.Fill(StringLookup.Get(-374597992), ref savedItems);
 			// Fill returning a positive value is treated as a failure here, and the save stops
-			// before anything queued runs.
+			// with a message before anything queued runs.
 			if (found > 0)
 			{
+				message = string.Format(StringLookup.Get(-374536529), code);
+				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return -1;
 			}
 			result = 0;
@@ -543,9 +546,9 @@ public sealed partial class InvoiceForm : XtraForm
 					// to the new ones, with the new quantity negated as in Add.
 					LedgerPosting.TransferStock(oldItem, this.previousDetail, oldUnit, oldQuantity, this.detailComboBox.Text, newUnit, -1.0 * newQuantity, kind, ref updateWriter);
 					// For a changed line, cost posting takes the old line's first value with the
-					// new quantity passed as the price argument, and old and new quantities as the
+					// line's price passed as the price argument, and old and new quantities as the
 					// previous and new quantities.
-					LedgerPosting.PostCost(ValueConverter.ToText(oldRow[StringLookup.Get(-374802553)]), this.sourceLookUp.Text, oldItem, newQuantity, oldQuantity, newQuantity, ref updateWriter);
+					LedgerPosting.PostCost(ValueConverter.ToText(oldRow[StringLookup.Get(-374802553)]), this.sourceLookUp.Text, oldItem, ValueConverter.ToDouble(itemRow[StringLookup.Get(-374446797)]), oldQuantity, newQuantity, ref updateWriter);
 				}
 				else if (ValueConverter.ToText(itemRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
 				{
@@ -610,13 +613,15 @@ public sealed partial class InvoiceForm : XtraForm
 			}
 			this.WriteLinkedRecords(ref updateWriter);
 			this.WriteJournal(ref updateWriter);
-			// When the paid amount is non-zero, the old deposit is reversed first and then the new
-			// one is posted. For example, a change from 40 to 60 posts -40 and then +60.
-			if (Convert.ToDouble(this.paidAmountEdit.EditValue) != 0.0)
+			// When the old or new paid amount is non-zero, the old deposit is reversed first and then
+			// a non-zero new one is posted. For example, a change from 40 to 60 posts -40 and then +60.
+			if (Convert.ToDouble(this.paidAmountEdit.EditValue) != 0.0 || this.previousPaidAmount != 0.0)
 			{
 				LedgerPosting.PostDeposit(this.sourceLookUp.Text, this.previousPaidAmount * -1.0, ref updateWriter);
-				LedgerPosting.PostDeposit(this.sourceLookUp.Text, Convert.ToDouble(this.paidAmountEdit.EditValue), ref updateWriter);
-				this.previousPaidAmount = Convert.ToDouble(this.paidAmountEdit.EditValue);
+				if (Convert.ToDouble(this.paidAmountEdit.EditValue) != 0.0)
+				{
+					LedgerPosting.PostDeposit(this.sourceLookUp.Text, Convert.ToDouble(this.paidAmountEdit.EditValue), ref updateWriter);
+				}
 			}
 			// Entries recorded under the code last loaded are reversed in the same batch, so they
 			// either change together with the rest or not at all.
@@ -625,6 +630,7 @@ public sealed partial class InvoiceForm : XtraForm
 			updateWriter = null;
 			if (result == 0)
 			{
+				this.previousPaidAmount = Convert.ToDouble(this.paidAmountEdit.EditValue);
 				this.currencyCode = code;
 				this.previousDetail = this.detailComboBox.Text;
 				this.ShowRecord(code);

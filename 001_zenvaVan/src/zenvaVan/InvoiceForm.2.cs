@@ -427,7 +427,7 @@ namespace zenvaVan
                 return;
             }
 
-            CodeLookupForm lookupForm = new CodeLookupForm(categoryLookUp.EditValue.ToString(), unitCode);
+            CodeLookupForm lookupForm = new CodeLookupForm(Convert.ToString(categoryLookUp.EditValue), unitCode);
             string selectedCode = lookupForm.vwx();
             // An empty or blank selection leaves the account and summary fields untouched.
             if (selectedCode.Trim().Equals(string.Empty) == false)
@@ -439,8 +439,10 @@ namespace zenvaVan
         private void OpenNotes(object @as, EventArgs by)
         {
             string code = codeEdit.Text.Trim();
-            ItemPickerForm notesForm = new ItemPickerForm(code, unitCode);
-            notesForm.ShowDialog();
+            using (ItemPickerForm notesForm = new ItemPickerForm(code, unitCode))
+            {
+                notesForm.ShowDialog();
+            }
         }
         private void OnHeaderFieldChanged(object @as, EventArgs by)
         {
@@ -482,13 +484,13 @@ namespace zenvaVan
         /// </summary>
         private void OnProductChanged(object @as, EventArgs by)
         {
-            typeComboBox.EditValue = calculator.mta(categoryLookUp.EditValue.ToString());
-            memoEdit.Text = calculator.mtb(categoryLookUp.EditValue.ToString());
+            typeComboBox.EditValue = calculator.mta(Convert.ToString(categoryLookUp.EditValue));
+            memoEdit.Text = calculator.mtb(Convert.ToString(categoryLookUp.EditValue));
             if (AppSettings.bxq.Equals(true))
             {
-                bankLookUp.EditValue = calculator.mtd(categoryLookUp.EditValue.ToString());
+                bankLookUp.EditValue = calculator.mtd(Convert.ToString(categoryLookUp.EditValue));
             }
-            int prime = calculator.wer(categoryLookUp.EditValue.ToString());
+            int prime = calculator.wer(Convert.ToString(categoryLookUp.EditValue));
             // A stored value of 0 means there is no product-specific term, so the default from
             // AppSettings.bup is used instead.
             if (prime.Equals(0))
@@ -505,10 +507,10 @@ namespace zenvaVan
             // reprice for the same product.
             if (AppSettings.bxh.Equals(StringLookup.alk(-374582375)))
             {
-                if (categoryLookUp.EditValue.ToString().Trim().Equals(previousProduct.Trim()) == false)
+                if (Convert.ToString(categoryLookUp.EditValue).Trim().Equals(previousProduct.Trim()) == false)
                 {
                     RecalculateAllLines();
-                    previousProduct = categoryLookUp.EditValue.ToString().Trim();
+                    previousProduct = Convert.ToString(categoryLookUp.EditValue).Trim();
                 }
             }
 
@@ -1091,7 +1093,7 @@ namespace zenvaVan
 
             // This header lookup decides the branch. In the first branch, the first discount found
             // also fills amountEdit, and per-line discounts start from 0.
-            calculator.msv(categoryLookUp.EditValue.ToString(), pos_code, out jns, out des_a, out des_b, out des_c, out des_t);
+            calculator.msv(Convert.ToString(categoryLookUp.EditValue), pos_code, out jns, out des_a, out des_b, out des_c, out des_t);
             if (jns.Equals(StringLookup.alk(-374801649)))
             {
                 amountEdit.EditValue = 0m;
@@ -1113,7 +1115,7 @@ namespace zenvaVan
                     des_t = 0;
 
                     priceCalculator.LoadRecordParts(pos_code, buy, out tmp1, out tmp2, out ktg, out itm);
-                    value = priceCalculator.FetchRoundedAmount(pos_code, categoryLookUp.EditValue.ToString(), buy, grandTotal, typeComboBox.Text, Convert.ToDouble(quantityEdit.EditValue));
+                    value = priceCalculator.FetchRoundedAmount(pos_code, Convert.ToString(categoryLookUp.EditValue), buy, grandTotal, typeComboBox.Text, Convert.ToDouble(quantityEdit.EditValue));
 
                     calculator.msv(pos_code, buy, ReadSelectedDate(), value, ref des_a, ref des_b, ref des_c, ref des_t);
 
@@ -1154,11 +1156,11 @@ namespace zenvaVan
                     value = ValueConverter.wmi(dr[StringLookup.alk(-374550213)]);
 
                     priceCalculator.LoadRecordParts(pos_code, buy, out tmp1, out tmp2, out ktg, out itm);
-                    value = priceCalculator.FetchRoundedAmount(pos_code, categoryLookUp.EditValue.ToString(), buy, grandTotal, typeComboBox.Text, Convert.ToDouble(quantityEdit.EditValue));
+                    value = priceCalculator.FetchRoundedAmount(pos_code, Convert.ToString(categoryLookUp.EditValue), buy, grandTotal, typeComboBox.Text, Convert.ToDouble(quantityEdit.EditValue));
 
                     // This branch reloads the product discounts for every row before the per-line
                     // call adjusts them.
-                    calculator.msv(categoryLookUp.EditValue.ToString(), pos_code, out jns, out des_a, out des_b, out des_c, out des_t);
+                    calculator.msv(Convert.ToString(categoryLookUp.EditValue), pos_code, out jns, out des_a, out des_b, out des_c, out des_t);
                     calculator.msv(pos_code, buy, ReadSelectedDate(), value, ref des_a, ref des_b, ref des_c, ref des_t);
 
                     double result = ValueConverter.tca(grandTotal, value, des_a, des_b, des_c, des_t);
@@ -1195,10 +1197,10 @@ namespace zenvaVan
         {
             if (AppSettings.bxh.Equals(StringLookup.alk(-374586809)))
             {
-                if (categoryLookUp.EditValue.ToString().Trim().Equals(previousProduct.Trim()) == false)
+                if (Convert.ToString(categoryLookUp.EditValue).Trim().Equals(previousProduct.Trim()) == false)
                 {
                     RecalculateAllLines();
-                    previousProduct = categoryLookUp.EditValue.ToString().Trim();
+                    previousProduct = Convert.ToString(categoryLookUp.EditValue).Trim();
                 }
             }
         }
