@@ -45,7 +45,7 @@ public sealed partial class InvoiceForm : XtraForm
         // the dialog still opens without a category.
         try
         {
-            record.SetCategory(categoryLookUp.EditValue.ToString());
+            record.SetCategory(Convert.ToString(categoryLookUp.EditValue));
         }
         catch (Exception)
         {
@@ -224,24 +224,25 @@ public sealed partial class InvoiceForm : XtraForm
         try
         {
             // With no row selected, the index throws. The exception is caught and itemCode stays
-            // empty, which the check below reports. If a read fails partway, the values read
-            // before the failure are kept.
+            // empty, which the check below reports. If a read fails partway, itemCode is cleared
+            // so the editor is not opened with incomplete values.
             rowhandle = gridView.GetSelectedRows()[0];
             itemCode = gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374550112)).ToString();
-            itemName = gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374597164)).ToString();
-            unitName = gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374572288)).ToString();
-            batchCode = gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374602098)).ToString();
-            remark = gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374550140)).ToString();
-            quantity = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374601142)));
-            price = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374521268)));
-            discount = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782358)));
-            tax = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782342)));
-            extraCharge = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782390)));
-            cost = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374550213)));
-            total = Convert.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374600381)));
+            itemName = Convert.ToString(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374597164)));
+            unitName = Convert.ToString(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374572288)));
+            batchCode = Convert.ToString(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374602098)));
+            remark = Convert.ToString(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374550140)));
+            quantity = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374601142)));
+            price = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374521268)));
+            discount = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782358)));
+            tax = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782342)));
+            extraCharge = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374782390)));
+            cost = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374550213)));
+            total = ValueConverter.ToDouble(gridView.GetRowCellValue(rowhandle, StringLookup.Get(-374600381)));
         }
         catch (Exception)
         {
+            itemCode = string.Empty;
         }
 
         // An empty code means either no row is selected or the row has no item, so the editor is
@@ -261,7 +262,8 @@ public sealed partial class InvoiceForm : XtraForm
         item.SetUnitName(unitName);
         item.SetType(typeComboBox.EditValue.ToString());
         item.SetDefaultQuantity(Convert.ToDouble(quantityEdit.EditValue));
-        item.SetCategory(categoryLookUp.EditValue.ToString());
+        if (categoryLookUp.EditValue != null)
+            item.SetCategory(Convert.ToString(categoryLookUp.EditValue));
         item.SetRemark(remark);
         item.SetQuantity(quantity);
         item.SetPrice(price);
