@@ -300,8 +300,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         paidAmount = Convert.ToDouble(this.paidAmountEdit.EditValue);
 
         // Writes back into the field it just read: a payment at or above the total is clamped to
-        // the total, and any shortfall resets it to defaultPayment, so a partial amount typed by
-        // the user does not survive a recalculation.
+        // the total, and a partial amount typed by the user is kept as entered.
         if (total - paidAmount <= 0)
         {
             this.paidAmountEdit.EditValue = total;
@@ -309,8 +308,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.paidAmountEdit.EditValue = this.defaultPayment;
-            paidAmount = this.defaultPayment;
+            this.paidAmountEdit.EditValue = paidAmount;
         }
 
         // Amount still owed after the payment field and paidTotal, which includes previousBalance
