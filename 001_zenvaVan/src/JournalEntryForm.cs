@@ -28,6 +28,7 @@ public sealed class JournalEntryForm : XtraForm
     private int lastLineNumber;
     private bool isNewRow;
     private double totalDiscount;
+    private bool queueFailed;
     private ValueConverter.EditMode editMode;
     private bool totalsDirty;
     private System.ComponentModel.IContainer components;
@@ -405,7 +406,7 @@ public sealed class JournalEntryForm : XtraForm
         foreach (DataRow dataRow in dataTable.Rows)
         {
             num += ValueConverter.wmi(dataRow["total"]);
-            this.totalDiscount += ValueConverter.wmi(dataRow["qty"]);
+            this.totalDiscount += ValueConverter.wmi(dataRow["discount"]);
         }
         num = Math.Round(num, AppSettings.UserName);
         this.grandTotalEdit.EditValue = num;
@@ -546,8 +547,15 @@ public sealed class JournalEntryForm : XtraForm
             // Component effects and bill-detail links are queued after the lines, so one batch
             // holds header, lines, stock and links. Both helpers read stored rows under the number
             // currently in the box.
+            this.queueFailed = false;
             this.QueueEffectChanges(ref cf2);
             this.QueueBillDetailChanges(ref cf2);
+            if (this.queueFailed)
+            {
+                empty = string.Format("Document Number : '{0}' Not Saved", text);
+                MessageBox.Show(empty, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // Runs every queued statement as one batch, and 0 is the only result treated as saved.
             // On -2 the form drops to Edit, so the next save takes the update branch instead of
             // inserting again.
@@ -595,7 +603,7 @@ public sealed class JournalEntryForm : XtraForm
                 cf.dlz("doc_amount", this.grandTotalEdit.EditValue);
                 cf.dlz("doc_discount", this.totalDiscount);
                 cf.dlz("amount", this.grandTotalEdit.EditValue);
-                cf.dlz("user_name", this.userNameEdit.EditValue);
+                cf.dlz("username", this.userNameEdit.EditValue);
                 cf.dlz("date_time", DateTime.Now);
                 cf.dlz("client_account", this.salesLookUp.EditValue);
                 // The row is found by the number the document was loaded or last saved under,
@@ -608,11 +616,13 @@ public sealed class JournalEntryForm : XtraForm
                 this.dataAccess.uf("select * from pos_o_sales_return_details where master_id=@master_id;");
                 this.dataAccess.uf("@master_id", this.currentReturnNumber);
                 DataTable dataTable2 = null;
-                // A positive result from this read abandons the save with no message, before
+                // A positive result from this read abandons the save with a message, before
                 // anything has run. The header update already queued on cf is never executed.
                 num = this.dataAccess.uf("select_or_update_records", ref dataTable2);
                 if (num > 0)
                 {
+                    empty = string.Format("Document Number : '{0}' Not Saved", text);
+                    MessageBox.Show(empty, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 num2 = 0;
@@ -730,8 +740,15 @@ public sealed class JournalEntryForm : XtraForm
                 {
                     this.referenceUpdater.vmz(this.currentReturnNumber, text, ref cf);
                 }
+                this.queueFailed = false;
                 this.QueueEffectChanges(ref cf);
                 this.QueueBillDetailChanges(ref cf);
+                if (this.queueFailed)
+                {
+                    empty = string.Format("Document Number : '{0}' Not Saved", text);
+                    MessageBox.Show(empty, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 num = cf.dly(out empty2);
                 cf = null;
                 ValueConverter.wlt(100);
@@ -894,7 +911,7 @@ public sealed class JournalEntryForm : XtraForm
     /// <summary>
     /// Stored rows whose part_id is no longer in billDetailsTable get QueueFilterCommand. Rows
     /// marked "I" get an "IN" audit record, and rows with any other mark are left as stored. A
-    /// failed read returns with nothing queued, and the save carries on.
+    /// failed read returns with nothing queued and sets queueFailed, so the save stops.
     /// </summary>
     private void QueueBillDetailChanges(ref RecordWriter batch)
     {
@@ -902,12 +919,13 @@ public sealed class JournalEntryForm : XtraForm
         string partId = string.Empty;
         int num = -1;
         returnNumber = this.returnNumberEdit.Text;
-        this.dataAccess.uf("select * from pos_o_sales_return_details where master_id=@return_number;");
+        this.dataAccess.uf("select * from pos_m_sales_return_return_effect where return_number=@return_number;");
         this.dataAccess.uf("@return_number", returnNumber);
         DataTable dataTable = null;
         int num3 = this.dataAccess.uf("select_or_update_records", ref dataTable);
         if (num3 > 0)
         {
+            this.queueFailed = true;
             return;
         }
         foreach (DataRow dataRow in dataTable.Rows)
@@ -949,6 +967,7 @@ public sealed class JournalEntryForm : XtraForm
         int num3 = this.dataAccess.uf("select_or_update_records", ref dataTable);
         if (num3 > 0)
         {
+            this.queueFailed = true;
             return;
         }
         foreach (DataRow dataRow in dataTable.Rows)
@@ -1573,6 +1592,7 @@ public sealed class JournalEntryForm : XtraForm
         pl.SetAdjustedReadOnly(this.priceColumn.ReadOnly);
         pl.ShowDialog();
         price = pl.GetAdjustedAmount();
+        this.itemsView.SetRowCellValue(num, "price", price);
         this.MarkAsModified();
     }
 
@@ -2013,8 +2033,10 @@ public sealed class JournalEntryForm : XtraForm
     private void OnPrintClick(object sender, EventArgs e)
     {
         string returnNumber = this.returnNumberEdit.Text.Trim();
-        ItemPickerForm printForm = new ItemPickerForm(returnNumber, this.documentType);
-        printForm.ShowDialog();
+        using (ItemPickerForm printForm = new ItemPickerForm(returnNumber, this.documentType))
+        {
+            printForm.ShowDialog();
+        }
     }
 
     private void OnReturnNumberChanged(object sender, EventArgs e)
@@ -2675,7 +2697,7 @@ public sealed class JournalEntryForm : XtraForm
         this.closeButton.Name = "SaveButton";
         this.closeButton.Size = new Size(84, 24);
         this.closeButton.TabIndex = 0;
-        this.closeButton.Text = "&Save";
+        this.closeButton.Text = "&Close";
         this.closeButton.Click += new EventHandler(this.OnCloseClick);
         this.closeButton.Enter += new EventHandler(this.OnCloseEnter);
         this.saveButton.Image = ImageResources.GetImage137();
@@ -2683,7 +2705,7 @@ public sealed class JournalEntryForm : XtraForm
         this.saveButton.Name = "CloseButton";
         this.saveButton.Size = new Size(84, 24);
         this.saveButton.TabIndex = 1;
-        this.saveButton.Text = "&Close";
+        this.saveButton.Text = "&Save";
         this.saveButton.Click += new EventHandler(this.OnSaveClick);
         this.saveButton.Enter += new EventHandler(this.OnSaveEnter);
         this.clockTimer.Enabled = true;
