@@ -431,7 +431,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
             return;
         } //if
 
-        if (lookupCashAccount.Text.Trim().Equals(string.Empty))
+        if (txtCurrency.Text.Trim().Equals(string.Empty))
         {
             message = StringLookup.alk(-374601348);
             MessageBox.Show(message, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -778,6 +778,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
             txtRate.EditValue = ValueConverter.wmi(header.Rows[0][StringLookup.alk(-374599582)]);
             txtTotal.EditValue = ValueConverter.wmi(header.Rows[0][StringLookup.alk(-374827102)]);
             lookupCashAccount.EditValue = ValueConverter.wmh(header.Rows[0][StringLookup.alk(-374827087)]);
+            txtRate.EditValue = ValueConverter.wmi(header.Rows[0][StringLookup.alk(-374599582)]);
             cmbPaymentType.EditValue = ValueConverter.tcc(ValueConverter.wmh(header.Rows[0][StringLookup.alk(-374827135)]));
             txtReferenceNo.EditValue = ValueConverter.wmh(header.Rows[0][StringLookup.alk(-374810333)]);
             memoNotes.EditValue = ValueConverter.wmh(header.Rows[0][StringLookup.alk(-374600856)]);
@@ -1004,6 +1005,12 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
             // Balances are reversed from the stored rows before those rows are deleted in the same
             // batch. Doing it the other way round would leave nothing to reverse.
             ReverseDetails(number, ref writer);
+            if (writer == null)
+            {
+                message = string.Format(StringLookup.alk(-374804796), number);
+                ErrorReporter.ShowTextDialog(message, errorText);
+                return;
+            }
             ValueConverter.wlt(30);
             writer.dly(RecordWriter.BatchKind.Delete, detailTableName);
             writer.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), number, string.Empty);
@@ -1033,7 +1040,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// Queues negated payment and discount for every stored detail row of the record, undoing their
-    /// balance effects. A failed read or no rows adds nothing.
+    /// balance effects. A failed read sets writer to null, and no rows adds nothing.
     /// </summary>
     private void ReverseDetails(string number, ref RecordWriter writer)
     {
@@ -1054,6 +1061,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
 
         if (status > 0)
         {
+            writer = null;
             return;
         } //if
 
@@ -1117,8 +1125,8 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        ClearForm();
         editMode = ValueConverter.EditMode.baru;
+        ClearForm();
         ApplyMode();
         GenerateNumber();
     }
@@ -1226,7 +1234,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
         try
         {
             fieldName = gridViewDetail.FocusedColumn.FieldName;
-            selectedRow = gridViewDetail.GetSelectedRows()[0];
+            selectedRow = gridViewDetail.FocusedRowHandle;
         }
         catch (Exception)
         {
@@ -1299,6 +1307,7 @@ public sealed class LedgerEntryForm : DevExpress.XtraEditors.XtraForm
         string number = txtNumber.Text.Trim();
         ItemPickerForm frm = new ItemPickerForm(number, moduleCode);
         frm.ShowDialog();
+        frm.Dispose();
     }
     private void txtNumber_EditValueChanged(object sender, EventArgs e)
     {
