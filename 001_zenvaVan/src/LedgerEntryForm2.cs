@@ -1274,8 +1274,10 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 frm_debit.web();
             }
             frm_debit.ShowDialog();
+            bool diubah_debit = frm_debit.wea();
+            frm_debit.Dispose();
             // The row is marked edited only when the dialog reports a change.
-            if (frm_debit.wea())
+            if (diubah_debit)
             {
                 MarkEdited();
                 return;
@@ -1291,7 +1293,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 frm_kredit.wlj();
             }
             frm_kredit.ShowDialog();
-            if (frm_kredit.wli())
+            bool diubah_kredit = frm_kredit.wli();
+            frm_kredit.Dispose();
+            if (diubah_kredit)
             {
                 MarkEdited();
                 return;
