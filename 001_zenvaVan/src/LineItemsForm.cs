@@ -524,6 +524,7 @@ public sealed partial class LineItemsForm : XtraForm
 			e.Valid = false;
 			viewPproduct.SetColumnError(colErr, ValueConverter.szq);
 			SendKeys.Send(StringLookup.alk(-374598566));
+			return;
 		}
 
 		if (cTip.Equals(StringLookup.alk(-374582255)))
@@ -532,11 +533,13 @@ public sealed partial class LineItemsForm : XtraForm
 			if (lPpaEdit)
 			{
 				lnVal = gateway.FetchScaledValue(cCod, cUnd, lnQty);
+				lnVal *= nMdv;
 				if (cFam.Equals(StringLookup.alk(-374457020)))
 				{
 					EntryEditorForm fEntry = new EntryEditorForm(cCod, cSal, cId, lnVal, cFam, dtTmp);
 					fEntry.mnk(true);
 					fEntry.ShowDialog();
+					fEntry.Dispose();
 				}
 				else
 				{
@@ -544,6 +547,7 @@ public sealed partial class LineItemsForm : XtraForm
 					fCredit.ssz(true);
 					fCredit.ssz(cBod);
 					fCredit.ShowDialog();
+					fCredit.Dispose();
 				}
 			}
 		}
@@ -847,6 +851,7 @@ public sealed partial class LineItemsForm : XtraForm
 			EntryEditorForm fEntry = new EntryEditorForm(cCod, cSal, cId, lnVal, cFam, dtTmp);
 			fEntry.mnk(true);
 			fEntry.ShowDialog();
+			fEntry.Dispose();
 			return;
 		}
 
@@ -854,6 +859,7 @@ public sealed partial class LineItemsForm : XtraForm
 		fCredit.ssz(true);
 		fCredit.ssz(cBod);
 		fCredit.ShowDialog();
+		fCredit.Dispose();
     }
 
 	private void grPproduct_KeyDown(object sender, KeyEventArgs e)
