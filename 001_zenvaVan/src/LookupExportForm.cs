@@ -104,10 +104,12 @@ public sealed class LookupExportForm : DevExpress.XtraEditors.XtraForm
 
         table = null;
         result = this.data.uf(StringLookup.alk(-374589596), ref table);
-        // On query failure the method returns with the data set left empty, and the export below
-        // still runs with it.
+        // On query failure the method returns with the data set left empty, and the callers skip
+        // the export.
         if (result > 0)
         {
+            MessageBox.Show("The report data could not be loaded.", this.Text,
+                MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -166,6 +168,10 @@ public sealed class LookupExportForm : DevExpress.XtraEditors.XtraForm
         // Rebuilt right before export, so the file matches the filter value chosen at the moment
         // of clicking.
         this.BuildReportData();
+        if (reportData.Tables.Count == 0)
+        {
+            return;
+        }
         // The path is the startup folder plus a fixed part, the report name and the configured
         // extension; each export to it uses the same file.
         ExcelExporter.eem(Application.StartupPath +
@@ -189,6 +195,10 @@ public sealed class LookupExportForm : DevExpress.XtraEditors.XtraForm
         #region Process Report
         String name = reportName;
         this.BuildReportData();
+        if (reportData.Tables.Count == 0)
+        {
+            return;
+        }
 
         ExcelExporter.eek(Application.StartupPath +
             StringLookup.alk(-374482120) +
