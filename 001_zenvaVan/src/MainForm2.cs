@@ -398,7 +398,7 @@ public sealed class MainForm2 : XtraForm
 		string text6 = string.Empty;
 		string supplierDiscountType = string.Empty;
 		string text7 = string.Empty;
-		// text9 and text10 are never read from the row, so they always go out empty.
+		// text9 and text10 are read from the row along with the other text columns.
 		string text9 = string.Empty;
 		string text10 = string.Empty;
 		System.Data.DataSet ds = new System.Data.DataSet();
@@ -429,9 +429,9 @@ public sealed class MainForm2 : XtraForm
 			text5 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550175)]);
 			text6 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550157)]);
 			supplierDiscountType = ValueConverter.wmh(dataRow[StringLookup.alk(-374550203)]);
-			text7 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550353)]);
-			text7 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550343)]);
-			// text7 is read three times, and only this last column reaches the builder.
+			text9 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550353)]);
+			text10 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550343)]);
+			// text7 holds this last column.
 			text7 = ValueConverter.wmh(dataRow[StringLookup.alk(-374550397)]);
 			if (preview)
 			{
@@ -739,9 +739,8 @@ public sealed class MainForm2 : XtraForm
 		}
 		if (!this.firstFilterComboBox.Text.Trim().Equals(string.Empty))
 		{
-			// This line assigns rather than appends, so any code or third-filter text built above
-			// is replaced.
-			text2 = StringLookup.alk(-374552125);
+			// Appended after any code or third-filter text built above.
+			text2 += StringLookup.alk(-374552125);
 		}
 		if (!this.secondFilterComboBox.Text.Trim().Equals(string.Empty))
 		{
