@@ -310,7 +310,10 @@ public sealed partial class MonthlyBatchForm : DevExpress.XtraEditors.XtraForm
 				writer.dly(RecordWriter.BatchKind.Delete, detailTableName);
 				writer.dly(StringLookup.alk(-374597164), StringLookup.alk(-374582135), (object)deletedLineId, string.Empty);
 				writer.dlz();
-				recordGateway.QueueStatusFlag(deletedItem, deletedUnit, deletedLocation, -1d * deletedQty, deletedRefCode, ref writer);
+				if (!ValueConverter.wmh(deletedRow[StringLookup.alk(-374597339)]).Equals(StringLookup.alk(-374597890)))
+				{
+					recordGateway.QueueStatusFlag(deletedItem, deletedUnit, deletedLocation, -1d * deletedQty, deletedRefCode, ref writer);
+				}
 			}
 			editMode = ValueConverter.EditMode.Editing;
 		}
@@ -889,10 +892,11 @@ public sealed partial class MonthlyBatchForm : DevExpress.XtraEditors.XtraForm
 			deletedRow = deletedDetailTable.NewRow();
 			deletedRow[StringLookup.alk(-374597164)] = lineId;
 			deletedRow[StringLookup.alk(-374550112)] = item;
-			deletedRow[StringLookup.alk(-374601142)] = qty;
-			deletedRow[StringLookup.alk(-374550140)] = location;
+			deletedRow[StringLookup.alk(-374601142)] = ValueConverter.wmi(detailView.GetRowCellValue(rowHandle, StringLookup.alk(-374791143)));
+			deletedRow[StringLookup.alk(-374550140)] = ValueConverter.wmh(detailView.GetRowCellValue(rowHandle, StringLookup.alk(-374791063)));
 			deletedRow[StringLookup.alk(-374572288)] = refCode;
-			deletedRow[StringLookup.alk(-374449883)] = unit;
+			deletedRow[StringLookup.alk(-374449883)] = ValueConverter.wmh(detailView.GetRowCellValue(rowHandle, StringLookup.alk(-374791159)));
+			deletedRow[StringLookup.alk(-374597339)] = ValueConverter.wmh(detailView.GetRowCellValue(rowHandle, StringLookup.alk(-374597339)));
 			deletedDetailTable.Rows.Add(deletedRow);
 			detailView.DeleteRow(rowHandle);
 			// The line's original rows are removed at once, so QueueRemovedLines treats their
@@ -946,6 +950,7 @@ public sealed partial class MonthlyBatchForm : DevExpress.XtraEditors.XtraForm
 		{
 			MarkEdited();
 		}
+		editor.Dispose();
 	}
 	private void OnDetailSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
 	{
@@ -1191,6 +1196,7 @@ public sealed partial class MonthlyBatchForm : DevExpress.XtraEditors.XtraForm
 				scaledQty = recordGateway.FetchScaledValue(item, location, qty);
 				EntryEditorForm editor = new EntryEditorForm(item, lineId, null, scaledQty, moduleCode, originalDetailTable);
 				editor.ShowDialog();
+				editor.Dispose();
 			}
 		}
 		qty = System.Math.Abs(qty);
