@@ -345,7 +345,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
 
         // The current-period run stops here if the header insert fails, before any line is
         // written.
-        if (!InsertPeriodHeader(periodCode, periodDate, ref log, ref errors)) { return; }
+        if (!InsertPeriodHeader(periodCode, periodDate, ref log, ref errors)) { processLog = log; if (base.InvokeRequired) { base.Invoke(finishHandler); } return; }
 
         sql = string.Concat(StringLookup.alk(-374449176), periodText, StringLookup.alk(-374482873),
                             AppSettings.buq, StringLookup.alk(-374449622));
@@ -353,9 +353,9 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
 
         DataTable table = null;
         affected = dataAccess.uf(StringLookup.alk(-374597992), ref table);
-        // A positive value from the query means it failed. The run ends here, and processLog is
-        // not assigned.
-        if (affected > 0) { return; }
+        // A positive value from the query means it failed. The run ends here, after the log is
+        // handed to the finish handler.
+        if (affected > 0) { processLog = log; if (base.InvokeRequired) { base.Invoke(finishHandler); } return; }
 
         foreach (DataRow row in table.Rows) {
             string code = qc.wmh(row[StringLookup.alk(-374550543)]).Trim();
@@ -625,7 +625,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
         affected = dataAccess.uf(StringLookup.alk(-374453880), ref table);
         // Ends the run when the account query reports an error. No totals are written and the
         // remaining steps are not run.
-        if (affected > 0) { return; }
+        if (affected > 0) { processLog = log; if (base.InvokeRequired) { base.Invoke(finishHandler); } return; }
 
         double primaryTotal = 0d;
         double secondaryTotal = 0d;
@@ -685,7 +685,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
         affected = dataAccess.uf(StringLookup.alk(-374597992), ref table);
         // Ends the run when the stock-line query reports an error. None of the later steps,
         // including the period update, are run.
-        if (affected > 0) { return; }
+        if (affected > 0) { processLog = log; if (base.InvokeRequired) { base.Invoke(finishHandler); } return; }
 
         foreach (DataRow row in table.Rows) {
             string code = qc.wmh(row[StringLookup.alk(-374550543)]).Trim();
@@ -1006,9 +1006,8 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm {
                 return;
             }
 
-            // The month comes from today's date, not from the combo box. Only the year is taken
-            // from the control for the comparison below.
-            int month = DateTime.Now.Month;
+            // Month and year are both taken from the controls for the comparison below.
+            int month = qc.wlv(monthComboBox.Text);
             int year = Convert.ToInt32(yearSpinEdit.EditValue);
 
             DateTime selectedPeriod = new DateTime(year, month, 1);
