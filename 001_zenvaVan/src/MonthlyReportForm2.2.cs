@@ -53,6 +53,7 @@ public sealed partial class MonthlyReportForm2 : XtraForm
     /// </summary>
     void getdate()
     {
+        if (dtpto.EditValue == null) return;
         datephydt = dtpto.DateTime;
         datephydt2 = dtpto.DateTime;
         dtimeto = datephydt2.AddDays(-1);
