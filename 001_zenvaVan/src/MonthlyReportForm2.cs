@@ -239,10 +239,10 @@ public sealed class MonthlyReportForm2 : XtraForm {
 				this.isRunning = false;
 				return;
 			}
-			// The compared date takes the month from today's date and the year from the spinner.
+			// The compared date takes the month from the month combo and the year from the spinner.
 			// It is checked against the first day of the last closed period built from
 			// AppSettings.
-			int month = DateTime.Now.Month;
+			int month = ValueConverter.ypy(this.monthCombo.Text);
 			int year = Convert.ToInt32(this.yearSpin.EditValue);
 			if (new DateTime(year, month, 1) < this.GetLastClosedPeriod())
 			{
@@ -1002,6 +1002,11 @@ public sealed class MonthlyReportForm2 : XtraForm {
 		int lineNo = 0;
 		if (!this.InsertPeriodHeader(periodCode, periodDate, flag, ref log, ref errorCount))
 		{
+			this.processLog = log;
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new UiAction(this.FinishCurrentRun));
+			}
 			return;
 		}
 		text = StringTable.goq(-1823256563) + batchCode + StringTable.goq(-1823460572) + AppSettings.crv + StringTable.goq(-1823255601);
@@ -1009,6 +1014,11 @@ public sealed class MonthlyReportForm2 : XtraForm {
 		DataTable dataTable = null;
 		if (this.queryRunner.ofu(StringTable.goq(-1823345680), ref dataTable) > 0)
 		{
+			this.processLog = log;
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new UiAction(this.FinishCurrentRun));
+			}
 			return;
 		}
 		// Each row is trimmed, then used only when both payment fields are non-blank and both
@@ -1176,6 +1186,11 @@ public sealed class MonthlyReportForm2 : XtraForm {
 		DataTable dataTable = null;
 		if (this.queryRunner.ofu(StringTable.goq(-1823260115), ref dataTable) > 0)
 		{
+			this.processLog = log;
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new UiAction(this.FinishPeriodRun));
+			}
 			return;
 		}
 		double firstTotal = 0.0;
@@ -1231,6 +1246,11 @@ public sealed class MonthlyReportForm2 : XtraForm {
 		dataTable = null;
 		if (this.queryRunner.ofu(StringTable.goq(-1823345680), ref dataTable) > 0)
 		{
+			this.processLog = log;
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new UiAction(this.FinishPeriodRun));
+			}
 			return;
 		}
 		foreach (DataRow row in dataTable.Rows)
