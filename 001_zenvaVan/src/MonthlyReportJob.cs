@@ -195,10 +195,10 @@ internal sealed class MonthlyReportJob
     }
 
     /// <summary>
-    /// Executes one statement built with month and year values of 0. Any exception is caught and
-    /// discarded, and nothing is returned, so callers cannot tell whether it succeeded.
+    /// Executes one statement built with month and year values of 0. It returns 1 when the
+    /// statement throws and 0 when it ran, so callers can tell whether it succeeded.
     /// </summary>
-    public void ClearMonthStatus(int month, int year)
+    public int ClearMonthStatus(int month, int year)
     {
         string updateSql = string.Empty;
         int statusMonth = 0;
@@ -214,7 +214,9 @@ internal sealed class MonthlyReportJob
         }
         catch (Exception)
         {
+            return 1;
         }
+        return 0;
     }
 
     /// <summary>
