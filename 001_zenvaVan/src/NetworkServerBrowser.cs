@@ -66,7 +66,7 @@ public sealed class NetworkServerBrowser
             // A nonzero status leaves the list empty rather than null.
             if (ret1 == 0)
             {
-                for (int i = 0; i < totalEntries; i++)
+                for (int i = 0; i < entriesRead; i++)
                 {
                     // Entries sit back to back: on 64-bit each is 16 bytes, so entry 2 starts at
                     // buffer + 32.
