@@ -579,7 +579,8 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
             }
 
             QueueRemainChanges(ref hs);
-            // Commits every queued header, detail, stock and remain change as one batch. A result
+            QueueLinkChanges(ref hs);
+            // Commits every queued header, detail, stock, remain and link change as one batch. A result
             // of 0 means success.
             dbresult = hs.dly(out errorMsg);
             hs = null;
@@ -796,6 +797,7 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
                 referenceUpdater.vmz(currentOrderNo, orderNo, ref hs);
             }
             QueueRemainChanges(ref hs);
+            QueueLinkChanges(ref hs);
             // Single commit for the edit path. Nothing above this line has written to the database
             // yet.
             dbresult = hs.dly(out errorMsg);
@@ -1547,6 +1549,7 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
         {
             MarkEdited();
         }
+        dialog.Dispose();
 
     }
     private void gridViewDetails_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
@@ -1804,6 +1807,7 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             gridViewDetails.SetColumnError(gridcolumn, ValueConverter.szq);
             SendKeys.Send(StringLookup.alk(-374598566));
+            return;
         }
 
 
@@ -1820,6 +1824,7 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
                 dialog = new CreditDialog(itemCode, rowId, null, currentOrderNo, scaled, ownerKey, remainTable);
                 dialog.ssz(cboSource.Text);
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
         }
 
@@ -2043,6 +2048,7 @@ public sealed class OrderForm : DevExpress.XtraEditors.XtraForm
         string orderNo = txtOrderNo.Text.Trim();
         ItemPickerForm picker = new ItemPickerForm(orderNo, ownerKey);
         picker.ShowDialog();
+        picker.Dispose();
     }
     private void txtOrderNo_EditValueChanged(object sender, EventArgs e)
     {
