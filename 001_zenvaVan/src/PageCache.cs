@@ -19,6 +19,8 @@ internal sealed class PageCache {
 
 	private Thread loadThread;
 
+	private Exception loadError;
+
 	/// <summary>
 	/// Set by the string constructor, so GetInstance returns the latest such object, or null if
 	/// none was built.
@@ -59,9 +61,25 @@ internal sealed class PageCache {
 	/// method returns.
 	/// </summary>
 	public void StartLoad() {
-		this.loadThread = new Thread(this.LoadFromDatabase);
+		this.loadError = null;
+		this.loadThread = new Thread(this.RunLoad);
 		this.loadThread.Start();
 		this.loadThread.Join();
+		if (this.loadError != null) {
+			throw this.loadError;
+		}
+	}
+
+	private void RunLoad() {
+		try {
+			this.LoadFromDatabase();
+		} catch (Exception ex) when (!(ex is ThreadAbortException)) {
+			this.loadError = ex;
+		} finally {
+			if (this.connection != null) {
+				this.connection.Close();
+			}
+		}
 	}
 
 	public void StopLoad() {
@@ -77,13 +95,16 @@ internal sealed class PageCache {
 	/// </summary>
 	public void LoadPages(DbSession2 session) {
 		NpgsqlDataReader npgsqlDataReader = new NpgsqlCommand(StringTable.goq(-1823392480), session.hou()).ExecuteReader();
-		PageCache.pages.Clear();
-		while (npgsqlDataReader.Read()) {
-			PageCache.pages.Add(ValueConverter.aat(npgsqlDataReader.GetValue(0)), ValueConverter.aat(npgsqlDataReader.GetValue(1)));
-			this.ApplySetting(ValueConverter.aat(npgsqlDataReader.GetValue(0)), ValueConverter.aat(npgsqlDataReader.GetValue(1)));
+		try {
+			PageCache.pages.Clear();
+			while (npgsqlDataReader.Read()) {
+				PageCache.pages.Add(ValueConverter.aat(npgsqlDataReader.GetValue(0)), ValueConverter.aat(npgsqlDataReader.GetValue(1)));
+				this.ApplySetting(ValueConverter.aat(npgsqlDataReader.GetValue(0)), ValueConverter.aat(npgsqlDataReader.GetValue(1)));
+			}
+		} finally {
+			npgsqlDataReader.Close();
+			npgsqlDataReader = null;
 		}
-		npgsqlDataReader.Close();
-		npgsqlDataReader = null;
 	}
 
 	private void LoadFromDatabase() {
