@@ -241,7 +241,8 @@ public sealed class ParameterEditorForm : XtraForm
     private string parameterTable = StringTable.goq(-1823348826);
     /// <summary>
     /// Key-to-value cache for the group loaded most recently. LoadParameters clears and refills it,
-    /// and it is read only through GetValue, so ShowValues sees exactly the last successful load.
+    /// and it is read only through GetValue, so ShowValues sees the last successful load, or an
+    /// empty cache after a failed one.
     /// </summary>
     private Dictionary<string, string> values = new Dictionary<string, string>();
 
@@ -285,15 +286,19 @@ public sealed class ParameterEditorForm : XtraForm
         // Starts as null and is filled through the ref argument below. On the early-return path it
         // is never read.
         dataTable = null;
-        // A positive result from ofu returns before values is cleared. A later ShowValues then
-        // still shows the previous group's values, and addButton keeps its old Enabled state.
+        // A positive result from ofu clears values, disables saveButton and returns. A later
+        // ShowValues then shows empty editors, which cannot be saved under this group, and
+        // addButton keeps its old Enabled state.
         if (this.queryRunner.ofu(tableName, ref dataTable) > 0)
         {
+            this.values.Clear();
+            this.saveButton.Enabled = false;
             return result;
         }
-        // Cleared only after the query has returned rows, so keys from the previous group never
-        // carry into this one.
+        // Cleared before the rows are added, so keys from the previous group never carry into
+        // this one.
         this.values.Clear();
+        this.saveButton.Enabled = true;
         // An empty result leaves values empty and count at 0. ShowValues then sets every editor to
         // string.Empty, and addButton is enabled because 0 < 56.
         foreach (DataRow dataRow in dataTable.Rows)
@@ -667,6 +672,7 @@ public sealed class ParameterEditorForm : XtraForm
         // The dialog is given the group text at the moment of the click.
         EntryDialog dialog = new EntryDialog(this.groupComboBox.Text);
         dialog.ShowDialog();
+        dialog.Dispose();
         this.LoadParameters(this.groupComboBox.Text);
         this.ShowValues();
     }
@@ -677,8 +683,7 @@ public sealed class ParameterEditorForm : XtraForm
     /// </summary>
     private void GroupComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // If LoadParameters returns early, ShowValues below still runs and shows the previous
-        // group's cached values.
+        // If LoadParameters returns early, ShowValues below still runs and shows empty values.
         this.LoadParameters(this.groupComboBox.Text);
         this.ShowValues();
     }
