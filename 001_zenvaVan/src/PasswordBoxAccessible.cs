@@ -13,7 +13,7 @@ public sealed class PasswordBoxAccessible : TextAccessible
         // throw InvalidCastException.
         if (((RepositoryItemCustomTextEdit)base.Item).IsPasswordBoxEx)
         {
-            state = AccessibleStates.Protected;
+            state |= AccessibleStates.Protected;
         }
         state = UpdateReadonlyState(state);
         // Focus is checked last, after the read-only update, so Focused is in the returned state
