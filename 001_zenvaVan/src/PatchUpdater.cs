@@ -84,10 +84,10 @@ internal sealed class PatchUpdater
 	}
 
 	/// <summary>
-	/// Reads the stored schema version. It returns -1 only when the query reports a positive
-	/// status; otherwise it parses the text of the last row read. With several rows the last one
-	/// wins; with none, versionText keeps string.Empty, which Convert.ToInt32 rejects with a
-	/// FormatException.
+	/// Reads the stored schema version. It returns -1 when the query reports a positive status or
+	/// when the text read is not a number; otherwise it parses the text of the last row read. With
+	/// several rows the last one wins; with none, versionText keeps string.Empty, which
+	/// Convert.ToInt32 rejects, so -1 is returned.
 	/// </summary>
 	public int GetVersiUpdate()
 	{
@@ -99,8 +99,8 @@ internal sealed class PatchUpdater
 		queryRunner.ofu(StringTable.goq(-1823397023));
 		System.Data.DataTable table = null;
 		// Any status above zero counts as failure and yields -1. Callers add one to the result, so
-		// a failed read makes NeddedPatch report pending work and makes ProcessPatch start from
-		// version 0.
+		// a failed read makes NeddedPatch report pending work, while ProcessPatch logs the failed
+		// read and runs no step.
 		if (queryRunner.ofu(StringTable.goq(-1823397068), ref table) > 0) {
 			return result;
 		}
@@ -111,7 +111,11 @@ internal sealed class PatchUpdater
 			ValueConverter.yqk( row[StringTable.goq(-1823397082)] );
 		}
 		// Example: a stored value of 57 returns 57, and ProcessPatch then starts at step 58.
-		return Convert.ToInt32( versionText );
+		try {
+			return Convert.ToInt32( versionText );
+		} catch (System.FormatException) {
+			return result;
+		}
 	}
 
 	/// <summary>
@@ -126,13 +130,13 @@ internal sealed class PatchUpdater
 		// fragments; only positive step numbers reach here.
 		sql = StringTable.goq(-1823397104) + version.ToString() + StringTable.goq(-1823394268);
 		queryRunner.ofu( sql );
-		// Any exception from running this statement is discarded. The calling step therefore logs
-		// success and returns 0 whether or not the number was stored, and the next run reads
-		// whatever value the database holds.
+		// Any exception from running this statement is passed on to the calling step, which logs
+		// it as a failure and returns 1, so the run stops when the number was not stored.
 		try {
 			queryRunner.zjz();
 		}
 		catch (System.Exception) {
+			throw;
 		}
 	}
 
@@ -228,6 +232,12 @@ internal sealed class PatchUpdater
 		int currentVersion = -1;
 		int lastVersion = targetVersion;
 		currentVersion = this.GetVersiUpdate();
+		// A failed read leaves the stored version unknown, so it is counted as an error and no step
+		// is run.
+		bool versionRead = currentVersion >= 0;
+		if (!versionRead) {
+			this.errorCount ++;
+		}
 		// Computed before the increment below, so it equals the number of steps to run: stored 93
 		// with target 96 gives 3, for steps 94, 95 and 96.
 		int totalSteps = lastVersion - currentVersion;
@@ -247,9 +257,9 @@ internal sealed class PatchUpdater
 			progressForm.pbBar.Value = 0;
 		} ) );
 		int completedSteps = 0;
-		// Runs from the first pending number through targetVersion inclusive; with stored 93 this
-		// calls steps 94, 95 and 96.
-		while (currentVersion <= lastVersion) {
+		// Runs from the first pending number through targetVersion inclusive, only when the stored
+		// version was read; with stored 93 this calls steps 94, 95 and 96.
+		while (versionRead && currentVersion <= lastVersion) {
 			// The anonymous method captures currentVersion and completedSteps by reference. Invoke
 			// waits for it to run, so it reads their values for this pass; with BeginInvoke it
 			// could read values already incremented.
