@@ -86,7 +86,7 @@ internal sealed class PointerCell : IState
                 this.Pointer((IntPtr)(long)((Int8Value)source).psa());
                 break;
             case 16:
-                this.Pointer((IntPtr)(int)((UInt64Value)source).acc());
+                this.Pointer((IntPtr)(long)((UInt64Value)source).acc());
                 break;
             case 17:
                 this.Pointer((IntPtr)(int)((SingleValue)source).lew());
