@@ -11,11 +11,12 @@ sealed class PrinterPortWriter
     private SerialPort port;
     private string portName = string.Empty;
     private Thread worker;
+    private readonly object runLock = new object();
     public PrinterPortWriter(string strPort)
     { portName = strPort; }
     /// <summary>
-    /// Each call starts a new thread and overwrites worker and port, so overlapping calls can race
-    /// on the same port.
+    /// Each call starts a new thread and overwrites worker; runs take turns, so overlapping calls
+    /// do not use the port at the same time.
     /// </summary>
     public void Start()
     {
@@ -29,9 +30,12 @@ sealed class PrinterPortWriter
     /// </summary>
     private void Run()
     {
-        WriteFirstCommand();
-        WriteSecondCommands();
-        OpenCashDrawer();
+        lock (runLock)
+        {
+            WriteFirstCommand();
+            WriteSecondCommands();
+            OpenCashDrawer();
+        }
     }
 
     /// <summary>
@@ -50,6 +54,11 @@ sealed class PrinterPortWriter
         }
         catch (Exception)
         { }
+        finally
+        {
+            try { if (port != null) port.Close(); }
+            catch (Exception) { }
+        }
     }
 
     private void WriteSecondCommands()
@@ -64,6 +73,11 @@ sealed class PrinterPortWriter
         }
         catch (Exception)
         { }
+        finally
+        {
+            try { if (port != null) port.Close(); }
+            catch (Exception) { }
+        }
     }
 
     /// <summary>
@@ -82,5 +96,10 @@ sealed class PrinterPortWriter
         }
         catch (Exception)
         { }
+        finally
+        {
+            try { if (port != null) port.Close(); }
+            catch (Exception) { }
+        }
     }
 }
