@@ -513,7 +513,7 @@ sealed class ReceiptPrinter
         // Example: if only two charges of 5 and 10 print, extraTotal is 15. Zero or negative
         // charges add nothing to it.
         netTotal = ValueConverter.yql(summary.Rows[0][StringTable.goq(-1823091567)]);
-        grandTotal = extraTotal - netTotal;
+        grandTotal = netTotal + extraTotal;
 
         // A 20-wide mng rule separates the charges from the final amount line.
         receipt.sae(20, BoundedList.LineStyle.mng, fontMode);
@@ -863,7 +863,7 @@ sealed class ReceiptPrinter
         }
 
         netTotal = ValueConverter.yql(summary.Rows[0][StringTable.goq(-1823091567)]);
-        grandTotal = extraTotal - netTotal;
+        grandTotal = netTotal + extraTotal;
 
         // A 20-wide mng rule comes before the final amount line, which uses a 19-column label and
         // a 20-column value.
@@ -1176,7 +1176,7 @@ sealed class ReceiptPrinter
         }
 
         netTotal = ValueConverter.yql(summary.Rows[0][StringTable.goq(-1823091567)]);
-        grandTotal = extraTotal - netTotal;
+        grandTotal = netTotal + extraTotal;
 
         // An 18-wide mng rule comes before the final amount line.
         receipt.sae(18, BoundedList.LineStyle.mng, 0);
@@ -1463,7 +1463,7 @@ sealed class ReceiptPrinter
         }
 
         netTotal = ValueConverter.yql(summary.Rows[0][StringTable.goq(-1823091567)]);
-        grandTotal = extraTotal - netTotal;
+        grandTotal = netTotal + extraTotal;
 
         // An 18-wide mng rule comes before the final amount line.
         receipt.sae(18, BoundedList.LineStyle.mng, 0);
