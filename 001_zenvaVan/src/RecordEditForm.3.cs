@@ -132,11 +132,11 @@ public sealed partial class RecordEditForm : XtraForm
 
 		try
 		{
-			fQty = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
 			fUnitPrice = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550213)));
 			fDiscAmt = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521268)));
-			fUnitType = gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521051)).ToString();
+			fUnitType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374521051)));
 			fProdCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374550112)));
+			fQty = Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, StringLookup.Get(-374601142)));
 		} catch (Exception) {}
 
 		// An empty product code fails the row, but the values are still normalised and written
@@ -191,7 +191,7 @@ public sealed partial class RecordEditForm : XtraForm
 
 	/// <summary>
 	/// The reverse of RecalculateAmount: 25 of 250 gives 10 percent. A zero amount resets the
-	/// percent to 0 and skips the division; a zero total with a positive amount gives infinity.
+	/// percent to 0 and skips the division; a zero total with a positive amount also gives 0.
 	/// </summary>
 	private void UpdatePercentFromAmount(object sender, EventArgs e)
 	{
@@ -200,7 +200,7 @@ public sealed partial class RecordEditForm : XtraForm
 		if (amount > 0d)
 		{
 			double total = Convert.ToDouble(weightEditor.EditValue);
-			double percent = amount / total * 100d;
+			double percent = total != 0d ? amount / total * 100d : 0d;
 			lengthEditor.EditValue = percent;
 		}
 		else
@@ -254,6 +254,7 @@ public sealed partial class RecordEditForm : XtraForm
 		string code = codeEditor.Text.Trim();
 		ItemPickerForm exForm = new ItemPickerForm(code, currentUser);
 		exForm.ShowDialog();
+		exForm.Dispose();
 	}
 
 	private void ApplyLookupValue(object sender, EventArgs e)
@@ -279,16 +280,16 @@ public sealed partial class RecordEditForm : XtraForm
 	/// </summary>
 	private void OnLookupChanged(object sender, EventArgs e)
 	{
-		statusEditor.EditValue = controlBinder.ResolveStatus(categoryLookUp.EditValue.ToString());
-		descriptionEdit.Text = controlBinder.ResolveDescription(categoryLookUp.EditValue.ToString());
+		statusEditor.EditValue = controlBinder.ResolveStatus(Convert.ToString(categoryLookUp.EditValue));
+		descriptionEdit.Text = controlBinder.ResolveDescription(Convert.ToString(categoryLookUp.EditValue));
 		if (AppSettings.UseSubcategoryLookup.Equals(true))
 		{
-			subcategoryLookUp.EditValue = controlBinder.ResolveSubcategory(categoryLookUp.EditValue.ToString());
+			subcategoryLookUp.EditValue = controlBinder.ResolveSubcategory(Convert.ToString(categoryLookUp.EditValue));
 		}
-		if (AppSettings.PriceMode.Equals(StringLookup.Get(-374582375)) && !categoryLookUp.EditValue.ToString().Trim().Equals(selectedCategoryText.Trim()))
+		if (AppSettings.PriceMode.Equals(StringLookup.Get(-374582375)) && !Convert.ToString(categoryLookUp.EditValue).Trim().Equals(selectedCategoryText.Trim()))
 		{
 			RecalculateLines();
-			selectedCategoryText = categoryLookUp.EditValue.ToString().Trim();
+			selectedCategoryText = Convert.ToString(categoryLookUp.EditValue).Trim();
 		}
 		ReturnToEditMode();
 	}
@@ -723,7 +724,7 @@ public sealed partial class RecordEditForm : XtraForm
 			strCode = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550112)).ToString();
 			fLineType = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374597164)).ToString();
 			fQty = Convert.ToDouble(gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374601142)));
-			fCategory = categoryLookUp.EditValue.ToString();
+			fCategory = Convert.ToString(categoryLookUp.EditValue);
 			fUnit = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550140)).ToString();
 			fAmount = Convert.ToDouble(amountEdit.EditValue);
 			fAdjusted = Convert.ToDouble(gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550213)));
@@ -747,6 +748,7 @@ public sealed partial class RecordEditForm : XtraForm
 		fForm.SetAdjustedReadOnly(discountColumn.ReadOnly);
 		fForm.ShowDialog();
 		fAdjusted = fForm.GetAdjustedAmount();
+		fForm.Dispose();
 		gridView.SetRowCellValue(RowIndex, StringLookup.Get(-374550213), (object) fAdjusted);
 	}
 
@@ -771,10 +773,10 @@ public sealed partial class RecordEditForm : XtraForm
 	/// </summary>
 	private void OnLookupLeave(object sender, EventArgs e)
 	{
-		if (AppSettings.PriceMode.Equals(StringLookup.Get(-374586809)) && !categoryLookUp.EditValue.ToString().Trim().Equals(selectedCategoryText.Trim()))
+		if (AppSettings.PriceMode.Equals(StringLookup.Get(-374586809)) && !Convert.ToString(categoryLookUp.EditValue).Trim().Equals(selectedCategoryText.Trim()))
 		{
 			RecalculateLines();
-			selectedCategoryText = categoryLookUp.EditValue.ToString().Trim();
+			selectedCategoryText = Convert.ToString(categoryLookUp.EditValue).Trim();
 		}
 	}
 
@@ -825,7 +827,7 @@ public sealed partial class RecordEditForm : XtraForm
 			return;
 		}
 
-		controlBinder.LoadRates(categoryLookUp.EditValue.ToString(), fProdCode, out fRateType, out fDiscPerc, out fChargeOne, out fChargeTwo, out fChargeThree);
+		controlBinder.LoadRates(Convert.ToString(categoryLookUp.EditValue), fProdCode, out fRateType, out fDiscPerc, out fChargeOne, out fChargeTwo, out fChargeThree);
 		// For this rate type the discount is applied at document level through lengthEditor, so
 		// each line's discount and charges are forced to 0.
 		if (fRateType.Equals(StringLookup.Get(-374801649)))
@@ -840,7 +842,7 @@ public sealed partial class RecordEditForm : XtraForm
 				fChargeOne = 0d;
 				fChargeTwo = 0d;
 				fChargeThree = 0d;
-				fUnitPrice = timeSource.FetchRoundedAmount(fProdCode, categoryLookUp.EditValue.ToString(), fUnit, fQty, statusEditor.Text, Convert.ToDouble(amountEdit.EditValue));
+				fUnitPrice = timeSource.FetchRoundedAmount(fProdCode, Convert.ToString(categoryLookUp.EditValue), fUnit, fQty, statusEditor.Text, Convert.ToDouble(amountEdit.EditValue));
 				fNetAmt = CalculateNetAmount(fQty, fUnitPrice, fDiscPerc, fChargeOne, fChargeTwo, fChargeThree);
 				string fLineStatus = ValueConverter.ToText(row[StringLookup.Get(-374597339)]);
 				// Lines already in the excluded status keep it; every other line is marked with
@@ -864,8 +866,8 @@ public sealed partial class RecordEditForm : XtraForm
 				fProdCode = ValueConverter.ToText(row[StringLookup.Get(-374550112)]);
 				fUnit = ValueConverter.ToText(row[StringLookup.Get(-374550140)]);
 				fQty = ValueConverter.ToDouble(row[StringLookup.Get(-374601142)]);
-				fUnitPrice = timeSource.FetchRoundedAmount(fProdCode, categoryLookUp.EditValue.ToString(), fUnit, fQty, statusEditor.Text, Convert.ToDouble(amountEdit.EditValue));
-				controlBinder.LoadRates(categoryLookUp.EditValue.ToString(), fProdCode, out fRateType, out fDiscPerc, out fChargeOne, out fChargeTwo, out fChargeThree);
+				fUnitPrice = timeSource.FetchRoundedAmount(fProdCode, Convert.ToString(categoryLookUp.EditValue), fUnit, fQty, statusEditor.Text, Convert.ToDouble(amountEdit.EditValue));
+				controlBinder.LoadRates(Convert.ToString(categoryLookUp.EditValue), fProdCode, out fRateType, out fDiscPerc, out fChargeOne, out fChargeTwo, out fChargeThree);
 				fNetAmt = CalculateNetAmount(fQty, fUnitPrice, fDiscPerc, fChargeOne, fChargeTwo, fChargeThree);
 				string fLineStatus = ValueConverter.ToText(row[StringLookup.Get(-374597339)]);
 				if (!fLineStatus.Equals(StringLookup.Get(-374597890)))
