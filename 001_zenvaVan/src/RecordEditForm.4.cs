@@ -130,9 +130,10 @@ public sealed partial class RecordEditForm : XtraForm
 		}
 		catch (Exception)
 		{
+			text = string.Empty;
 		}
-		// An empty text means the key cell was never read, either because no row was selected or
-		// because reading it failed; the save is abandoned with a message.
+		// An empty text means the row was not read in full, either because no row was selected or
+		// because a read failed; the save is abandoned with a message.
 		if (text.Equals(string.Empty))
 		{
 			kitchenIP = string.Format(StringLookup.alk(-374805956), new object[0]);
@@ -143,7 +144,7 @@ public sealed partial class RecordEditForm : XtraForm
 		menuPrinterSet.hke(currentUser);
 		menuPrinterSet.hkc(inSerialNumber);
 		menuPrinterSet.hkd(userCode);
-		menuPrinterSet.hkg(categoryLookUp.EditValue.ToString());
+		menuPrinterSet.hkg(Convert.ToString(categoryLookUp.EditValue));
 		menuPrinterSet.hkf(statusEditor.EditValue.ToString());
 		// Called after the string overloads of hkc, hkd, hke and hkf; these are separate overloads
 		// chosen by argument type, so this does not replace the value set by hkc(inSerialNumber).
