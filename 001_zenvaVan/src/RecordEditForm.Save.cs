@@ -518,7 +518,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         string rateCode = string.Empty;
         // The code is read from the editor at call time, so it is the new code when the voucher
         // was renamed.
-        code = codeEditor.Text;
+        code = codeEditor.Text.Trim();
         dataAccess.uf(StringLookup.alk(-374799243));
         dataAccess.uf(StringLookup.alk(-374598005), code);
         System.Data.DataTable existing = null;
@@ -639,7 +639,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             regionCode = ValueConverter.wmh(record.Rows[0]["TinhChatPhieu"]);
             // This is read right after categoryLookUp.EditValue is set from the loaded row, so it
             // reflects the stored value.
-            selectedCategoryText = categoryLookUp.EditValue.ToString();
+            selectedCategoryText = Convert.ToString(categoryLookUp.EditValue);
             dae();
             czx(code);
             czy(code);
