@@ -191,7 +191,7 @@ public sealed class RecordEditForm2 : XtraForm
             }
             // @@ Insert Mode
             dbc.BeginCommand(DataAccess.CallKind.Insert, "ms_Warehouse");
-            dbc.AddInsertValue("whcode", txtWHCode.EditValue);
+            dbc.AddInsertValue("whcode", txtWHCode.Text.Trim());
             dbc.AddInsertValue("whname", txtWHName.EditValue);
             dbc.AddInsertValue("wh_type1", cmbType.EditValue);
             dbc.AddInsertValue("locname", txtLoc.EditValue);
@@ -373,10 +373,11 @@ public sealed class RecordEditForm2 : XtraForm
     private void UpdatePermission()
     {
         string lsSQL = string.Empty;
+        string lsCode = txtWHCode.Text.Trim();
 
         lsSQL = "DELETE FROM WITPVIN WHERE RRESc48μusSMCNameРYВ▌╢Щаh╢╢в-а@╩dBрь";
         dbc.AddSQLString(lsSQL);
-        dbc.AddCommandParam("@rc48", txtWHCode.EditValue);
+        dbc.AddCommandParam("@rc48", lsCode);
         try
         {
             dbc.ExecuteNonQuery();
@@ -395,7 +396,7 @@ public sealed class RecordEditForm2 : XtraForm
         lsSQL = lsSQL + " ORDER BY WIC.orderer ;";
 
         dbc.AddSQLString(lsSQL);
-        dbc.AddCommandParam("@rc48", txtWHCode.EditValue);
+        dbc.AddCommandParam("@rc48", lsCode);
         try
         {
             dbc.ExecuteScript();
@@ -410,11 +411,11 @@ public sealed class RecordEditForm2 : XtraForm
         lsSQL = "INSERT INTO";
         lsSQL = lsSQL + " WITPID ( RRESc48, phan1, ssname, phanP, phanO, phanI, SMCName)";
         lsSQL = lsSQL + " SELECT TOP 100 PERCENT";
-        lsSQL = lsSQL + " @rc48 AS rc48, win.icode AS phan1, wii.miyic AS ssname, '1' AS phanP, '1' AS phanO, '1' AS phanI, ''";
+        lsSQL = lsSQL + " @rc48 AS rc48, wii.icode AS phan1, wii.miyic AS ssname, '1' AS phanP, '1' AS phanO, '1' AS phanI, ''";
         lsSQL = lsSQL + " FROM WITPVIN AS win INNER JOIN WHTITEM AS wii ON win.phan1 = wii.id";
         lsSQL = lsSQL + " WHERE    (win.RRESc48 = @rc48);";
         dbc.AddSQLString(lsSQL);
-        dbc.AddCommandParam("@rc48", txtWHCode.EditValue);
+        dbc.AddCommandParam("@rc48", lsCode);
         try
         {
             dbc.ExecuteNonQuery();
@@ -431,7 +432,7 @@ public sealed class RecordEditForm2 : XtraForm
         lsSQL = lsSQL + " SELECT TOP 100 PERCENT";
         lsSQL = lsSQL + " @rc48 AS rc48, '-2' as phan1, '1' AS phanP, '1' AS phanO, '1' AS phanI, '';";
         dbc.AddSQLString(lsSQL);
-        dbc.AddCommandParam("@rc48", txtWHCode.EditValue);
+        dbc.AddCommandParam("@rc48", lsCode);
         try
         {
             dbc.ExecuteScript();
