@@ -1101,7 +1101,7 @@ public sealed class RecordEntryForm : XtraForm
 
         string message = string.Empty;
         int result = 0;
-        string documentNo = txtDocumentNo.Text.Trim();
+        string documentNo = currentNumber;
 
         // Status 2 means the document may not be deleted. The message appears only in interactive
         // deletes.
@@ -1340,11 +1340,13 @@ public sealed class RecordEntryForm : XtraForm
 
         converted = recordGateway.FetchScaledValue(code, unit, quantity);
 
-        EntryEditorForm editor = new EntryEditorForm(code, rowId, null, converted, documentType, linkTable);
-        editor.ShowDialog();
+        using (EntryEditorForm editor = new EntryEditorForm(code, rowId, null, converted, documentType, linkTable))
+        {
+            editor.ShowDialog();
 
-        if (editor.HasChanges())
-            MarkEdited();
+            if (editor.HasChanges())
+                MarkEdited();
+        }
     }
 
     private void gridViewItems_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -1614,8 +1616,10 @@ public sealed class RecordEntryForm : XtraForm
             if (isNewRow)
             {
                 converted = recordGateway.FetchScaledValue(code, unit, quantity);
-                EntryEditorForm editor = new EntryEditorForm(code, rowId, null, converted, documentType, linkTable);
-                editor.ShowDialog();
+                using (EntryEditorForm editor = new EntryEditorForm(code, rowId, null, converted, documentType, linkTable))
+                {
+                    editor.ShowDialog();
+                }
             }
         }
 
@@ -1763,6 +1767,7 @@ public sealed class RecordEntryForm : XtraForm
 
         ItemPickerForm picker = new ItemPickerForm(documentNo, documentType);
         picker.ShowDialog();
+        picker.Dispose();
     }
 
     private void txtDocumentNo_EditValueChanged(object sender, EventArgs e)
