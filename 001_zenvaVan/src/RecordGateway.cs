@@ -868,6 +868,10 @@ using System.Drawing;
             {
                 return resp_;
             }
+            if (dt_temp != null)
+            {
+                resp_ = dt_temp.Rows.Count;
+            }
             dt_temp = null;
             return resp_;
         }
@@ -907,6 +911,10 @@ using System.Drawing;
             {
                 return resp_;
             }
+            if (dt_temp != null)
+            {
+                resp_ = dt_temp.Rows.Count;
+            }
             dt_temp = null;
             return resp_;
         }
@@ -943,6 +951,10 @@ using System.Drawing;
             {
                 return resp_;
             }
+            if (dt_temp != null)
+            {
+                resp_ = dt_temp.Rows.Count;
+            }
             dt_temp = null;
             return resp_;
         }
@@ -978,6 +990,10 @@ using System.Drawing;
             {
                 return resp_;
             }
+            if (dt_temp != null && dt_temp.Rows.Count > 0)
+            {
+                resp_ = 0;
+            }
             dt_temp = null;
             return resp_;
         }
@@ -1011,7 +1027,7 @@ using System.Drawing;
                 return resp_;
             }
 
-            if (dt_temp != null)
+            if (dt_temp != null && dt_temp.Rows.Count > 0)
             {
                 resp_ = ValueConverter.wmh(dt_temp.Rows[0][StringLookup.alk(-374550140)]);
             }
