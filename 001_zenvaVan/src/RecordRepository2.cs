@@ -88,7 +88,7 @@ internal sealed class RecordRepository2
 	public int InsertSimpleRecord(string code, double marTotalQty_QtyTotalswGp, double margin)
 	{
 		string text = string.Empty;
-		text = "IF ((SELECT count(*) FROM STYLE WHERE prmanu = @css_Style) = 1) BEGIN ";
+		text = "IF ((SELECT count(*) FROM STYLE WHERE prmanu = @css_Style) = 0) BEGIN ";
 		text += "INSERT INTO STYLE ";
 		this.queryRunner.ofu(text);
 		this.queryRunner.ofu("@css_MARGIN", margin);
@@ -101,7 +101,7 @@ internal sealed class RecordRepository2
 	{
 		string text = string.Empty;
 		int result = 0;
-		text = "IF ((SELECT count(*) FROM STYLE WHERE prmanu = @css_Style) = 1) BEGIN ";
+		text = "IF ((SELECT count(*) FROM STYLE WHERE prmanu = @css_Style) = 0) BEGIN ";
 		text += "INSERT INTO STYLE ";
 		builder.vum(CommandBuilder.BuilderMode.TS_EX_VALUE_REFF, "ERROR_MSG");
 		builder.vum(text);
@@ -272,7 +272,7 @@ internal sealed class RecordRepository2
 	/// <summary>
 	/// Returns 1 after showing a warning when a branch quota is exceeded, otherwise -1. bgquota is
 	/// compared with the summed SSTOTAL plus amount: quota 1000, total 900 and amount 150 give 1050
-	/// &gt; 1000, so the warning shows. The comquota value is compared with the total alone using
+	/// &gt; 1000, so the warning shows. The bgcomp value is compared with the total alone using
 	/// &gt;=.
 	/// </summary>
 	public int ValidateLimits(string code, double amount)
@@ -304,13 +304,13 @@ internal sealed class RecordRepository2
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
 			num = ValueConverter.yql(dataRow["bgquota"]);
-			num2 = ValueConverter.yql(dataRow["comquota"]);
+			num2 = ValueConverter.yql(dataRow["bgcomp"]);
 		}
 		if (num == 0.0 && num2 == 0.0)
 		{
 			return result;
 		}
-		text = "SELECT SUM(SSTOTAL) AS Total FROM SALE " + str + " AS SALE";
+		text = "SELECT SUM(SSTOTAL) AS Total FROM SALE" + str + " AS SALE";
 		this.queryRunner = new QueryRunner(ConnectionSettings.wgc);
 		this.queryRunner.ofu(text);
 		this.queryRunner.ofu("@code", code);
