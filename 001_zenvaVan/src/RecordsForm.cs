@@ -111,8 +111,10 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
 
     private void AddButton_Click(object sender, EventArgs e)
     {
-        EditForm editForm = new EditForm();
-        editForm.ShowDialog();
+        using (EditForm editForm = new EditForm())
+        {
+            editForm.ShowDialog();
+        }
     }
 
     private void EditButton_Click(object sender, EventArgs e)
@@ -131,8 +133,10 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringLookup.alk(-374573953), AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        EditForm editForm = new EditForm(fileid);
-        editForm.ShowDialog();
+        using (EditForm editForm = new EditForm(fileid))
+        {
+            editForm.ShowDialog();
+        }
     }
 
     private void DeleteButton_Click(object sender, EventArgs e)
