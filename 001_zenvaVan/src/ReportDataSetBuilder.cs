@@ -21,7 +21,9 @@ internal sealed class ReportDataSetBuilder
     /// </summary>
     public DataSet BuildDataSet()
     {
-        // Clears the tables so that a repeated call does not add duplicates.
+        // Clears the relations, constraints and tables so that a repeated call does not add duplicates.
+        ds.Relations.Clear();
+        for (int t = ds.Tables.Count - 1; t >= 0; t--) ds.Tables[t].Constraints.Clear();
         ds.Tables.Clear();
         System.Data.DataTable dt;
 
