@@ -229,7 +229,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm
         // applied.
         if (bolTemp)
         {
-            strTemp = " AND vcPosCode IN (" + strTemp.Substring(0, strTemp.Length - 1) + ");";
+            strTemp = " AND vcPosCode IN (" + strTemp.Substring(0, strTemp.Length - 1) + ")";
         }
         else
         {
