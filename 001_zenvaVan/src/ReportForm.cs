@@ -95,16 +95,16 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         clsDb.uf(q.alk(-374453478), AppSettings.bur);
 
         rc = clsDb.ug();
-        // A positive code means failure, and the method returns with the dataset partly or fully
-        // empty; callers still go on to export it.
-        if (rc > 0) return;
+        // A positive code means failure, and the method returns with the dataset empty; callers
+        // check for that and skip the export.
+        if (rc > 0) { MessageBox.Show("The report could not be generated."); return; }
 
         qry_name = q.alk(-374439761);
         clsDb.uf(qry_name);
         DataTable dt = null;
 
         rc = clsDb.uf(q.alk(-374439926), ref dt);
-        if (rc > 0) return;
+        if (rc > 0) { MessageBox.Show("The report could not be generated."); return; }
 
         // Table order matters: query data comes first and the header table built below comes
         // second.
@@ -142,6 +142,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         loc = q.alk(-374439915);
 
         this.genReport();
+        if (ts_dataSet.Tables.Count == 0) return;
         // Same file path as printing, under the application startup folder; only the export call
         // differs.
         ExcelExporter.eem(Application.StartupPath + q.alk(-374482120) + loc + AppSettings.bwr, ts_dataSet);
@@ -155,6 +156,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         loc = q.alk(-374439915);
 
         this.genReport();
+        if (ts_dataSet.Tables.Count == 0) return;
 
         ExcelExporter.eek(Application.StartupPath + q.alk(-374482120) + loc + AppSettings.bwr, ts_dataSet);
 
