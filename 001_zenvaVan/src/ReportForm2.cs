@@ -922,7 +922,7 @@ public sealed class ReportForm2 : System.Windows.Forms.Form
     /// </summary>
     private void ExportXml(string query)
     {
-        XmlWriter writer;
+        XmlWriter writer = null;
         XmlWriterSettings settings;
         DataTable headers;
         DataTable details;
@@ -1057,6 +1057,8 @@ public sealed class ReportForm2 : System.Windows.Forms.Form
                     // customer name. Each of the three known codes then maps to its own type value
                     // and member-name column.
                     typeCode = ValueConverter.yqk(header[StringTable.goq(-1823220117)]);
+                    customerType = string.Empty;
+                    memberName = string.Empty;
                     if (string.IsNullOrEmpty(typeCode) || typeCode.Equals(StringTable.goq(-1823220659)))
                     {
                         customerType = StringTable.goq(-1823220659);
@@ -1279,6 +1281,13 @@ public sealed class ReportForm2 : System.Windows.Forms.Form
         catch (Exception exc)
         {
             MessageBox.Show(string.Format(StringTable.goq(-1823107967), exc.Message), StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+        finally
+        {
+            if (writer != null && writer.WriteState != WriteState.Closed)
+            {
+                writer.Close();
+            }
         }
     }
 
