@@ -260,6 +260,9 @@ public sealed class ReportForm4 : XtraForm
         }
 
         pageCount = pages;
+        // A new filter can leave fewer pages than the one shown; the last page is shown then.
+        if (currentPage >= pages)
+            currentPage = pages > 0 ? pages - 1 : 0;
 
         // With 0 or 1 pages there is nowhere to move, so both buttons are off whatever currentPage
         // holds.
@@ -506,6 +509,18 @@ public sealed class ReportForm4 : XtraForm
 
     private void reloadHandler2_Click(object sender, EventArgs e)
     {
+        ReloadPage();
+    }
+
+    private void nextPageButton_Click(object sender, EventArgs e)
+    {
+        currentPage++;
+        ReloadPage();
+    }
+
+    private void previousPageButton_Click(object sender, EventArgs e)
+    {
+        currentPage--;
         ReloadPage();
     }
 
@@ -1251,6 +1266,7 @@ public sealed class ReportForm4 : XtraForm
         this.nextPageButton.Name = StringLookup.alk(-374600975);
         this.nextPageButton.Size = new System.Drawing.Size(30, 23);
         this.nextPageButton.TabIndex = 4;
+        this.nextPageButton.Click += new System.EventHandler(this.nextPageButton_Click);
         // 
         // previousPageButton
         // 
@@ -1259,6 +1275,7 @@ public sealed class ReportForm4 : XtraForm
         this.previousPageButton.Name = StringLookup.alk(-374601175);
         this.previousPageButton.Size = new System.Drawing.Size(30, 23);
         this.previousPageButton.TabIndex = 2;
+        this.previousPageButton.Click += new System.EventHandler(this.previousPageButton_Click);
         // 
         // masterTotalsPanel
         // 
