@@ -196,20 +196,18 @@ internal sealed partial class ReportGenerator
         scripInterface.AddLine(text1, lineMode);
 
         documentType = ValueConverter.ToText(sqlscriptDT.Rows[0][StringLookup.Get(-374602704)]);
-        // This format is always 16 characters, which is longer than the 10-column field it is
-        // passed to. The printed result depends on how AlignRight handles text that is too long.
+        // This format is always 16 characters, so it gets a 16-column right field: 24 + 16 = 40.
         documentDate = DocDate.ToString("dd/MM/yyyy HH:mm");
-        text1 = scripInterface.AlignLeft("DocType" + ":" + documentType, 30) + scripInterface.AlignRight(documentDate, 10);
+        text1 = scripInterface.AlignLeft("DocType" + ":" + documentType, 24) + scripInterface.AlignRight(documentDate, 16);
         scripInterface.AddLine(text1, lineMode);
 
         documentType = ValueConverter.ToText(sqlscriptDT.Rows[0][StringLookup.Get(-374436274)]);
-        // The 49 here is wider than the 40-column receipt. How the line comes out depends on
-        // AlignRight and AddLine.
-        strtemp = scripInterface.AlignLeft(StringLookup.Get(-374436288) + documentType, 49);
+        // These rows are padded to the full 40-column receipt width.
+        strtemp = scripInterface.AlignLeft(StringLookup.Get(-374436288) + documentType, 40);
         scripInterface.AddLine(strtemp, lineMode);
 
         documentType = ValueConverter.ToText(sqlscriptDT.Rows[0][StringLookup.Get(-374436270)]);
-        strtemp = scripInterface.AlignLeft(StringLookup.Get(-374436445) + documentType, 49);
+        strtemp = scripInterface.AlignLeft(StringLookup.Get(-374436445) + documentType, 40);
         scripInterface.AddLine(strtemp, lineMode);
 
         // The mapping is chosen again here because the items use a different mode for code 3 than
