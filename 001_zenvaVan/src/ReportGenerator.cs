@@ -377,9 +377,13 @@ internal sealed partial class ReportGenerator
 			// The copies field is always set to 1 per exported row, whatever the source table
 			// holds.
 			session.abx(StringTable.goq(-1823381867), 1);
-			// num is overwritten by each row's write, so the check after the loop looks only at
-			// the last row's result.
-			num = session.abx();
+			// num keeps the first nonzero write result, so the check after the loop sees a
+			// failure on any row.
+			int written = session.abx();
+			if (num == 0)
+			{
+				num = written;
+			}
 		}
 
 		if (num != 0)
@@ -404,9 +408,8 @@ internal sealed partial class ReportGenerator
 		session.abw(DbSession.WriteMode.Insert, StringTable.goq(-1823381939));
 		session.abx(StringTable.goq(-1823381983), itemCode);
 		session.abx(StringTable.goq(-1823382000), barcode.Trim());
-		// The same field name is assigned twice, first with itemCode and then with the trimmed
-		// barcode.
-		session.abx(StringTable.goq(-1823381983), barcode.Trim());
+		// The same field name is assigned twice, both times with itemCode.
+		session.abx(StringTable.goq(-1823381983), itemCode);
 		session.abx(StringTable.goq(-1823381987), itemName);
 		session.abx(StringTable.goq(-1823382004), field5);
 		session.abx(StringTable.goq(-1823358977), field6);
@@ -441,7 +444,7 @@ internal sealed partial class ReportGenerator
 		session.abw(DbSession.WriteMode.Insert, StringTable.goq(-1823381939));
 		session.abx(StringTable.goq(-1823381983), itemCode);
 		session.abx(StringTable.goq(-1823382000), barcode.Trim());
-		session.abx(StringTable.goq(-1823381983), barcode.Trim());
+		session.abx(StringTable.goq(-1823381983), itemCode);
 		session.abx(StringTable.goq(-1823381987), itemName);
 		session.abx(StringTable.goq(-1823382004), field4);
 		session.abx(StringTable.goq(-1823358977), field5);
