@@ -2,8 +2,8 @@
  * Prints a period report through ReportEngine in a fixed sequence. It connects, chooses the report
  * file by ReportFolderPath, builds a selection formula and sets date and title parameters. It then
  * reads summary totals to compute a shortfall, which it passes back into the report before
- * exporting and printing. A connection error or a missing report file ends the method early.
- * Otherwise the report is closed and the engine released at the end.
+ * exporting and printing. A connection error ends the method early; a missing report file
+ * releases the engine and ends it. Otherwise the report is closed and the engine released at the end.
  */
 using System;
 using System.Windows.Forms;
@@ -47,6 +47,7 @@ internal sealed class ReportPrinter
         if (!File.Exists(fileName))
         {
             MessageBox.Show(StringTable.Get(-1823236767), StringValues.FirstValue, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ReportEngine.Release();
             return;
         }
 
