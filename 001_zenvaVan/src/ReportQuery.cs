@@ -42,7 +42,8 @@ internal sealed class ReportQuery
     /// ----------------------------------------------------------------
     public DataSet BuildDataSet()
     {
-        // The same instance can be built more than once, so earlier tables are removed first.
+        // The same instance can be built more than once, so earlier relations and tables are removed first.
+        reportData.Relations.Clear();
         reportData.Tables.Clear();
 
         DataTable table;
