@@ -1023,7 +1023,7 @@ public sealed class SalesDocumentForm : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.wlt(50);
-            referenceUpdater.wpn(co);
+            referenceUpdater.wpn(documentCode);
             editMode = ValueConverter.EditMode.Deleted;
             ApplyMode();
             ValueConverter.wlt(100);
@@ -1037,19 +1037,19 @@ public sealed class SalesDocumentForm : DevExpress.XtraEditors.XtraForm
             // Both reversal methods read the stored rows from the database right away. They must
             // run before the batch that deletes those rows is committed, or there is nothing left
             // to reverse.
-            ReverseBalances(co, ref od);
-            ReverseLineBalances(co, ref od);
+            ReverseBalances(documentCode, ref od);
+            ReverseLineBalances(documentCode, ref od);
             ValueConverter.wlt(30);
 
             // Detail rows are queued for deletion before the header row, and both match on the
-            // code in co.
+            // stored code in documentCode, not on a code the user may have retyped.
             od.dly(cf.BatchKind.Delete, detailTable);
-            od.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), co, string.Empty);
+            od.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), documentCode, string.Empty);
             od.dlz();
             ValueConverter.wlt(60);
 
             od.dly(cf.BatchKind.Delete, headerTable);
-            od.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), co, string.Empty);
+            od.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), documentCode, string.Empty);
             od.dlz();
 
             dr34 = od.dly(out error);
@@ -1202,9 +1202,9 @@ public sealed class SalesDocumentForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            quantity = Convert.ToDouble(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374601142)));
-            price = Convert.ToDouble(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550213)));
-            discount = Convert.ToDouble(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374521268)));
+            quantity = ValueConverter.wmi(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374601142)));
+            price = ValueConverter.wmi(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550213)));
+            discount = ValueConverter.wmi(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374521268)));
 
             kind = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374521051)));
             itemCode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringLookup.alk(-374550112)));
@@ -1248,9 +1248,9 @@ public sealed class SalesDocumentForm : DevExpress.XtraEditors.XtraForm
     private void ClockTimer_Tick(object sender, EventArgs e)
     {
         clockEdit.Text = DateTime.Now.ToString(StringLookup.alk(-374598738));
-        // While the date is locked, the timer resets it to today once a second, so a form left
-        // open past midnight saves the new day.
-        if (dateEdit.Properties.ReadOnly)
+        // While the date of a new document is locked, the timer resets it to today once a second,
+        // so a form left open past midnight saves the new day.
+        if (dateEdit.Properties.ReadOnly && editMode == ValueConverter.EditMode.New)
         {
             dateEdit.DateTime = new DateTime(
                 DateTime.Now.Year,
@@ -1295,8 +1295,10 @@ public sealed class SalesDocumentForm : DevExpress.XtraEditors.XtraForm
     {
         string gnx = codeEdit.Text.Trim();
 
-        ItemPickerForm gbw = new ItemPickerForm(gnx, documentType);
-        gbw.ShowDialog();
+        using (ItemPickerForm gbw = new ItemPickerForm(gnx, documentType))
+        {
+            gbw.ShowDialog();
+        }
     }
 
     private void CurrencyCombo_SelectedIndexChanged(object sender, EventArgs e)
