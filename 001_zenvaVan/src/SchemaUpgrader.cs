@@ -45,9 +45,10 @@ internal sealed class SchemaUpgrader
             sDescription = ValueConverter.wmh(rItem[StringLookup.alk(-374564865)]);
         }
 
-        // If no row was read, sVersion is still empty, and Convert.ToInt32 throws a
-        // FormatException on an empty string. A non-numeric stored value throws the same way.
-        iVersion = System.Convert.ToInt32(sVersion);
+        // If no row was read, sVersion is still empty, the parse fails and -1 is returned.
+        // A non-numeric stored value returns -1 the same way.
+        if (!int.TryParse(sVersion, out iVersion))
+            return -1;
 
         return iVersion;
 
@@ -133,9 +134,14 @@ internal sealed class SchemaUpgrader
 
         // Version v starts at index v - 2, which holds the step for v + 1. For example, a stored
         // version 2 starts at index 0 (UpgradeToVersion3), and a stored 58 starts at index 56
-        // (UpgradeToVersion59), the last entry. Every later step then runs in array order.
+        // (UpgradeToVersion59), the last entry. Every later step then runs in array order, stopping
+        // at the first step that does not record its version.
         for (int iStep = iVersion - 2; iStep < aUpgradeSteps.Length; iStep++)
+        {
             aUpgradeSteps[iStep]();
+            if (GetSchemaVersion() != iStep + 3)
+                break;
+        }
     }
 
     /// <summary>
@@ -215,8 +221,8 @@ internal sealed class SchemaUpgrader
         sTargetPath = sEnvironmentVariable + StringLookup.alk(-374565928);
         sFileName = StringLookup.alk(-374566103);
 
-        // With no source script, the step returns without recording version 6. UpgradeSchema still
-        // goes on to the later steps.
+        // With no source script, the step returns without recording version 6. UpgradeSchema then
+        // stops before the later steps.
         if (!System.IO.File.Exists(sSourcePath))
             return;
 
