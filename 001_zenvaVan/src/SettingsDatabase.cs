@@ -507,9 +507,11 @@ internal sealed class SettingsDatabase
         sQLiteCommand.CommandText = sql;
         try
         {
-            SQLiteDataReader reader = sQLiteCommand.ExecuteReader();      // 执行数据库查询
-            table.Load(reader);                                  // 装载查询结果表
-            reader.Close();
+            using (SQLiteDataReader reader = sQLiteCommand.ExecuteReader())      // 执行数据库查询
+            {
+                table.Load(reader);                                  // 装载查询结果表
+                reader.Close();
+            }
 
             // Only the first row counts. No rows, or any exception such as a missing version
             // table, leaves -1, and UpgradeSchema then runs every step.
@@ -523,6 +525,7 @@ internal sealed class SettingsDatabase
         {
 
         }
+        sQLiteCommand.Dispose();
         return version;
     }
 
@@ -714,17 +717,21 @@ internal sealed class SettingsDatabase
         // Failures are swallowed, so the caller gets whatever was loaded and cannot tell an error
         // from a query that returned no rows.
         DataTable table = new DataTable(StringTable.goq(-1823343138));
-        SQLiteCommand sQLiteCommand = new SQLiteCommand(Connection);
-        sQLiteCommand.CommandText = command;
-        try
+        using (SQLiteCommand sQLiteCommand = new SQLiteCommand(Connection))
         {
-            SQLiteDataReader reader = sQLiteCommand.ExecuteReader();      // 执行数据库查询
-            table.Load(reader);                                  // 装载查询结果表
-            reader.Close();
-        }
-        catch (Exception)
-        {
+            sQLiteCommand.CommandText = command;
+            try
+            {
+                using (SQLiteDataReader reader = sQLiteCommand.ExecuteReader())      // 执行数据库查询
+                {
+                    table.Load(reader);                                  // 装载查询结果表
+                    reader.Close();
+                }
+            }
+            catch (Exception)
+            {
 
+            }
         }
         return table;
     }
@@ -746,6 +753,7 @@ internal sealed class SettingsDatabase
         {
             result = 1;
         }
+        sQLiteCommand.Dispose();
         return result;
     }
 
