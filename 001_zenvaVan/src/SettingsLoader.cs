@@ -34,9 +34,26 @@ sealed internal class SettingsLoader
     /// </summary>
     public void RunLoad()
     {
-        mFillAppParams = new Thread(read);
+        Exception error = null;
+        mFillAppParams = new Thread(() =>
+        {
+            try
+            {
+                read();
+            }
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+        });
         mFillAppParams.Start();
         mFillAppParams.Join();
+        if (error != null)
+            throw error;
     }
 
     public void Stop()
@@ -54,45 +71,60 @@ sealed internal class SettingsLoader
         NpgsqlCommand cmd = new NpgsqlCommand(StringLookup.alk(-374545735), p.stm());
 
         NpgsqlDataReader dataReader = cmd.ExecuteReader();
-        // Cleared first because Add throws on a duplicate key, so a second load would fail if old
-        // entries were left in place. A table holding the same name twice still throws.
-        settings.Clear();
-        while (dataReader.Read())
+        try
         {
-            settings.Add(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
-            ApplySetting(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
+            // Cleared first because Add throws on a duplicate key, so a second load would fail if old
+            // entries were left in place. A table holding the same name twice still throws.
+            settings.Clear();
+            while (dataReader.Read())
+            {
+                settings.Add(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
+                ApplySetting(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
+            }
         }
-        dataReader.Close();
+        finally
+        {
+            dataReader.Close();
+        }
         cmd = null;
         dataReader = null;
     }
 
     private void read()
     {
-        // Opens only a closed connection and closes it again at the end. An exception partway
-        // through leaves it open.
+        // Opens only a closed connection and closes it again at the end, also when an exception
+        // is thrown partway through.
         if (this.mCon.State == ConnectionState.Closed)
             this.mCon.Open();
 
-        NpgsqlCommand cmd = new NpgsqlCommand(StringLookup.alk(-374545687), this.mCon);
-        NpgsqlDataReader dataReader = cmd.ExecuteReader();
-        settings.Clear();
-        while (dataReader.Read())
+        NpgsqlCommand cmd = null;
+        NpgsqlDataReader dataReader = null;
+        try
         {
-            settings.Add(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
-            ApplySetting(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
+            cmd = new NpgsqlCommand(StringLookup.alk(-374545687), this.mCon);
+            dataReader = cmd.ExecuteReader();
+            settings.Clear();
+            while (dataReader.Read())
+            {
+                settings.Add(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
+                ApplySetting(ValueConverter.tcb(dataReader.GetValue(0)), ValueConverter.tcb(dataReader.GetValue(1)));
 
-            // Only the two image rows have their third column read. Every other row's image column
-            // is ignored.
-            if( ValueConverter.tcb( dataReader.GetValue( 0 ) ).Equals( StringLookup.alk( -374545873 ) ) )
-                logoImage = ValueConverter.wmq(dataReader.GetValue(2));
-            else if (ValueConverter.tcb(dataReader.GetValue(0)).Equals(StringLookup.alk(-374545888)))
-                iconImage = ValueConverter.wmq(dataReader.GetValue(2));
+                // Only the two image rows have their third column read. Every other row's image column
+                // is ignored.
+                if( ValueConverter.tcb( dataReader.GetValue( 0 ) ).Equals( StringLookup.alk( -374545873 ) ) )
+                    logoImage = ValueConverter.wmq(dataReader.GetValue(2));
+                else if (ValueConverter.tcb(dataReader.GetValue(0)).Equals(StringLookup.alk(-374545888)))
+                    iconImage = ValueConverter.wmq(dataReader.GetValue(2));
+            }
         }
-        dataReader.Close();
-        cmd = null;
-        dataReader = null;
-        this.mCon.Close();
+        finally
+        {
+            if (dataReader != null)
+                dataReader.Close();
+            cmd = null;
+            dataReader = null;
+            this.mCon.Close();
+        }
     }
 
     private void ApplySetting(string name, string value)
