@@ -862,7 +862,7 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
         }
         SPesan = string.Empty;
         hasilcek = 0;
-        SNomorLama = textEditNoUrut.Text.Trim();
+        SNomorLama = id_tipe;
         SNomor = textEditNoUrut.Text.Trim();
         ValueConverter.wlt(0);
         if (tanya)
@@ -883,7 +883,7 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
         if (snf == ValueConverter.EditMode.Baru)
         {
             ValueConverter.wlt(50);
-            iqm.wpn(SNomor);
+            iqm.wpn(SNomorLama);
             snf = ValueConverter.EditMode.Deleted;
             SetTombol();
             ValueConverter.wlt(100);
@@ -908,7 +908,7 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
                 RefreshDaftar();
                 // The number is released only after the delete has committed; a failed delete
                 // keeps it.
-                iqm.wpn(SNomor);
+                iqm.wpn(SNomorLama);
                 snf = ValueConverter.EditMode.Deleted;
                 SetTombol();
                 ValueConverter.wlt(100);
@@ -1199,8 +1199,10 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
     private void TambahInvoice(object sender, EventArgs e)
     {
         string s = textEditNoUrut.Text.Trim();
-        ItemPickerForm xthad = new ItemPickerForm(s, tipe);
-        xthad.ShowDialog();
+        using (ItemPickerForm xthad = new ItemPickerForm(s, tipe))
+        {
+            xthad.ShowDialog();
+        }
     }
 
     /// <summary>
@@ -1259,12 +1261,12 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void lkpSupplier_EditValueChanged(object sender, EventArgs e)
     {
-        cbMataUang.EditValue = itb.kad(lkpSupplier.EditValue.ToString());
+        cbMataUang.EditValue = itb.kad(Convert.ToString(lkpSupplier.EditValue));
         labelControlTotal.Text = StringLookup.alk(-374602081) + cbMataUang.Text + StringLookup.alk(-374602095);
         textEditSaldo.EditValue = 0m;
-        if (!lkpSupplier.EditValue.ToString().Equals(string.Empty))
+        if (!Convert.ToString(lkpSupplier.EditValue).Equals(string.Empty))
         {
-            double dSaldo = itb.kab(DateTime.Now, lkpSupplier.EditValue.ToString());
+            double dSaldo = itb.kab(DateTime.Now, Convert.ToString(lkpSupplier.EditValue));
             textEditSaldo.EditValue = dSaldo;
         }
         EditProses();
@@ -1500,7 +1502,8 @@ public sealed class StockEntryForm : DevExpress.XtraEditors.XtraForm
         this.simpleButtonSimpan = new DevExpress.XtraEditors.SimpleButton();
         this.gridViewCadangan1 = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.gridViewCadangan2 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        this.timerJam = new System.Windows.Forms.Timer();
+        this.components = new System.ComponentModel.Container();
+        this.timerJam = new System.Windows.Forms.Timer(this.components);
         this.panelBawah = new System.Windows.Forms.Panel();
         this.panelTotal = new System.Windows.Forms.Panel();
         this.labelControlKeterangan = new DevExpress.XtraEditors.LabelControl();
