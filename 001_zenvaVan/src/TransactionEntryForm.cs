@@ -434,7 +434,7 @@ public sealed class TransactionEntryForm : DevExpress.XtraEditors.XtraForm
 				}
 				// After a failed save the form is not reset, so the user keeps the entered values
 				// and serials and can try again.
-				_mode = ValueConverter.EditMode.Browse;
+				MarkEdited();
 				message = StringLookup.alk(-374776330);
 				MessageForm errorForm = new MessageForm(message, errorText);
 				errorForm.ShowDialog();
