@@ -922,7 +922,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.cformState == ValueConverter.EditMode.newRec)
         {
             ValueConverter.wlt(50);
-            this.nbUser.wpn(ls1);
+            this.nbUser.wpn(this.msNoTrans);
             this.cformState = ValueConverter.EditMode.preview;
             this.tipeFormLoad();
             ValueConverter.wlt(100);
@@ -935,15 +935,15 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             string lsErr = string.Empty;
             // Balance reversals are queued first. They read the saved detail rows, which the
             // queued deletes have not yet removed.
-            this.reverseItemBalance(ls1, ref ld0);
+            this.reverseItemBalance(this.msNoTrans, ref ld0);
             ValueConverter.wlt(30);
             ld0.dly(RecordWriter.BatchKind.delete, this.msDetailTable);
-            ld0.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), ls1, string.Empty);
+            ld0.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), this.msNoTrans, string.Empty);
             ld0.dlz();
             ValueConverter.wlt(60);
             // Details are deleted before the header they belong to.
             ld0.dly(RecordWriter.BatchKind.delete, this.msHeaderTable);
-            ld0.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), ls1, string.Empty);
+            ld0.dly(StringLookup.alk(-374597610), StringLookup.alk(-374582135), this.msNoTrans, string.Empty);
             ld0.dlz();
             ValueConverter.wlt(100);
             ll0 = ld0.dly(out lsErr);
@@ -952,7 +952,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // On failure the state is left as it was and the record stays on screen.
                 this.reload_frame();
-                this.nbUser.wpn(ls1);
+                this.nbUser.wpn(this.msNoTrans);
                 this.cformState = ValueConverter.EditMode.preview;
                 this.tipeFormLoad();
                 return;
@@ -1036,10 +1036,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(ls0, AppInfo.ezh, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        // Cleared while cformState still holds the old state, then switched to newRec and given a
+        // Switched to newRec before clearing, so the fields get the new-record setup, then given a
         // fresh number.
-        this.stripDataText();
         this.cformState = ValueConverter.EditMode.newRec;
+        this.stripDataText();
         this.tipeFormLoad();
         this.stripTrans();
     }
@@ -1132,7 +1132,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             // With no focused column the field name stays empty and no check runs.
             lsField = this.grvItems.FocusedColumn.FieldName;
-            iRow = this.grvItems.GetSelectedRows()[0];
+            iRow = this.grvItems.FocusedRowHandle;
         }
         catch (Exception) { }
 
@@ -1235,8 +1235,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         string str1 = ((this.txtTransNo.Text).Trim());
 
-        ItemPickerForm frmPicker = new ItemPickerForm(str1, this.msUseId);
-        frmPicker.ShowDialog();
+        using (ItemPickerForm frmPicker = new ItemPickerForm(str1, this.msUseId))
+        {
+            frmPicker.ShowDialog();
+        }
     }
 
     //load when changing ui
