@@ -246,7 +246,7 @@ namespace zenvaVan
             {
                 double des = Convert.ToDouble(subtotalEdit.EditValue);
 
-                double result = (val / des) * 100;
+                double result = des != 0 ? (val / des) * 100 : 0;
                 amountEdit.EditValue = result;
             }
             else
