@@ -488,14 +488,17 @@ internal sealed partial class SqliteSession
   sQLiteCommand.CommandText = sql;
   try
   {
-   SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-   dataTable.Load(sQLiteDataReader);
-   sQLiteDataReader.Close();
+   using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+   {
+    dataTable.Load(sQLiteDataReader);
+    sQLiteDataReader.Close();
+   }
   }
   catch (System.Exception ex)
   {
    System.Windows.Forms.MessageBox.Show(ex.Message);
   }
+  sQLiteCommand.Dispose();
   return dataTable;
  }
 
@@ -509,9 +512,11 @@ internal sealed partial class SqliteSession
   sQLiteCommand.CommandText = sql;
   try
   {
-   SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-   dataTable.Load(sQLiteDataReader);
-   sQLiteDataReader.Close();
+   using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+   {
+    dataTable.Load(sQLiteDataReader);
+    sQLiteDataReader.Close();
+   }
    num = 0;
   }
   catch (System.Exception ex)
@@ -519,6 +524,7 @@ internal sealed partial class SqliteSession
    num = 1;
    text = ex.Message;
   }
+  sQLiteCommand.Dispose();
   rv = num;
   errMsg = text;
   return dataTable;
@@ -534,9 +540,11 @@ internal sealed partial class SqliteSession
   DataTable dataTable2 = null;
   try
   {
-   SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader(System.Data.CommandBehavior.KeyInfo);
-   dataTable2 = sQLiteDataReader.GetSchemaTable();
-   sQLiteDataReader.Close();
+   using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader(System.Data.CommandBehavior.KeyInfo))
+   {
+    dataTable2 = sQLiteDataReader.GetSchemaTable();
+    sQLiteDataReader.Close();
+   }
    result = 0;
   }
   catch (System.Exception ex)
@@ -544,6 +552,7 @@ internal sealed partial class SqliteSession
    result = 10;
    text = ex.Message;
   }
+  sQLiteCommand.Dispose();
   if (releaseCommand)
   {
    sQLiteCommand = null;
@@ -568,6 +577,7 @@ internal sealed partial class SqliteSession
   {
    result = 1;
   }
+  sQLiteCommand.Dispose();
   return result;
  }
 
