@@ -1,7 +1,7 @@
 /*
  * The Configurable kind of CryptoContext.SymmetricCipher: a SymmetricAlgorithm whose key size the
- * caller sets (the cipher sets 40 bits before GenerateKey). The work is done by the framework's RC2,
- * the framework cipher that takes a 40-bit key; mode, padding, key and IV are handed on to it.
+ * caller sets (the cipher sets the largest legal size before GenerateKey). The work is done by the
+ * framework's RC2; mode, padding, key and IV are handed on to it.
  */
 using System.Security.Cryptography;
 
