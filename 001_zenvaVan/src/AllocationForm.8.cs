@@ -133,7 +133,7 @@ public sealed partial class AllocationForm : XtraForm
         // This first lookup passes an empty store number and only decides which branch runs: the
         // returned store_type selects per-category freight for the whole table or a fresh lookup
         // per row.
-        allocationEngine.GetFreight(this.categoryLookUp.EditValue.ToString(), ls_store_no, out store_type, out Ln_mFreight, out Ln_oFreight, out Ln_addFreight, out Ld_shipInternal);
+        allocationEngine.GetFreight(Convert.ToString(this.categoryLookUp.EditValue), ls_store_no, out store_type, out Ln_mFreight, out Ln_oFreight, out Ln_addFreight, out Ld_shipInternal);
         if (store_type.Equals(StringLookup.Get(-374801649)))
         {
             this.totalEdit.EditValue = new System.Decimal(0);
@@ -157,7 +157,7 @@ public sealed partial class AllocationForm : XtraForm
                 // The quantity read from the row is replaced by the rounded amount from the ledger
                 // service before freight and cost use it, so freight shares and cost follow the
                 // new quantity.
-                ld_qty = this.ledgerService.FetchRoundedAmount(ls_store_no, this.categoryLookUp.EditValue.ToString(), ls_goods_no, ld_cost_price, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
+                ld_qty = this.ledgerService.FetchRoundedAmount(ls_store_no, Convert.ToString(this.categoryLookUp.EditValue), ls_goods_no, ld_cost_price, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
                 allocationEngine.GetFreight(ls_store_no, ls_goods_no, this.GetAllocationContext(), ld_qty, ref Ln_mFreight, ref Ln_oFreight, ref Ln_addFreight, ref Ld_shipInternal);
                 // The cost read from the row is turned into a unit cost that includes the freight
                 // shares; the result is written back to a different column, so the source cost
@@ -190,10 +190,10 @@ public sealed partial class AllocationForm : XtraForm
                 ld_qty = ValueConverter.ToDouble(ldr[StringLookup.Get(-374550213)]);
 
                 this.ledgerService.LoadRecordParts(ls_store_no, ls_goods_no, out ls_category, out ls_fin_item_no, out Ls_mFreight, out Ls_addFreight);
-                ld_qty = ledgerService.FetchRoundedAmount(ls_store_no, this.categoryLookUp.EditValue.ToString(), ls_goods_no, ld_cost_price, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
+                ld_qty = ledgerService.FetchRoundedAmount(ls_store_no, Convert.ToString(this.categoryLookUp.EditValue), ls_goods_no, ld_cost_price, this.documentTypeComboBox.Text, Convert.ToDouble(this.amountEdit.EditValue));
                 // Unlike the other branch, each row first gets base freight from its own store,
                 // and the ref call below then works from those values instead of from zero.
-                allocationEngine.GetFreight(this.categoryLookUp.EditValue.ToString(), ls_store_no, out store_type, out Ln_mFreight, out Ln_oFreight, out Ln_addFreight, out Ld_shipInternal);
+                allocationEngine.GetFreight(Convert.ToString(this.categoryLookUp.EditValue), ls_store_no, out store_type, out Ln_mFreight, out Ln_oFreight, out Ln_addFreight, out Ld_shipInternal);
                 allocationEngine.GetFreight(ls_store_no, ls_goods_no, this.GetAllocationContext(), ld_qty, ref Ln_mFreight, ref Ln_oFreight, ref Ln_addFreight, ref Ld_shipInternal);
                 ld_cost_price = ValueConverter.CalculateCost(ld_cost_price, ld_qty, Ln_mFreight, Ln_oFreight, Ln_addFreight, Ld_shipInternal);
                 // ls_store_no is reused here to hold the flag value; the store number is not
@@ -227,10 +227,10 @@ public sealed partial class AllocationForm : XtraForm
         // Recalculates only in the confirming settings mode and only when the trimmed category
         // differs from the last one, so reselecting the same category does nothing; lastCategory
         // is updated after RecalculateRows returns, even if the user answered No.
-        if(AppSettings.RecalcMode == StringLookup.Get(-374586809) && !this.categoryLookUp.EditValue.ToString().Trim().Equals(lastCategory.Trim()))
+        if(AppSettings.RecalcMode == StringLookup.Get(-374586809) && !Convert.ToString(this.categoryLookUp.EditValue).Trim().Equals(lastCategory.Trim()))
         {
             this.RecalculateRows();
-            lastCategory = this.categoryLookUp.EditValue.ToString().Trim();
+            lastCategory = Convert.ToString(this.categoryLookUp.EditValue).Trim();
         }
     }
 }

@@ -52,7 +52,7 @@ public sealed partial class AllocationForm
     private void LoadOwnerDetails() { this.ReadCurrentValues(); }
     private string CurrentPriceGroup() { return this.documentTypeComboBox.Text; } // the price list the lines are priced from
     private string vsc() { return this.CurrentPriceGroup(); }
-    private string GetAllocationContext() { return this.categoryLookUp.EditValue.ToString(); } // as in the other GetFreight call of the loop
+    private string GetAllocationContext() { return Convert.ToString(this.categoryLookUp.EditValue); } // as in the other GetFreight call of the loop
 
     // Shortcut targets of ProcessShortcutKey (AllocationForm.7).
     private void OnCancelDocument(object sender, EventArgs e) { this.OnSaveClicked2(sender, e); } // F9: a new document

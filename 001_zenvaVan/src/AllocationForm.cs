@@ -300,7 +300,7 @@ public sealed partial class AllocationForm : XtraForm
 		this.extraPanel.Visible = AppSettings.ShowExtraPanel;
 		// The due days are looked up for the category the lookup holds at this point, which was
 		// emptied above. The default category is assigned only afterwards.
-		int num = this.allocationEngine.GetDueDays(this.categoryLookUp.EditValue.ToString());
+		int num = this.allocationEngine.GetDueDays(Convert.ToString(this.categoryLookUp.EditValue));
 		// Zero days means no category setting, so the application default applies. Example: a
 		// document date of the 10th with DefaultDueDays = 30 gives a due date 30 days later. If
 		// GetDueDays returns 14, the due date is 14 days later.
@@ -315,7 +315,7 @@ public sealed partial class AllocationForm : XtraForm
 		this.categoryLookUp.EditValue = AppSettings.DefaultCategory;
 		// lastCategory must match the lookup value here, so that later comparisons see no category
 		// change on a fresh form.
-		this.lastCategory = this.categoryLookUp.EditValue.ToString();
+		this.lastCategory = Convert.ToString(this.categoryLookUp.EditValue);
 		this.quantityEdit.EditValue = 0m;
 		ValueConverter.ApplyStandardFormat(this.quantityEdit);
 		ValueConverter.ApplyRateFormat(this.amountEdit);

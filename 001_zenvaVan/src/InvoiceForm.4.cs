@@ -142,7 +142,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             itemCode = ValueConverter.ToText(itemRow[StringLookup.Get(-374550112)]);
             unit = ValueConverter.ToText(itemRow[StringLookup.Get(-374550140)]);
             quantity = ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
-            amount = this.priceCalculator.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, quantity, this.typeComboBox.Text, Convert.ToDouble(this.quantityEdit.EditValue));
+            amount = this.priceCalculator.FetchRoundedAmount(itemCode, Convert.ToString(categoryLookUp.EditValue), unit, quantity, this.typeComboBox.Text, Convert.ToDouble(this.quantityEdit.EditValue));
 
             // The rounding precision comes from AppSettings.UserName, which must convert to an int
             // in the 0 to 15 range that Math.Round accepts, or this throws.
@@ -163,7 +163,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             itemCode = ValueConverter.ToText(detailRow[StringLookup.Get(-374521626)]);
             unit = ValueConverter.ToText(detailRow[StringLookup.Get(-374550140)]);
             quantity = ValueConverter.ToDouble(detailRow[StringLookup.Get(-374601142)]);
-            amount = this.priceCalculator.FetchRoundedAmount(itemCode, categoryLookUp.EditValue.ToString(), unit, quantity, this.typeComboBox.Text, Convert.ToDouble(this.quantityEdit.EditValue));
+            amount = this.priceCalculator.FetchRoundedAmount(itemCode, Convert.ToString(categoryLookUp.EditValue), unit, quantity, this.typeComboBox.Text, Convert.ToDouble(this.quantityEdit.EditValue));
             amount = System.Math.Round(amount, AppSettings.UserName);
 
             detailRow[StringLookup.Get(-374550213)] = amount;
@@ -413,7 +413,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         {
             string code = ValueConverter.ToText(sourceRow[StringLookup.Get(-374521626)]);
             unit = ValueConverter.ToText(sourceRow[StringLookup.Get(-374550140)]);
-            string category = categoryLookUp.EditValue.ToString();
+            string category = Convert.ToString(categoryLookUp.EditValue);
             quantity = ValueConverter.ToDouble(sourceRow[StringLookup.Get(-374601142)]);
             double rate = Convert.ToDouble(quantityEdit.EditValue);
             price = this.priceCalculator.FetchRoundedAmount(code, category, unit, quantity, typeComboBox.Text, rate);
@@ -619,7 +619,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             itemCode = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550112)).ToString();
             rowKey = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374597164)).ToString();
             quantity = Convert.ToDouble(this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374601142)));
-            category = categoryLookUp.EditValue.ToString();
+            category = Convert.ToString(categoryLookUp.EditValue);
             unit = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550140)).ToString();
             rate = Convert.ToDouble(quantityEdit.EditValue);
             amount = Convert.ToDouble(this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550213)));

@@ -114,7 +114,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 			itemCode = ValueConverter.wmh(row[StringLookup.alk(-374550112)]);
 			unit = ValueConverter.wmh(row[StringLookup.alk(-374550140)]);
 			quantity = ValueConverter.wmi(row[StringLookup.alk(-374601142)]);
-			price = this.timeSource.FetchRoundedAmount(itemCode , this.categoryLookUp.EditValue.ToString() , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
+			price = this.timeSource.FetchRoundedAmount(itemCode , Convert.ToString(this.categoryLookUp.EditValue) , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
 			// Prices are rounded to the number of decimals held in AppSettings.UserName before
 			// they are stored and used in the total.
 			price = Math.Round(price, AppSettings.UserName);
@@ -149,7 +149,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow sourceRow in source.Rows) {
 			string componentCode = ValueConverter.wmh(sourceRow[StringLookup.alk(-374521626)]);
 			unit = ValueConverter.wmh(sourceRow[StringLookup.alk(-374550140)]);
-			string category = this.categoryLookUp.EditValue.ToString();
+			string category = Convert.ToString(this.categoryLookUp.EditValue);
 			quantity = ValueConverter.wmi(sourceRow[StringLookup.alk(-374601142)]);
 			double amount = Convert.ToDouble(this.amountEdit.EditValue);
 			price = this.timeSource.FetchRoundedAmount(componentCode , category , unit , quantity , this.statusEditor.Text , amount);
@@ -421,7 +421,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 				existingLine= Convert.ToInt32(this.gridView.GetRowCellValue(e.RowHandle , StringLookup.alk(-374597320)));
 			} catch (Exception) {
 			}
-			price = this.timeSource.FetchRoundedAmount(itemCode, this.categoryLookUp.EditValue.ToString() , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
+			price = this.timeSource.FetchRoundedAmount(itemCode, Convert.ToString(this.categoryLookUp.EditValue) , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
 			// The below-cost warning shows once while isChangeAllowed is set, and the flag is then
 			// cleared. Later edits stay silent until something else sets the flag again.
 			if (this.isChangeAllowed) {
@@ -435,7 +435,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 				}
 				this.isChangeAllowed = false;
 			}
-			this.controlBinder.msv(this.categoryLookUp.EditValue.ToString(), itemCode, out priceMode, out discount, out firstRate, out secondRate, out thirdRate);
+			this.controlBinder.msv(Convert.ToString(this.categoryLookUp.EditValue), itemCode, out priceMode, out discount, out firstRate, out secondRate, out thirdRate);
 			// In this price mode the looked-up value goes to lengthEditor and not to the discount,
 			// so discount is reset to zero.
 			if (priceMode.Equals(StringLookup.alk(-374801649))) {
@@ -510,7 +510,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 				// Rows of this item type keep the price already on the row instead of refetching
 				// it, so expanded items are not repriced by quantity.
 				if (!itemType.Equals(StringLookup.alk(-374582383))) {
-					price = this.timeSource.FetchRoundedAmount(itemCode, this.categoryLookUp.EditValue.ToString(), unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
+					price = this.timeSource.FetchRoundedAmount(itemCode, Convert.ToString(this.categoryLookUp.EditValue), unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
 				}
 				// A percentage of 0 leaves the full price, and 100 makes the line total zero.
 				// Example: quantity 4, price 25, percentage 20 gives 4 * 20 = 80.
@@ -622,7 +622,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 		// here.
 		if (columnName.Equals(StringLookup.alk(-374550140))) {
 			unit = e.Value . ToString();
-			price= this.timeSource.FetchRoundedAmount (itemCode , this.categoryLookUp.EditValue.ToString() , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
+			price= this.timeSource.FetchRoundedAmount (itemCode , Convert.ToString(this.categoryLookUp.EditValue) , unit , quantity , this.statusEditor.Text , Convert.ToDouble(this.amountEdit.EditValue));
 			this.gridView.SetRowCellValue (e.RowHandle , StringLookup.alk(-374550213) , price);
 		}	
 	}

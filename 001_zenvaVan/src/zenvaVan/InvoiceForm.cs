@@ -514,7 +514,7 @@ namespace zenvaVan
             this.taxPanel.Visible = AppSettings.bwx;
             // A result of zero from wer means no specific term for the category. The day count
             // then falls back to AppSettings.bup.
-            int xs = this.calculator.wer(this.categoryLookUp.EditValue.ToString());
+            int xs = this.calculator.wer(Convert.ToString(this.categoryLookUp.EditValue));
             if (xs.Equals(0))
             {
                 this.daysSpin.Value = AppSettings.bup;
