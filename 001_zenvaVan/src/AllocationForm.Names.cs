@@ -3,13 +3,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 /// <summary>
-/// AllocationForm.3/.6/.7/.8/.9 call members of AllocationForm by other names. Each is joined to the
+/// AllocationForm.Save/.Grid/.Events/.TransferCost/.BatchSave call members of AllocationForm by other names. Each is joined to the
 /// member that does that work, found from the same step in the form's other pieces and in
 /// DocumentForm and BillingEntryForm, whose code runs the same steps under their own names.
 /// </summary>
 public sealed partial class AllocationForm
 {
-    // Designer fields under the names of AllocationForm.7.
+    // Designer fields under the names of AllocationForm.Events.
     private SimpleButton applyButton => this.deleteButton; // F11 saves; enabled in the modes the silent-save button of the sibling forms is
     private SimpleButton categoryButton, ownerButton, searchButton, deliveryButton, openSearchButton, newDocumentButton, printButton, saveRowButton;
     private Panel gridPanel;
@@ -19,7 +19,7 @@ public sealed partial class AllocationForm
     private DocumentContext lineInfo => this.originalBuffer; // the line holder beside headerInfo
     private string ls_category; // receives the category in RecalculateRows; not read afterwards
 
-    // Saving (AllocationForm.3 and .9): checks, queued commands, and what follows a save.
+    // Saving (AllocationForm.Save and .BatchSave): checks, queued commands, and what follows a save.
     private int ValidateDetails() { return this.ValidateLines(); }
     private int CheckPendingChanges() { return this.ValidateLines(); }
     private void QueueLinkedUpdates(ref RecordWriter writer) { this.BuildLedgerEntries(ref writer); }
@@ -37,7 +37,7 @@ public sealed partial class AllocationForm
     private void ResetDocument(bool confirm) { this.SaveDocument(confirm); }
     private void OnReloadDocument(object sender, EventArgs e) { this.LoadDocument(this.currentNumber); }
 
-    // Totals, prices and lines (AllocationForm.6/.7/.8).
+    // Totals, prices and lines (AllocationForm.Grid/.Events/.TransferCost).
     private void UpdateTotals() { this.Recalculate(); }
     private void chz() { this.Recalculate(); }
     private void RefreshSummary() { this.ReturnToEditMode(); }
@@ -54,7 +54,7 @@ public sealed partial class AllocationForm
     private string vsc() { return this.CurrentPriceGroup(); }
     private string GetAllocationContext() { return Convert.ToString(this.categoryLookUp.EditValue); } // as in the other GetFreight call of the loop
 
-    // Shortcut targets of ProcessShortcutKey (AllocationForm.7).
+    // Shortcut targets of ProcessShortcutKey (AllocationForm.Events).
     private void OnCancelDocument(object sender, EventArgs e) { this.OnSaveClicked2(sender, e); } // F9: a new document
     private void OnApplyClicked(object sender, EventArgs e) { this.OnRefreshClicked2(sender, e); } // F11: save
     private void OnGoToEnd(object sender, EventArgs e) { this.OnCloseClicked(sender, e); }        // Ctrl+End: close

@@ -1,5 +1,5 @@
 /*
- * The edit modes that GridEditorForm.2.cs and RecordEditForm.3.cs name without the ValueConverter
+ * The edit modes that GridEditorForm.Posting.cs and RecordEditForm.Events.cs name without the ValueConverter
  * prefix. Their editMode fields are ValueConverter.EditMode and are compared with these names, so
  * the names stand for the same ValueConverter.EditMode values. Empty (no document loaded) is None.
  */

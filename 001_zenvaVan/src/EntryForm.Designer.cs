@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 
 /// <summary>
 /// EntryForm's designer part is not in the first commit: the controls come from FormLayout, and
-/// the handlers of EntryForm.3/.4 are hooked to the events their names and arguments point to.
+/// the handlers of EntryForm.Records/.Events are hooked to the events their names and arguments point to.
 /// </summary>
 public sealed partial class EntryForm
 {

@@ -3,8 +3,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 
 /// <summary>
-/// EntryForm.2.cs calls the fields and methods of EntryForm by other names; these join them to
-/// the ones declared in EntryForm.cs (same declaration order), and EntryForm.3/.4's Save and
+/// EntryForm.Save.cs calls the fields and methods of EntryForm by other names; these join them to
+/// the ones declared in EntryForm.cs (same declaration order), and EntryForm.Records/.Events's Save and
 /// CheckConflicts to the methods that do that work.
 /// </summary>
 public sealed partial class EntryForm

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid;
 namespace zenvaVan.AraclarUI
 {
     /// <summary>
-    /// The pieces GridEditorForm.cs and GridEditorForm.2-.4 call the members of
+    /// The pieces GridEditorForm.cs and GridEditorForm.Posting/.Lines/.Events call the members of
     /// zenvaVan/AraclarUI/GridEditorForm.cs by other names (the two save paths each by their own).
     /// Each is joined to the field that holds the same header column (the keys that .cs writes and
     /// .2 loads), or that stands in the same place in the sibling forms EntryForm and InvoiceForm.

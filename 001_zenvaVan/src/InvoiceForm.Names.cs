@@ -15,7 +15,7 @@ public sealed partial class InvoiceForm
     private ref string customerCode => ref bankCode;
     private ref double idx => ref secondAmount;
 
-    // header and lines tables: the first and second table constants, as in EntryForm (InvoiceForm.4
+    // header and lines tables: the first and second table constants, as in EntryForm (InvoiceForm.Records
     // deletes the lines table headerText before its parent captionText)
     private ref string headerTable => ref captionText;
     private ref string detailTableName => ref headerText;

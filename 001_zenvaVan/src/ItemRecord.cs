@@ -3,7 +3,7 @@
  * dialog and reads the values back when it was confirmed. Every value set is shown as a labelled
  * box in the order it was set; on OK each box is read back as the type it was given (a number that
  * does not parse keeps its old value; see ValueSheetForm). The obfuscated setters and getters were matched to the
- * named ones by the grid columns their callers fill (DocumentForm.5.cs against BillingEntryForm.5.cs):
+ * named ones by the grid columns their callers fill (DocumentForm.RowEdit.cs against BillingEntryForm.RowEdit.cs):
  * hke/hkc/hkd/hkg/hkh with text are BaseKey/ParentGuid/Remark/Customer/DocumentNo, with a number
  * hkd..hkk are VatRate, VatType, TaxType, TaxRate, SecondVatRate, SecondTaxRate, Status,
  * SecondVatType; read back through vyr, hkd, hki, hkj and hkc. The show calls returning
@@ -18,7 +18,7 @@ internal sealed partial class ItemRecord : ValueSheetForm
         Text = title + " - " + code;
     }
 
-    // document line (InvoiceForm.5.cs)
+    // document line (InvoiceForm.RowEdit.cs)
     public void SetAllowEditing(bool value) { AllowEditing = value; }
     public void SetAllowDeleting(bool value) { allowDeleting = value; }
     public void SetUnitCode(string value) { Set("Unit code", value); }
@@ -45,7 +45,7 @@ internal sealed partial class ItemRecord : ValueSheetForm
     public double GetCost() { return Get<double>("Cost"); }
     public double GetTotal() { return Get<double>("Total"); }
 
-    // tax line (BillingEntryForm.5.cs, DocumentForm.5.cs, RecordEditForm.4.cs)
+    // tax line (BillingEntryForm.RowEdit.cs, DocumentForm.RowEdit.cs, RecordEditForm.RowEdit.cs)
     public void SetBaseKey(string value) { Set("Base key", value); }
     public void SetParentGuid(string value) { Set("Parent", value); }
     public void SetCustomer(string value) { Set("Customer", value); }
@@ -84,7 +84,7 @@ internal sealed partial class ItemRecord : ValueSheetForm
     public double hki() { return GetStatus(); }
     public double hkj() { return GetSecondVatType(); }
 
-    // allocation line (AllocationForm.10.cs; the names are its grid columns)
+    // allocation line (AllocationForm.RowEdit.cs; the names are its grid columns)
     public void fac_TITULO(string value) { Set("TITULO", value); }
     public void fac_ACTIVO(bool value) { Set("ACTIVO", value); }
     public void fac_BLOQUEADO(bool value) { Set("BLOQUEADO", value); }

@@ -187,7 +187,7 @@ public sealed partial class DocumentForm : XtraForm
 
 public sealed partial class DocumentForm
 {
-	// Names that SaveDocument (DocumentForm.2) and ApplyAbsoluteValue call. SaveRecord (DocumentForm.3)
+	// Names that SaveDocument (DocumentForm.Save) and ApplyAbsoluteValue call. SaveRecord (DocumentForm.Records)
 	// ends a successful save with the same steps: the number goes to changeLogger, the mode is
 	// applied and the open lists are refreshed.
 	private void wdb(string documentNo) { this.changeLogger.wpn(documentNo); }
