@@ -4,7 +4,7 @@
  */
 internal static class Bootstrapper
 {
-    public static void woy()
+    public static void LoadLocalSettings()
     {
         SettingsDatabase settings = new SettingsDatabase();
         if (settings.OpenConnection() == 0)

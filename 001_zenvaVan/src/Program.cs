@@ -9,12 +9,12 @@ static class Program
 {
     [STAThread]
     static void Main() {
-        Startup.phm();
+        Startup.InstallExceptionHandler();
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         SkinManager.EnableFormSkins();
 
-        Bootstrapper.woy();
+        Bootstrapper.LoadLocalSettings();
 
         SplashScreen splashScreen = new SplashScreen();
         splashScreen.Show();

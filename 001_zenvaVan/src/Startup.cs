@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 internal static class Startup
 {
-    public static void phm()
+    public static void InstallExceptionHandler()
     {
         Application.ThreadException += new ThreadExceptionHandler().OnThreadException;
     }
