@@ -392,11 +392,7 @@ public sealed class DatabaseImportForm2 : XtraForm
         // StartImport used.
         if (_session.Open(chkHeader.Checked, true) != 0)
         {
-            _isRunning = false;
-            if (base.InvokeRequired)
-            {
-                base.Invoke(_failAction);
-            }
+            FailWorker();
             return;
         }
         _connection = _session.GetConnection();
@@ -407,11 +403,7 @@ public sealed class DatabaseImportForm2 : XtraForm
         // FillTable returning a positive value is treated as failure and ends the worker at once.
         if (_queryRunner.FillTable(StringTable.Get(-1823303241), ref groupTable) > 0)
         {
-            _isRunning = false;
-            if (base.InvokeRequired)
-            {
-                base.Invoke(_failAction);
-            }
+            FailWorker();
             return;
         }
         if (groupTable != null)
@@ -434,11 +426,7 @@ public sealed class DatabaseImportForm2 : XtraForm
                 catch (Exception ex)
                 {
                     _log = _log + StringTable.Get(-1823303972) + ex.Message + StringTable.Get(-1823355094);
-                    _isRunning = false;
-                    if (base.InvokeRequired)
-                    {
-                        base.Invoke(_failAction);
-                    }
+                    FailWorker();
                     return;
                 }
                 // A group key with no matching sheet rows produces no header and no log entry.
@@ -459,11 +447,7 @@ public sealed class DatabaseImportForm2 : XtraForm
                     // is logged and counted, and no header is written for the key.
                     if (_queryRunner.FillTable(StringTable.Get(-1823302761), ref checkTable) > 0)
                     {
-                        _isRunning = false;
-                        if (base.InvokeRequired)
-                        {
-                            base.Invoke(_failAction);
-                        }
+                        FailWorker();
                         return;
                     }
                     if (checkTable != null)
@@ -594,11 +578,7 @@ public sealed class DatabaseImportForm2 : XtraForm
                                         balanceRows = null;
                                         if (_queryRunner.FillTable(StringTable.Get(-1823302455), ref balanceRows) > 0)
                                         {
-                                            _isRunning = false;
-                                            if (base.InvokeRequired)
-                                            {
-                                                base.Invoke(_failAction);
-                                            }
+                                            FailWorker();
                                             return;
                                         }
                                         if (balanceRows != null)
@@ -1103,6 +1083,18 @@ public sealed class DatabaseImportForm2 : XtraForm
         ((ISupportInitialize)progressBar.Properties).EndInit();
         ((ISupportInitialize)lookUpCode.Properties).EndInit();
         base.ResumeLayout(false);
+    }
+
+    /// <summary>
+    /// Ends a failed worker run: clears the running flag and has ShowFailure run on the UI thread.
+    /// </summary>
+    private void FailWorker()
+    {
+        _isRunning = false;
+        if (base.InvokeRequired)
+        {
+            base.Invoke(_failAction);
+        }
     }
 
     /// <summary>
