@@ -298,9 +298,8 @@ public sealed partial class AllocationForm : XtraForm
 		this.BuildHistoryTable();
 		this.currentStatus = this.statusCombo.Text;
 		this.extraPanel.Visible = AppSettings.ShowExtraPanel;
-		// The due days are looked up for the category the lookup holds at this point, which was
-		// emptied above. The default category is assigned only afterwards.
-		int num = this.allocationEngine.GetDueDays(Convert.ToString(this.categoryLookUp.EditValue));
+		// The due days are looked up for the default category, which the lookup is given just below.
+		int num = this.allocationEngine.GetDueDays(Convert.ToString(AppSettings.DefaultCategory));
 		// Zero days means no category setting, so the application default applies. Example: a
 		// document date of the 10th with DefaultDueDays = 30 gives a due date 30 days later. If
 		// GetDueDays returns 14, the due date is 14 days later.
