@@ -447,7 +447,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 				writer.SetField( "act_type" , movement );
 				writer.SetField( "avg_cost" , ValueConverter.ToDouble( row [ "avg_cost" ] ) );
 				writer.SetField( "balance" , ValueConverter.ToDouble( row [ "balance" ] ) );
-				writer.SetField( "balance" , this.entityEdit.EditValue );
+				writer.SetField( "entity" , this.entityEdit.EditValue );
 				writer.EndRecord();
 
 				progress++;
@@ -569,7 +569,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 						writer.SetField( "act_type" , movement );
 						writer.SetField( "avg_cost" , ValueConverter.ToDouble( row [ "avg_cost" ] ) );
 						writer.SetField( "balance" , ValueConverter.ToDouble( row [ "balance" ] ) );
-						writer.SetField( "balance" , this.entityEdit.EditValue );
+						writer.SetField( "entity" , this.entityEdit.EditValue );
 						writer.AddCondition( "line", "status", rowLine, string.Empty );
 						writer.EndRecord();
 					}
@@ -686,7 +686,7 @@ public sealed class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 				notes = ValueConverter.ToText( stored.Rows[ index ] [ "notes" ] );
 				date = ValueConverter.ToDate( stored.Rows[ index ] [ "date" ] );
 
-				entityEdit.EditValue = ValueConverter.ToText( stored.Rows[ index ] [ "balance" ] );
+				entityEdit.EditValue = ValueConverter.ToText( stored.Rows[ index ] [ "entity" ] );
 
 				if ( lineNumber > lastLineNumber )
 					lastLineNumber = lineNumber;
