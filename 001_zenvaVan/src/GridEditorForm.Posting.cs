@@ -110,10 +110,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             if (_CurrentRow == -1)
             {
                 BalanceService.DeleteLineLinks(ValueConverter.ToText(dtRow[StringLookup.Get(-374597610)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374597164)]), StringLookup.Get(-374782918), StringLookup.Get(-374582215), ref argWriter);
-                // The stock amount here is quantity times the stored cost, valued at the warehouse
-                // the document had when it was loaded, not the one currently selected. For
-                // example, 3 units at a cost of 4.5 give 13.5.
-                BalanceService.AdjustStock(ValueConverter.ToText(dtRow[StringLookup.Get(-374521626)]), originalWarehouse, ValueConverter.ToText(dtRow[StringLookup.Get(-374550140)]), ValueConverter.ToDouble(dtRow[StringLookup.Get(-374601142)]) * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374817084)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374819980)]), ref argWriter);
+                // The stock amount here is the negative of quantity times the stored cost, valued
+                // at the warehouse the document had when it was loaded, not the one currently
+                // selected. For example, 3 units at a cost of 4.5 give -13.5.
+                BalanceService.AdjustStock(ValueConverter.ToText(dtRow[StringLookup.Get(-374521626)]), originalWarehouse, ValueConverter.ToText(dtRow[StringLookup.Get(-374550140)]), -1d * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374601142)]) * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374817084)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374819980)]), ref argWriter);
                 // The line record is deleted only after its links and stock have been queued, so
                 // all three changes go through in the same batch.
                 argWriter.BeginRecord(BatchKind.Delete, StringLookup.Get(-374817776));
@@ -601,8 +601,8 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Reprices every detail and line row for the current customer, currency and exchange rate,
-    /// rounds to the configured decimals, and marks each row as modified so the next post rewrites
-    /// it.
+    /// rounds to the configured decimals, and marks each row that is not new as modified so the
+    /// next post rewrites it.
     /// </summary>
     private void RecalculateAll()
     {
@@ -632,7 +632,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             // The discount is a percentage of the unit price: (price − rate/100 × price) × qty.
             // For example, price 20, discount 10 and qty 3 give (20 − 2) × 3 = 54.
             dtRow[StringLookup.Get(-374600381)] = (_Price - ValueConverter.ToDouble(dtRow[StringLookup.Get(-374521268)]) / 100d * _Price) * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374601142)]);
-            dtRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            if (!ValueConverter.ToText(dtRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+            {
+                dtRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            }
             dtRow.EndEdit();
         }
 
@@ -647,7 +650,10 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             dtRow[StringLookup.Get(-374550213)] = _Price;
             // Lines in lineTable carry no discount, so their amount is simply price × quantity.
             dtRow[StringLookup.Get(-374600381)] = _Price * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374601142)]);
-            dtRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            if (!ValueConverter.ToText(dtRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+            {
+                dtRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            }
             dtRow.EndEdit();
         }
 
@@ -858,8 +864,8 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Reverses each commission entry and posts back its quantity at the loaded warehouse. The
-    /// stock call here takes no writer, so it is not part of the batch.
+    /// Reverses each commission entry and posts back its quantity at the loaded warehouse, both
+    /// in the batch.
     /// </summary>
     private void WriteCommissionEntries(string argDocumentNo, ref RecordWriter argWriter)
     {
@@ -880,7 +886,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // The same quantity column is passed for both amount arguments.
             BalanceService.ReverseEntry(ValueConverter.ToText(dtRow[StringLookup.Get(-374770300)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374808085)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374550543)]), ValueConverter.ToDouble(dtRow[StringLookup.Get(-374597274)]), ValueConverter.ToDouble(dtRow[StringLookup.Get(-374597274)]), 0d, ref argWriter);
-            BalanceService.AdjustStock(ValueConverter.ToText(dtRow[StringLookup.Get(-374550543)]), originalWarehouse, ValueConverter.ToText(dtRow[StringLookup.Get(-374550746)]), -1d * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374597274)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374572288)]));
+            BalanceService.AdjustStock(ValueConverter.ToText(dtRow[StringLookup.Get(-374550543)]), originalWarehouse, ValueConverter.ToText(dtRow[StringLookup.Get(-374550746)]), -1d * ValueConverter.ToDouble(dtRow[StringLookup.Get(-374597274)]), ValueConverter.ToText(dtRow[StringLookup.Get(-374572288)]), ref argWriter);
         }
         _dataTable = null;
     }
