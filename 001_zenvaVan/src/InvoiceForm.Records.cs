@@ -151,7 +151,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // The percent column is applied to the unit amount before multiplying by quantity; for
             // example amount 200, percent 10 and quantity 3 give (200 - 20) * 3 = 540.
             itemRow[StringLookup.Get(-374600381)] = (amount - ValueConverter.ToDouble(itemRow[StringLookup.Get(-374521268)]) / 100 * amount) * ValueConverter.ToDouble(itemRow[StringLookup.Get(-374601142)]);
-            itemRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            if (!ValueConverter.ToText(itemRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+            {
+                itemRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            }
             itemRow.EndEdit();
         }
 
@@ -168,7 +171,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
             detailRow[StringLookup.Get(-374550213)] = amount;
             detailRow[StringLookup.Get(-374600381)] = (amount * ValueConverter.ToDouble(detailRow[StringLookup.Get(-374601142)]));
-            detailRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            if (!ValueConverter.ToText(detailRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+            {
+                detailRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            }
             detailRow.EndEdit();
         }
 
@@ -265,7 +271,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             ValueConverter.SetProgress(50);
             AddAdjustmentLines(recordCode, ref writer);
             // The paid amount is sent negated, so a payment of 150 is applied as -150.
-            priceCalculator.ExecuteAmountUpdate(accountEdit.Text, Convert.ToDouble(paidAmountEdit.EditValue) * -1);
+            priceCalculator.QueueAmountUpdate(accountEdit.Text, Convert.ToDouble(paidAmountEdit.EditValue) * -1, ref writer);
             ValueConverter.SetProgress(60);
             // The header and caption rows are deleted only after the line statements are queued,
             // which keeps children ahead of their parent in the batch.
@@ -617,12 +623,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         {
             rowHandle = this.gridView.GetSelectedRows()[0];
             itemCode = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550112)).ToString();
+            amount = ValueConverter.ToDouble(this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550213)));
             rowKey = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374597164)).ToString();
             quantity = Convert.ToDouble(this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374601142)));
             category = Convert.ToString(categoryLookUp.EditValue);
             unit = this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550140)).ToString();
             rate = Convert.ToDouble(quantityEdit.EditValue);
-            amount = Convert.ToDouble(this.gridView.GetRowCellValue(rowHandle, StringLookup.Get(-374550213)));
         }
         catch (System.Exception)
         {

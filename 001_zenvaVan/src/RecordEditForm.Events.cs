@@ -722,12 +722,12 @@ public sealed partial class RecordEditForm : XtraForm
 		{
 			RowIndex = gridView.GetSelectedRows()[0];
 			strCode = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550112)).ToString();
+			fAdjusted = ValueConverter.ToDouble(gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550213)));
 			fLineType = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374597164)).ToString();
 			fQty = Convert.ToDouble(gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374601142)));
 			fCategory = Convert.ToString(categoryLookUp.EditValue);
 			fUnit = gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550140)).ToString();
 			fAmount = Convert.ToDouble(amountEdit.EditValue);
-			fAdjusted = Convert.ToDouble(gridView.GetRowCellValue(RowIndex, StringLookup.Get(-374550213)));
 		}
 		catch (Exception) {}
 

@@ -124,9 +124,11 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 			// Division binds tighter than subtraction, so this is price minus (percentage / 100 *
 			// price).
 			row[StringLookup.alk(-374600381)] = ((price - ValueConverter.wmi(row[StringLookup.alk(-374521268)]) / 100.0 * price) * ValueConverter.wmi(row[StringLookup.alk(-374601142)]));
-			// Every repriced row is marked changed, so saving includes it even if its values are
-			// unchanged.
-			row[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			// Every repriced row not still new is marked changed, so saving includes it even if its
+			// values are unchanged.
+			if (!ValueConverter.wmh(row[StringLookup.alk(-374597339)]).Equals(StringLookup.alk(-374597890))) {
+				row[StringLookup.alk(-374597339)] = StringLookup.alk(-374597910);
+			}
 			row.EndEdit();
 		}
 		this.RecalculateTotals();
