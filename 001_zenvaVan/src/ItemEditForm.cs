@@ -229,7 +229,7 @@ public sealed class ItemEditForm: DevExpress.XtraEditors.XtraForm
         this.SaveButton.Size = new System.Drawing.Size(84, 24);
         this.SaveButton.TabIndex = 6;
         this.SaveButton.Text = "保存[F11]";
-        this.SaveButton.Click += new System.EventHandler(this.CancelButtonClick);
+        this.SaveButton.Click += new System.EventHandler(this.SaveButtonClick);
         // 
         // CancelButton
         // 
@@ -239,7 +239,7 @@ public sealed class ItemEditForm: DevExpress.XtraEditors.XtraForm
         this.CancelButton.Size = new System.Drawing.Size(84, 24);
         this.CancelButton.TabIndex = 5;
         this.CancelButton.Text = "取消[F12]";
-        this.CancelButton.Click += new System.EventHandler(this.SaveButtonClick);
+        this.CancelButton.Click += new System.EventHandler(this.CancelButtonClick);
         // 
         // LabelControlFootName
         // 

@@ -226,7 +226,7 @@ public sealed class PaymentForm : XtraForm {
             myPostings.dly(RecordWriter.BatchKind.Posting, StringLookup.alk(-374784243));
             myPostings.dlz(StringLookup.alk(-374598395), _tbKeyText.Text);
             myPostings.dlz(StringLookup.alk(-374784232), _tbAmount.EditValue);
-            myPostings.dlz(StringLookup.alk(-374597660), _tbAccountNoteCash.EditValue.ToString());
+            myPostings.dlz(StringLookup.alk(-374597660), Convert.ToString(_tbAccountNoteCash.EditValue));
             myPostings.dlz(StringLookup.alk(-374539261), fAccIssuer);
             myPostings.dlz(StringLookup.alk(-374597730), teOpenPostDate.DateTime);
             myPostings.dlz(StringLookup.alk(-374573728), StringLookup.alk(-374784151));
@@ -244,6 +244,7 @@ public sealed class PaymentForm : XtraForm {
             dbErrorMsg = string.Format(StringLookup.alk(-374536529), _tbKeyText.Text);
             ErrorReporter.ubu(dbErrorMsg, errorDetail);
         }
+        origOpenAmount = origOpenAmount + ValueConverter.tcc(_tbAmount.EditValue);
     }
 
     private void tbAmount_EditValueChanged(System.Object sender, System.EventArgs e) {

@@ -187,7 +187,7 @@ public sealed class PeriodSummaryForm : DevExpress.XtraEditors.XtraForm
 
                 public string GetSelectedAccount()
     {
-                this.selectedCode = this.accountLookUp.EditValue.ToString();
+                this.selectedCode = Convert.ToString(this.accountLookUp.EditValue);
                 return this.selectedCode;
     }
 
@@ -209,7 +209,7 @@ public sealed class PeriodSummaryForm : DevExpress.XtraEditors.XtraForm
                 this.lookupBinder.FillLookUpByPrefix(this.accountLookUp, string.Empty);
                 this.titleLabel.Text = this.title;
                 this.accountLookUp.EditValue = this.selectedCode;
-                this.descriptionEdit.EditValue = this.lookupBinder.GetDescription(this.selectedCode);
+                this.descriptionEdit.EditValue = this.lookupBinder.GetDescription(this.selectedCode ?? string.Empty);
                 LoadBalance();
                 ValueConverter.aas(this.balanceEdit);
     }
@@ -342,7 +342,7 @@ public sealed class PeriodSummaryForm : DevExpress.XtraEditors.XtraForm
 
                 private void AccountLookUp_EditValueChanged(object sender, System.EventArgs e)
     {
-                this.descriptionEdit.EditValue = this.lookupBinder.GetDescription(this.accountLookUp.EditValue.ToString());
+                this.descriptionEdit.EditValue = this.lookupBinder.GetDescription(Convert.ToString(this.accountLookUp.EditValue));
     }
 
                 protected override void Dispose(bool disposing)
