@@ -234,8 +234,9 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 			}
 
 			// Must run before the batch is sent so that the detail changes commit or fail together
-			// with the header.
-			QueueDetailChanges(ref writer);
+			// with the header. If its stored rows cannot be read, nothing is sent.
+			if (QueueDetailChanges(ref writer) > 0)
+				return;
 			#endregion
 
 			// The whole batch is sent at once. 0 means success, and any other value leaves the
@@ -490,7 +491,8 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 				changeLogger.vmz(previousTitle, documentNo, ref writer);
 			}
 
-			QueueDetailChanges(ref writer);
+			if (QueueDetailChanges(ref writer) > 0)
+				return;
 			#endregion
 
 			result = writer.dly(out errorText);
@@ -597,9 +599,10 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 
 	/// <summary>
 	/// Queues ledger commands into the caller's batch for stored entries no longer in existingRows
-	/// and for rows in existingRows that carry the new-row marker.
+	/// and for rows in existingRows that carry the new-row marker. Returns the result of a failed
+	/// lookup (above 0), so that the caller sends nothing, and 0 otherwise.
 	/// </summary>
-	private void QueueDetailChanges(ref RecordWriter writer)
+	private int QueueDetailChanges(ref RecordWriter writer)
 	{
 		string lineKey = string.Empty;
 		int rowIndex = -1;
@@ -614,9 +617,9 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 		this.procedureRunner.uf(StringLookup.alk(-374850725), storedNo);
 		DataTable savedRows = null;
 		int queryResult = this.procedureRunner.uf(StringLookup.alk(-374597992), ref savedRows);
-		// A positive result ends the method before the second lookup, so any commands already
-		// queued remain in the batch.
-		if (queryResult > 0) return;
+		// A positive result ends the method before the second lookup and is passed back, so the
+		// caller does not send the batch.
+		if (queryResult > 0) return queryResult;
 		foreach (DataRow savedRow in savedRows.Rows)
 		{
 			lineKey = ValueConverter.wmh(savedRow[StringLookup.alk(-374851023)]);
@@ -637,7 +640,7 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 		queryResult = this.procedureRunner.uf(StringLookup.alk(-374597992), ref savedRows);
 		// The same early exit applies to the second lookup; no log or audit commands are queued
 		// after it.
-		if (queryResult > 0) return;
+		if (queryResult > 0) return queryResult;
 
 		string prefix, suffix;
 		foreach (DataRow savedRow in savedRows.Rows)
@@ -692,5 +695,6 @@ public sealed partial class DocumentForm : DevExpress.XtraEditors.XtraForm
 				}
 			}
 		}
+		return 0;
 	}
 }

@@ -28,8 +28,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        // text is the trimmed voucher number. It is used as the key everywhere below, while
-        // QueueLinkedEntries and QueueSettlements read the untrimmed control text.
+        // text is the trimmed voucher number. It is used as the key everywhere below, and
+        // QueueLinkedEntries and QueueSettlements trim the control text the same way.
         string text = ((Control)this.nsn).Text.Trim();
         if (((Control)this.nsn).Text.Trim().Equals(string.Empty)) {
             message = StringLookup.alk(-374597448);
@@ -183,9 +183,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 this.nqy.vmz(this.nrl, text, ref insertBatch);
             }
             // Linked entries and settlements are queued after the lines, so every part is
-            // committed or rejected together in the one dly call.
-            QueueLinkedEntries(ref insertBatch);
-            QueueSettlements(ref insertBatch);
+            // committed or rejected together in the one dly call. If either cannot read its stored
+            // rows, the method returns before anything is committed, as on edit below.
+            if (QueueLinkedEntries(ref insertBatch) > 0 || QueueSettlements(ref insertBatch) > 0)
+            {
+                return;
+            }
             result = insertBatch.dly(out errorText);
             insertBatch = null;
             if (result == 0) {
@@ -392,8 +395,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 nqy.vmz(nrl, text, ref editBatch);
             }
-            QueueLinkedEntries(ref editBatch);
-            QueueSettlements(ref editBatch);
+            if (QueueLinkedEntries(ref editBatch) > 0 || QueueSettlements(ref editBatch) > 0)
+            {
+                return;
+            }
             result = editBatch.dly(out errorText);
             editBatch = null;
             if (result == 0)
@@ -505,23 +510,24 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Queues filter commands for stored linked rows of this voucher whose document number is no
     /// longer in nrc. It then queues audit records for nrc rows carrying the flag value that marks
-    /// them as new.
+    /// them as new. Returns the query result, so a value above 0 means the stored rows could not be
+    /// read and nothing should be committed.
     /// </summary>
-    private void QueueLinkedEntries(ref RecordWriter batch)
+    private int QueueLinkedEntries(ref RecordWriter batch)
     {
         string docNo, voucherNo;
         int num = -1;
         voucherNo = string.Empty;
         docNo = string.Empty;
-        voucherNo = ((Control)nsn).Text;
+        voucherNo = ((Control)nsn).Text.Trim();
         nqv.uf(StringLookup.alk(-374808070));
         nqv.uf(StringLookup.alk(-374803826), (object)voucherNo);
         System.Data.DataTable storedRows = null;
         int value = nqv.uf(StringLookup.alk(-374597992), ref storedRows);
-        // As with the settlements, a query failure skips this step without stopping the caller's
+        // As with the settlements, a query failure is passed back so that the caller does not
         // commit.
         if (value > 0) {
-            return;
+            return value;
         }
 
         // storedRows is used without a null check, unlike the edit path in SaveEntry.
@@ -539,15 +545,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 nqz.QueueAuditRecord(docNo, ValueConverter.wmh(row[StringLookup.alk(-374550112)]), ValueConverter.wmh(row[StringLookup.alk(-374597164)]), (string)null, voucherNo, nrj, StringLookup.alk(-374582215), ref batch);
             }
         }
+        return 0;
     }
 
     /// <summary>
     /// Brings the stored payment rows for this voucher in line with nrd. Each change to a payment
     /// row is queued together with an nra.diy call for the same document, and the nra.diy amount is
     /// the net change. Example: a stored payment of 100 edited to 150 passes +50, and a dropped
-    /// payment of 100 passes -100.
+    /// payment of 100 passes -100. Returns the result of a failed query (above 0) as soon as one
+    /// fails, and 0 otherwise, so the caller commits only a complete reconciliation.
     /// </summary>
-    private void QueueSettlements(ref RecordWriter batch)
+    private int QueueSettlements(ref RecordWriter batch)
     {
         string docNo, noref, voucherNo;
         double amount;
@@ -557,16 +565,15 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         noref = string.Empty;
         amount = 0.0;
         double paidAmount = 0.0;
-        voucherNo = ((Control)nsn).Text;
+        voucherNo = ((Control)nsn).Text.Trim();
         nqv.uf(StringLookup.alk(-374808240));
         nqv.uf(StringLookup.alk(-374808428), (object)voucherNo);
         System.Data.DataTable dtbl = null;
         int result = nqv.uf(StringLookup.alk(-374597992), ref dtbl);
-        // A positive result from the query aborts the whole reconciliation silently. The caller
-        // still commits the batch, so stock and line changes can be saved without the payment
-        // adjustment.
+        // A positive result from the query aborts the whole reconciliation and is passed back, so
+        // the caller does not commit stock and line changes without the payment adjustment.
         if (result > 0) {
-            return;
+            return result;
         }
 
         foreach (System.Data.DataRow row in dtbl.Rows) {
@@ -592,9 +599,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             amount = ValueConverter.wmi(row[StringLookup.alk(-374808031)]);
 
             noref = voucherNo;
-            // The paid amount is looked up per document in a separate query. On a query failure
-            // this returns false, and the row is then queued as a fresh insert.
-            bool exists = TryGetPaidAmount(noref, docNo, ref paidAmount);
+            // The paid amount is looked up per document in a separate query. A query failure is
+            // passed back rather than taken for a missing row, which would insert it again.
+            bool exists = TryGetPaidAmount(noref, docNo, ref paidAmount, out result);
+            if (result > 0) {
+                return result;
+            }
             if (!exists) {
                 nra.diy(docNo, nrk, amount, 0.0, ref batch);
                 batch.dly(RecordWriter.BatchKind.Isi, StringLookup.alk(-374808328));
@@ -614,21 +624,23 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 batch.dlz();
             }
         }
+        return 0;
     }
 
     /// <summary>
     /// Returns true with paidAmount set from the first matching row only. When no row exists or the
-    /// query fails it returns false, and paidAmount is left unchanged.
+    /// query fails it returns false, and paidAmount is left unchanged; queryResult is above 0 only
+    /// when the query failed.
     /// </summary>
-    private bool TryGetPaidAmount(string voucherNo, string docNo, ref double paidAmount)
+    private bool TryGetPaidAmount(string voucherNo, string docNo, ref double paidAmount, out int queryResult)
     {
         bool result = false;
         nqv.uf(StringLookup.alk(-374808362));
         nqv.uf(StringLookup.alk(-374808428), (object)voucherNo);
         nqv.uf(StringLookup.alk(-374808479), (object)docNo);
         DataTable dtbl = null;
-        int num = nqv.uf(StringLookup.alk(-374597992), ref dtbl);
-        if (num > 0) {
+        queryResult = nqv.uf(StringLookup.alk(-374597992), ref dtbl);
+        if (queryResult > 0) {
             return result;
         }
         if (dtbl == null) {

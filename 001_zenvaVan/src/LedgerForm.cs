@@ -558,8 +558,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 		}
 		result = writer.Execute(out errorText);
 		writer = null;
-		// The grid is cleared on success and on failure alike. After a failed batch, the entered
-		// counts have to be typed again.
+		// The grid is cleared only on success. After a failed batch nothing was written, so the
+		// entered counts and the edit mode stay for another save.
 		if (result == 0)
 		{
 			editMode = ValueConverter.EditMode.Idle;
@@ -569,10 +569,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 			entryTable.Rows.Clear();
 			return;
 		}
-		editMode = ValueConverter.EditMode.Idle;
 		message = StringLookup.Get(-374776330);
 		new MessageForm(message, errorText).ShowDialog();
-		entryTable.Rows.Clear();
 	}
 
 	/// <summary>
