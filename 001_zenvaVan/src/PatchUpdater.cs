@@ -2,7 +2,7 @@
  * Upgrades a database one numbered step at a time on a worker thread while a modal progress dialog
  * stays responsive. RunPatch shows the dialog, and its Shown handler starts ProcessPatch.
  * ProcessPatch reads the stored version, then calls the step method for each following number up
- * to targetVersion by reflection, stopping at the first positive result. Each step hands statement
+ * to targetVersion by reflection, stopping at the first nonzero result. Each step hands statement
  * text to the shared queryRunner, executes it with zjz, records the new number through
  * UpdateVersi, appends a line to logLines and counts failures in errorCount. When the loop ends,
  * SaveLog writes logLines to a file named for the product version, and the dialog is given the
@@ -224,7 +224,7 @@ internal sealed class PatchUpdater
 	/// <summary>
 	/// Worker-thread loop that runs each pending step in ascending order and drives the dialog. It
 	/// sizes the progress bar from the gap between the stored version and targetVersion, calls one
-	/// step per number through CallMethod, and stops at the first positive result. It then saves
+	/// step per number through CallMethod, and stops at the first nonzero result. It then saves
 	/// the log and posts the final status.
 	/// </summary>
 	private void ProcessPatch()
@@ -274,11 +274,11 @@ internal sealed class PatchUpdater
 			// The method name is a table prefix followed by the decimal version number, looked up
 			// on this type by reflection.
 			int stepResult = this.CallMethod(StringTable.goq(-1823397275) + currentVersion.ToString() );
-			// Only a positive result stops the loop: 1 from a failed statement, or 1 or 2 from a
-			// missing or unreadable script file. A result of 0 moves on. So does -1, which comes
-			// from a step that could not be found or threw, or from a step that returned early
-			// after a failed row query.
-			if ( stepResult > 0 ) {
+			// Only a result of 0 moves on. Any other result stops the loop, so no later step stores a
+			// higher number over the failed one: 1 from a failed statement, 1 or 2 from a missing or
+			// unreadable script file, and -1 from a step that could not be found or threw, or that
+			// returned early after a failed row query.
+			if ( stepResult != 0 ) {
 				break;
 			}
 			// Called only for steps that did not stop the loop, just before the next number is
@@ -352,7 +352,7 @@ internal sealed class PatchUpdater
 		if (System.IO.File.Exists( tempPath )) {
 			System.IO.File.Delete( tempPath );
 		}
-		// Return 1 stops the run in ProcessPatch, since it is positive and the calling step passes
+		// Return 1 stops the run in ProcessPatch, since it is not 0 and the calling step passes
 		// it back unchanged.
 		if (!System.IO.File.Exists( sourcePath )) {
 			message = StringTable.goq(-1823397153) + fileName + StringTable.goq(-1823397173);
@@ -590,8 +590,8 @@ internal sealed class PatchUpdater
 		// and returns the status checked below.
 		queryRunner.ofu( sql );
 		System.Data.DataTable table = null;
-		// A positive status logs the default message, counts an error and returns -1. ProcessPatch
-		// does not stop on -1, so step 10 still runs after this one was skipped.
+		// A positive status logs the default message, counts an error and returns -1, which stops
+		// ProcessPatch before step 10.
 		if (queryRunner.ofu( StringTable.goq(-1823420318), ref table ) > 0) {
 			string logLine = StringTable.goq(-1823396559) + Application.ProductVersion + StringTable.goq(-1823396546) + version.ToString() + StringTable.goq(-1823396565) + message;
 			logLines.Add( logLine );
@@ -654,7 +654,7 @@ internal sealed class PatchUpdater
 		sql = StringTable.goq(-1823419439);
 		queryRunner.ofu( sql );
 		System.Data.DataTable table = null;
-		// As in step 9, a failed listing returns -1, and the run continues with step 11.
+		// As in step 9, a failed listing returns -1, and the run stops before step 11.
 		if (queryRunner.ofu( StringTable.goq(-1823419457), ref table ) > 0) {
 			string logLine = StringTable.goq(-1823396559) + Application.ProductVersion + StringTable.goq(-1823396546) + version.ToString() + StringTable.goq(-1823396565) + message;
 			logLines.Add( logLine );
@@ -748,7 +748,7 @@ internal sealed class PatchUpdater
 	/// <summary>
 	/// Step 13 is a script-file step. An exception raised while reading the temporary copy is not
 	/// caught here, since only zjz is inside the try. It reaches CallMethod, which logs it and
-	/// returns -1, and the loop goes on.
+	/// returns -1, and the loop stops.
 	/// </summary>
 	public int UpdateToV13()
 	{
@@ -888,7 +888,7 @@ internal sealed class PatchUpdater
 		sql = StringTable.goq(-1823420005);
 		queryRunner.ofu( sql );
 		System.Data.DataTable table = null;
-		// The listing failure path returns -1, so ProcessPatch still goes on to step 18.
+		// The listing failure path returns -1, so ProcessPatch stops before step 18.
 		if (queryRunner.ofu( StringTable.goq(-1823420318), ref table ) > 0) {
 			string logLine = StringTable.goq(-1823396559) + Application.ProductVersion + StringTable.goq(-1823396546) + version.ToString() + StringTable.goq(-1823396565) + message;
 			logLines.Add( logLine );
@@ -1113,7 +1113,7 @@ internal sealed class PatchUpdater
 	/// with three values, checks a query, and runs one of two statements depending on whether that
 	/// query returned rows. For every row of a second listing it then runs two built statements,
 	/// and finally a closing statement. Failures before the closing statement are logged and
-	/// counted but do not end the step.
+	/// counted but do not end the step; they keep 23 from being recorded.
 	/// </summary>
 	public int UpdateToV23()
 	{
@@ -1160,7 +1160,7 @@ internal sealed class PatchUpdater
 		queryRunner.ofu( sql );
 		table = null;
 		// A failed check returns result as it stands: 1 if the first statement failed, otherwise
-		// -1. Only 1 stops ProcessPatch.
+		// -1. Either stops ProcessPatch.
 		if (queryRunner.ofu( StringTable.goq(-1823418366), ref table ) > 0) {
 			string logLine = StringTable.goq(-1823396559) + Application.ProductVersion + StringTable.goq(-1823396546) + version.ToString() + StringTable.goq(-1823396565) + message;
 			logLines.Add( logLine );
@@ -1245,13 +1245,15 @@ internal sealed class PatchUpdater
 			}
 		}
 
-		// result is overwritten here, so the step returns 0 whenever this closing statement
-		// succeeds, even after earlier failures. errorCount still counts those failures, so the
-		// dialog reports them.
+		// The closing statement always runs, but 23 is recorded and 0 returned only when no earlier
+		// statement failed; after a failure result stays 1, so the step is run again next time.
 		sql = StringTable.goq(-1823417308);
 		queryRunner.ofu( sql );
 		try {
 			queryRunner.zjz();
+			if (result > 0) {
+				return result;
+			}
 			UpdateVersi( version );
 			string logLine = StringTable.goq(-1823396559) + Application.ProductVersion + StringTable.goq(-1823396546) + version.ToString() + StringTable.goq(-1823396565) + message;
 			logLines.Add( logLine );
@@ -1870,8 +1872,7 @@ internal sealed class PatchUpdater
 	}
 
 	/// <summary>
-	/// Step 41 runs one fixed statement. ProcessPatch calls iry after it only when it returns 0 or
-	/// -1.
+	/// Step 41 runs one fixed statement. ProcessPatch calls iry after it only when it returns 0.
 	/// </summary>
 	public int UpdateToV41()
 	{
@@ -2060,7 +2061,7 @@ internal sealed class PatchUpdater
 		queryRunner.ofu( sql );
 		System.Data.DataTable table;
 		// If this first statement throws, the step logs it and returns -1 at once. ProcessPatch
-		// then goes on to step 47 without the per-row part having run.
+		// then stops before step 47, without the per-row part having run.
 		try {
 			queryRunner.zjz();
 		} catch (System.Exception ex) {

@@ -739,9 +739,8 @@ internal sealed class SchemaUpgrader
     }
 
     /// <summary>
-    /// Unlike the other steps, this one records version 23 at the end even if some of its
-    /// statements failed. Failures only increase iErrors. The two early returns are the only paths
-    /// that skip the version write.
+    /// Failures increase iErrors without ending the step, and version 23 is recorded at the end
+    /// only when iErrors is still 0. The two early returns also skip the version write.
     /// </summary>
     private void UpgradeToVersion23()
     {
@@ -863,8 +862,10 @@ internal sealed class SchemaUpgrader
         }
         catch (Exception) { iErrors++; }
 
-        // Runs whatever iErrors holds, so a partly applied upgrade is still recorded as 23.
-        SetSchemaVersion(23);
+        // A partly applied upgrade is not recorded, so UpgradeSchema stops here and runs step 23
+        // again next time.
+        if (iErrors == 0)
+            SetSchemaVersion(23);
     }
 
     private void UpgradeToVersion24()
