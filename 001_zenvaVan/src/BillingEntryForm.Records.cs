@@ -13,9 +13,10 @@ public sealed partial class BillingEntryForm: DevExpress.XtraEditors.XtraForm
     /// Rows for this order that exist in storage but are gone from ledgerTable have commands queued
     /// for them. After that, each row still in ledgerTable that is marked new gets a posting
     /// queued. Everything is added to the caller's batch, and nothing runs until the batch is
-    /// executed.
+    /// executed. Returns the result of a failed lookup (above 0), so that the caller sends
+    /// nothing, and 0 otherwise.
     /// </summary>
-    private void SyncLedgerRows(ref RecordWriter batch)
+    private int SyncLedgerRows(ref RecordWriter batch)
     {   
         String orderNumber, accountKey;
         Int32 rowIndex = -1;
@@ -30,12 +31,12 @@ public sealed partial class BillingEntryForm: DevExpress.XtraEditors.XtraForm
         dataAccess.AddParameter(StringLookup.Get(-374850725), orderNumber);
 
         DataTable fbDtListKonto = null;
-        // A positive result from Fill ends the method early. Any commands queued before that point
-        // stay in the batch.
+        // A positive result from Fill ends the method early and is passed back, so the caller
+        // does not send the batch.
         int idb = dataAccess.Fill(StringLookup.Get(-374597992), ref fbDtListKonto);
 
         if (idb > 0)
-            return;
+            return idb;
 
         foreach (DataRow dr in fbDtListKonto.Rows)
         {
@@ -62,7 +63,7 @@ public sealed partial class BillingEntryForm: DevExpress.XtraEditors.XtraForm
         idb = dataAccess.Fill(StringLookup.Get(-374597992), ref fbDtListKonto);
 
         if (idb > 0)
-            return;
+            return idb;
         foreach (DataRow dr in fbDtListKonto.Rows)
         {
             accountKey = ValueConverter.ToText(dr[StringLookup.Get(-374851023)]);
@@ -115,6 +116,7 @@ public sealed partial class BillingEntryForm: DevExpress.XtraEditors.XtraForm
                 }
             }
         }
+        return 0;
     }
 
 
@@ -522,9 +524,12 @@ public sealed partial class BillingEntryForm: DevExpress.XtraEditors.XtraForm
             dr[StringLookup.Get(-374550213)] = newbitravalue;
 
             dr[StringLookup.Get(-374600381)] = (newbitravalue - (ValueConverter.ToDouble(dr[StringLookup.Get(-374521268)]) / 100d) * newbitravalue) * ValueConverter.ToDouble(dr[StringLookup.Get(-374601142)]);
-            // Every repriced row gets this state marker, including rows that were loaded as
-            // stored.
-            dr[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            // Every repriced row not still new gets this state marker, including rows that were
+            // loaded as stored.
+            if (!ValueConverter.ToText(dr[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+            {
+                dr[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+            }
         }
 
         RecalculateTotals();            

@@ -230,7 +230,9 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
             // code in the same batch, so they change together with the header.
             if (!documentKey.Equals(str))
                 referenceUpdater.vmz(documentKey, str, ref writer);
-            SyncLedgerRows(ref writer);
+            // If the stored ledger rows cannot be read, nothing is sent.
+            if (SyncLedgerRows(ref writer) > 0)
+                return;
             // A nonzero amount is posted and remembered in lastAdjustment so that a later edit can
             // reverse it. A zero amount posts nothing.
             double savedAdjustment = lastAdjustment;
@@ -502,7 +504,13 @@ public sealed partial class BillingEntryForm : DevExpress.XtraEditors.XtraForm
                 catalog.QueueAmountUpdate(accountEdit.Text, Convert.ToDouble(amountInput.EditValue), ref writer);
                 lastAdjustment = Convert.ToDouble(amountInput.EditValue);
             }
-            SyncLedgerRows(ref writer);
+            // If the stored ledger rows cannot be read, nothing is sent and the earlier amount is
+            // kept for the next edit.
+            if (SyncLedgerRows(ref writer) > 0)
+            {
+                lastAdjustment = savedAdjustment;
+                return;
+            }
             // Queued after the amount postings and ledger sync, so it runs in the same batch
             // against the saved key.
             balanceCalculator.diz(documentKey, ref writer);

@@ -1234,9 +1234,12 @@ public sealed class InvoiceEntryForm : XtraForm
 			num = Math.Round(num, AppSettings.UserName);
 			dataRow[StringLookup.Get(-374550213)] = num;
 			// Line amount = (price − discount% × price) × quantity, using the newly converted
-			// price. Every row is marked changed so the save rewrites it.
+			// price. Every row not still new is marked changed so the save rewrites it.
 			dataRow[StringLookup.Get(-374600381)] = (num - ValueConverter.ToDouble(dataRow[StringLookup.Get(-374521268)]) / 100.0 * num) * ValueConverter.ToDouble(dataRow[StringLookup.Get(-374601142)]);
-			dataRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+			if (!ValueConverter.ToText(dataRow[StringLookup.Get(-374597339)]).Equals(StringLookup.Get(-374597890)))
+			{
+				dataRow[StringLookup.Get(-374597339)] = StringLookup.Get(-374597910);
+			}
 			dataRow.EndEdit();
 		}
 		this.RecalculateTotals();
