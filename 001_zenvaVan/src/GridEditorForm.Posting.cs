@@ -257,9 +257,9 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             _CurrentRow = ValueConverter.FindRowIndex(balanceTable, StringLookup.Get(-374807871), _AccountID);
             if (_CurrentRow == -1)
             {
-                // This ledger adjustment takes no writer, unlike the one in WriteTaxEntries, so it
-                // is not part of the batch built here.
-                BalanceLedger.Adjust(_AccountID, ledgerType, _Amount * -1d, 0d);
+                // This ledger adjustment takes the writer, like the one in WriteTaxEntries, so it
+                // is part of the batch built here.
+                BalanceLedger.Adjust(_AccountID, ledgerType, _Amount * -1d, 0d, ref argWriter);
                 argWriter.BeginRecord(BatchKind.Delete, StringLookup.Get(-374770218));
                 // The document condition carries a joining operator as its fourth argument, so
                 // both conditions apply and only this account's row for this document is deleted.
@@ -279,7 +279,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
             bool _exists = HasExistingBalance(_DocumentNo, _AccountID, ref _ExistingAmount);
             if (!_exists)
             {
-                BalanceLedger.Adjust(_AccountID, ledgerType, _Amount, 0d);
+                BalanceLedger.Adjust(_AccountID, ledgerType, _Amount, 0d, ref argWriter);
                 argWriter.BeginRecord(BatchKind.Insert, StringLookup.Get(-374770218));
                 argWriter.AddValue(StringLookup.Get(-374808380), _DocumentNo);
                 argWriter.AddValue(StringLookup.Get(-374807871), _AccountID);
@@ -291,7 +291,7 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
                 // Only the difference is posted to the ledger, so saving again with the same
                 // amount posts zero. For example, a stored 100 with a new 120 posts +20.
                 double _Difference = _Amount - _ExistingAmount;
-                BalanceLedger.Adjust(_AccountID, ledgerType, _Difference, 0d);
+                BalanceLedger.Adjust(_AccountID, ledgerType, _Difference, 0d, ref argWriter);
                 argWriter.BeginRecord(BatchKind.Update, StringLookup.Get(-374770218));
                 argWriter.AddValue(StringLookup.Get(-374808347), _Amount);
                 argWriter.AddCondition(StringLookup.Get(-374808380), StringLookup.Get(-374582135), _DocumentNo, StringLookup.Get(-374536798));
