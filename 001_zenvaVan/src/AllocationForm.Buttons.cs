@@ -397,6 +397,7 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
         {
             rowSelected = dataView.GetSelectedRows()[0];
             xKey = dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550112)).ToString();
+            xAdjusted = ValueConverter.wmi(dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550213)));
             xLineId = dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374597164)).ToString();
             // Reads stop at the first failure, so fields after it keep their zero or empty
             // defaults while earlier ones are filled.
@@ -404,7 +405,6 @@ public sealed partial class AllocationForm : DevExpress.XtraEditors.XtraForm
             xCategory = Convert.ToString(categoryLookUp.EditValue);
             xUnit = dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550140)).ToString();
             xAmount = Convert.ToDouble(amountEdit.EditValue);
-            xAdjusted = Convert.ToDouble(dataView.GetRowCellValue(rowSelected, StringLookup.alk(-374550213)));
         }
         catch (Exception)
         {

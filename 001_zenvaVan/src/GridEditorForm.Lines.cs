@@ -232,12 +232,12 @@ public sealed partial class GridEditorForm : DevExpress.XtraEditors.XtraForm
         {
             rowHandle = gridView.GetSelectedRows()[0];
             itemCode = gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374550112)).ToString();
+            adjustedAmount = ValueConverter.wmi(gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374550213)));
             lineKey = gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374597164)).ToString();
             quantity = Convert.ToDouble(gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374601142)));
             customer = customerLookUp.EditValue.ToString();
             unit = gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374550140)).ToString();
             editQuantity = Convert.ToDouble(quantityEdit.EditValue);
-            adjustedAmount = Convert.ToDouble(gridView.GetRowCellValue(rowHandle, StringLookup.alk(-374550213)));
         }
         catch (Exception)
         {

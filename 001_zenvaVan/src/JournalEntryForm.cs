@@ -1568,10 +1568,10 @@ public sealed class JournalEntryForm : XtraForm
         {
             num = this.itemsView.GetSelectedRows()[0];
             empty = this.itemsView.GetRowCellValue(num, "itemcode").ToString();
+            price = ValueConverter.wmi(this.itemsView.GetRowCellValue(num, "price"));
             detailId = this.itemsView.GetRowCellValue(num, "detail_id").ToString();
             num2 = Convert.ToDouble(this.itemsView.GetRowCellValue(num, "qty"));
             empty5 = this.itemsView.GetRowCellValue(num, "uom").ToString();
-            price = Convert.ToDouble(this.itemsView.GetRowCellValue(num, "price"));
         }
         catch (Exception)
         {
