@@ -205,7 +205,7 @@ public sealed class DatabaseImportForm2 : XtraForm
         string message;
         string sheetName = cboSheet.Text.Trim();
         DataTable countTable;
-        string code = lookUpCode.EditValue.ToString();
+        string code = Convert.ToString(lookUpCode.EditValue);
         // This caption is set just before the worker starts. Seeing it here means a run is in
         // progress, so the click asks whether to stop it.
         if (btnProcess.Text.Equals(StringTable.Get(-1823217740)))
