@@ -5,7 +5,10 @@
 set -e
 cd "$(dirname "$0")"
 pg_lsclusters -h | while read -r version cluster port status rest; do
-  [ "$status" = online ] || pg_ctlcluster "$version" "$cluster" start
+  [ "$status" = online ] && continue
+  # A down server's socket lock file is stale, but the PID in it may now be another process's.
+  pg_isready -q -h /var/run/postgresql -p "$port" || rm -f "/var/run/postgresql/.s.PGSQL.$port.lock"
+  pg_ctlcluster "$version" "$cluster" start
 done
 as_postgres() { if [ "$(id -un)" = postgres ]; then "$@"; else su postgres -c "$(printf '%q ' "$@")"; fi; }
 as_postgres psql -v ON_ERROR_STOP=1 -q -c "do \$\$ begin
